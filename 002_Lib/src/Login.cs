@@ -1,0 +1,7 @@
+namespace Lib
+{
+    public static class Login
+    {
+        public static frKullanici Kullanicim { get; set; }
+    }
+}
