@@ -370,7 +370,7 @@ namespace Lib
         /// Builds the end-of-day report in memory from the full receipt, line and payment lists,
         /// then filters them by user and date. Returns null on any error.
         /// </summary>
-        public static ZRapor ZRapor(SqlConnection con,bool RaporTarihli, DateTime BasTarih,DateTime BitTarih,int AktifKullaniciId)
+        public static ZRapor ZRapor(SqlConnection con,bool RaporTarihli, DateTime BasTarih,DateTime BitTarih,int AktifKullaniciId = 0)
         {
             try
             {

@@ -1,7 +1,4 @@
 using Dapper;
-using Lib.Lib.DbTable;
-using Lib.Lib.DbTable.Model;
-using Lib.Lib.DbTable.Pos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -276,7 +273,7 @@ namespace Lib
         /// <summary>
         /// The aktif argument is not used. Every category is returned whatever its state.
         /// </summary>
-        public static List<frKategori> KategoriTumu(SqlConnection con, bool aktif)
+        public static List<frKategori> KategoriTumu(SqlConnection con, bool aktif = true)
         {
             try
             {
@@ -463,7 +460,7 @@ namespace Lib
 
         }
 
-        public static List<frUrun> UrunlerStok(SqlConnection con, bool SadeceStoklular)
+        public static List<frUrun> UrunlerStok(SqlConnection con, bool SadeceStoklular = false)
         {
             try
             {
@@ -725,7 +722,7 @@ namespace Lib
 
         }
 
-        public static List<frCari> Cari(SqlConnection con, int CariId)
+        public static List<frCari> Cari(SqlConnection con, int CariId = 0)
         {
             try
             {
@@ -838,7 +835,7 @@ namespace Lib
         /// clause is always present, which the customer and active fragments depend on since they
         /// begin with " and". A CariId of zero or below adds no customer filter.
         /// </summary>
-        public static List<frFisDetay> FisDetay(SqlConnection con, int FisId,int CariId,bool SadeceAktif)
+        public static List<frFisDetay> FisDetay(SqlConnection con, int FisId,int CariId = 0,bool SadeceAktif = true)
         {
             try
             {

@@ -100,7 +100,7 @@ namespace Lib
             }
         }
 
-        public static bool Yzdb(SqlConnection con, Exception exc, string form, string islem, string detay)
+        public static bool Yzdb(SqlConnection con, Exception exc, string form, string islem, string detay = "")
         {
             try
             {

@@ -155,7 +155,8 @@ namespace Lib
             catch (Exception ex)
             {
                 Global.catalog = "pos_veritabani";
-                Global.datasource = "203.0.113.10\\MSSQLSERVER2014";
+                // The fallback server is a setting (HKCU Software\Bs\SQL "SunucuServer"); its default stays this address.
+                Global.datasource = LibReg.OkuSQL("SunucuServer") != "" ? LibReg.OkuSQL("SunucuServer") : "203.0.113.10\\MSSQLSERVER2014";
                 Global.userId = "<DB_USER>";
                 Global.pass = "<DB_PASSWORD>";
                 Log.YazTxt("Sunucu Bilgileri Öğrenilirken Hata : " + ex.Message.ToString());

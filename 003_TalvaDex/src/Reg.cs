@@ -350,7 +350,7 @@ namespace TalvaDex
         public static bool TopluOku()
         {
             // The connection is only used to log an error in the catch block below.
-            dbHelper db = new dbHelper();
+            Lib.LibdbHelper db = new Lib.LibdbHelper();
 
             try
             {

@@ -16,7 +16,7 @@ namespace TalvaDex
         /// A single helper is shared by the receipt methods. The quote and statement methods create
         /// their own.
         /// </summary>
-        static dbHelper db = new dbHelper();
+        static LibdbHelper db = new LibdbHelper();
 
         public static bool AnaEkran(List<Lib.frFisDetay> fd, decimal Iskonto, decimal AlinanPara)
         {
@@ -221,7 +221,7 @@ namespace TalvaDex
                 decimal kdvtoptutar = 0;
                 decimal gentutar = 0;
                 string kdvstr = "";
-                dbHelper db = new dbHelper();
+                LibdbHelper db = new LibdbHelper();
 
                 Loader.Ac();
 
@@ -325,7 +325,7 @@ namespace TalvaDex
 
                 if (adYaz == "" && YaziciTipi != "A4") { Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
 
-                dbHelper db = new dbHelper();
+                LibdbHelper db = new LibdbHelper();
                 Lib.frCari cariGetir = Lib.Liste.Cari(db.con(), CariId).FirstOrDefault();
 
 
@@ -446,7 +446,7 @@ namespace TalvaDex
             {
                 Loader.Ac();
 
-                dbHelper DB = new dbHelper();
+                LibdbHelper DB = new LibdbHelper();
 
                 List<Lib.frFis> FisListe = Lib.Liste.EkstreCariFis(DB.con(), CariId);
                 Lib.frCari cariGetir = Lib.Liste.Cari(DB.con(), CariId).FirstOrDefault();
@@ -573,7 +573,7 @@ namespace TalvaDex
             try
             {
                 Loader.Ac("Hazırlanıyor", "Lütfen Bekleyiniz");
-                dbHelper DB = new dbHelper();
+                LibdbHelper DB = new LibdbHelper();
 
                 List<Lib.frCari> fd = Lib.Liste.Cari(DB.con());
 

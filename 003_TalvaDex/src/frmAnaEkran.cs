@@ -27,7 +27,7 @@ namespace TalvaDex
         }
         int formid = 0;
 
-        dbHelper db = new dbHelper();
+        LibdbHelper db = new LibdbHelper();
 
         private void frmAnaEkran_Load(object sender, EventArgs e)
         {

@@ -43,7 +43,7 @@ namespace TalvaDex
         private TextEdit txtIl;
 
         private int CariId = 0;
-        dbHelper db = new dbHelper();
+        Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
 
         public frmBackYeniCari(int _CariId)

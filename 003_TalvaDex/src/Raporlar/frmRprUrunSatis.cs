@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace TalvaDex.Raporlar
+{
+    // Opened by frmAnaEkran; the screen itself comes with its own issue.
+    public partial class frmRprUrunSatis : Form
+    {
+        public frmRprUrunSatis(string Nereden)
+        {
+            Text = "Ürün Satışları";
+        }
+    }
+}
