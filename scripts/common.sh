@@ -19,7 +19,7 @@ install_missing() {
 }
 
 build() {
-    dotnet build "$ROOT/TalvaDex.sln" -nologo -v q -clp:ErrorsOnly "$@"
+    dotnet build "$ROOT/TalvaDex.sln" -nologo -v q -clp:ErrorsOnly
 }
 
 # reg_set KEY NAME VALUE: writes a value to Mono's file registry under HKCU (key like software/bs/sql).
@@ -48,4 +48,18 @@ seed_registry() {
     reg_set software/bs/sql SQLUser "$SQL_USER"
     reg_set software/bs/sql SQLPass "$SQL_PASS"
     reg_set software/bs/sql SunucuServer "127.0.0.1,$SUNUCU_PORT"
+}
+
+# The stand-ins, each with its state under the given folder: the shop's SQL Server and the
+# central one (which the code reaches with its own fixed user and password).
+start_stubs() {
+    "$ROOT/stubs/SqlServer/start.sh" --port "$SQL_PORT" --data "$1/sql" --user "$SQL_USER" --password "$SQL_PASS" \
+        --init "$SQL_DATA=$ROOT/002_Lib/sql/schema.sql" --pidfile "$1/sql.pid" --log "$1/sql.log"
+    "$ROOT/stubs/SqlServer/start.sh" --port "$SUNUCU_PORT" --data "$1/sunucu" --user "<DB_USER>" --password "<DB_PASSWORD>" \
+        --pidfile "$1/sunucu.pid" --log "$1/sunucu.log"
+}
+
+stop_stubs() {
+    "$ROOT/stubs/SqlServer/stop.sh" --pidfile "$1/sql.pid" || true
+    "$ROOT/stubs/SqlServer/stop.sh" --pidfile "$1/sunucu.pid" || true
 }

@@ -2,7 +2,6 @@
 // stored procedures in a table of that file, types result columns for the TDS layer and makes
 // BACKUP DATABASE copy the file.
 using System.Globalization;
-using System.Numerics;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 using SQLitePCL;
@@ -53,18 +52,23 @@ sealed class Db : IDisposable
         conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FilePath, Pooling = false }.ToString());
         conn.Open();
         // SQL Server's usual collation ignores case (also for non-ASCII letters) and trailing blanks.
-        conn.CreateCollation("NOCASE", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
+        conn.CreateCollation("NOCASE", (a, b) => string.Compare(Fold(a.TrimEnd(' ')), Fold(b.TrimEnd(' ')), CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
         conn.CreateFunction("like", (object p, object s) => Like(p, s, null), true);
         conn.CreateFunction("like", (object p, object s, object e) => Like(p, s, e), true);
         h = conn.Handle;
+        raw.sqlite3_busy_timeout(h, 10000);   // another process may hold the file briefly
     }
 
     public void Dispose() => conn.Dispose();
+
+    // Turkish dotted/dotless i match i/I in both directions (Turkish_CI_AS and Latin1 alike).
+    static string Fold(string s) => s.Replace('İ', 'I').Replace('ı', 'i');
 
     static readonly Dictionary<string, Regex> likeCache = new();
     static object Like(object pattern, object value, object escape)
     {
         if (pattern is not string p || value is DBNull || value == null) return DBNull.Value;
+        p = Fold(p);
         string esc = escape as string;
         string key = p + "\0" + esc;
         lock (likeCache)
@@ -89,7 +93,7 @@ sealed class Db : IDisposable
                 }
                 rx = likeCache[key] = new Regex(sb.Append(@"\s*$").ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
             }
-            return rx.IsMatch(Convert.ToString(value, CultureInfo.InvariantCulture)) ? 1L : 0L;
+            return rx.IsMatch(Fold(Convert.ToString(value, CultureInfo.InvariantCulture))) ? 1L : 0L;
         }
     }
 
@@ -113,7 +117,7 @@ sealed class Db : IDisposable
             if (t.Count > k && t[k].Kw("PROC", "PROCEDURE")) { CreateProc(src, t, k + 1, replace); sink.Done(CmdOther, 0, false); return; }
             if (t.Count > k && t[k].Kw("VIEW"))
             {
-                if (replace) Exec("DROP VIEW IF EXISTS [" + LastName(t, k + 1, out _) + "]", prms, sink, CmdOther, quiet: true);
+                if (replace) Run("DROP VIEW IF EXISTS [" + LastName(t, k + 1, out _) + "]");
                 var v = new List<Tok> { new(K.Word, "CREATE") };
                 v.AddRange(t.Skip(k));
                 Exec(TSql.ToSqlite(v, n => IsText(prms, n)), prms, sink, CmdOther);
@@ -126,32 +130,26 @@ sealed class Db : IDisposable
         }
         if (t[0].Kw("DROP") && t.Count > 1 && t[1].Kw("PROC", "PROCEDURE"))
         {
-            string name = LastName(t, 2, out _);
-            if (TableExists(ProcTable)) Exec($"DELETE FROM {ProcTable} WHERE name = @n", new Dictionary<string, object> { ["n"] = name }, sink, CmdOther, quiet: true);
-            sink.Done(CmdOther, 0, false);
-            return;
+            if (TableExists(ProcTable)) Run($"DELETE FROM {ProcTable} WHERE name = @n", ("n", LastName(t, 2, out _)));
         }
-        if (t[0].Kw("BACKUP")) { Backup(t, prms); sink.Done(CmdOther, 0, false); return; }
-        if (t[0].Kw("EXEC", "EXECUTE")) { ExecProcStatement(t, prms, sink); return; }
-        if (t[0].Kw("SET"))
-        {
-            if (t.Count > 2 && t[1].Kw("NOCOUNT")) NoCount = t[2].Kw("ON");
-            else if (t.Count > 1 && t[1].Kind == K.Var) throw new SqlError(102, "SET @variable is not supported by the SQL Server stand-in.");
-            sink.Done(CmdOther, 0, false);
-            return;
-        }
-        if (t[0].Kw("USE", "PRINT")) { sink.Done(CmdOther, 0, false); return; }
-        if (t[0].Kw("TRUNCATE") && t.Count > 2)
+        else if (t[0].Kw("BACKUP")) Backup(t, prms);
+        else if (t[0].Kw("EXEC", "EXECUTE")) { ExecProcStatement(t, prms, sink); return; }
+        else if (t[0].Kw("SET") && t.Count > 1 && t[1].Kind == K.Var) throw new SqlError(102, "SET @variable is not supported by the SQL Server stand-in.");
+        else if (t[0].Kw("SET")) NoCount = t.Count > 2 && t[1].Kw("NOCOUNT") ? t[2].Kw("ON") : NoCount;
+        else if (t[0].Kw("TRUNCATE") && t.Count > 2)
         {
             string table = LastName(t, 2, out _);
-            Exec($"DELETE FROM [{table}]", prms, sink, CmdOther, quiet: true);
-            if (TableExists("sqlite_sequence")) Exec("DELETE FROM sqlite_sequence WHERE name = @n COLLATE NOCASE", new Dictionary<string, object> { ["n"] = table }, sink, CmdOther, quiet: true);
-            sink.Done(CmdOther, 0, false);
+            Run($"DELETE FROM [{table}]");
+            if (TableExists("sqlite_sequence")) Run("DELETE FROM sqlite_sequence WHERE name = @n COLLATE NOCASE", ("n", table));
+        }
+        else if (!t[0].Kw("USE", "PRINT"))
+        {
+            int cmd = t[0].Kw("SELECT", "WITH") ? CmdSelect : t[0].Kw("INSERT") ? CmdInsert
+                : t[0].Kw("UPDATE") ? CmdUpdate : t[0].Kw("DELETE") ? CmdDelete : CmdOther;
+            Exec(TSql.ToSqlite(t, n => IsText(prms, n)), prms, sink, cmd);
             return;
         }
-        int cmd = t[0].Kw("SELECT") || t[0].Kw("WITH") ? CmdSelect : t[0].Kw("INSERT") ? CmdInsert
-            : t[0].Kw("UPDATE") ? CmdUpdate : t[0].Kw("DELETE") ? CmdDelete : CmdOther;
-        Exec(TSql.ToSqlite(t, n => IsText(prms, n)), prms, sink, cmd);
+        sink.Done(CmdOther, 0, false);
     }
 
     static bool IsText(IReadOnlyDictionary<string, object> prms, string name) =>
@@ -167,15 +165,18 @@ sealed class Db : IDisposable
         return name;
     }
 
-    bool TableExists(string name)
+    /// <summary>The stand-in's own look-ups and bookkeeping.</summary>
+    List<object[]> Run(string sql, params (string name, object value)[] args)
     {
         var sink = new Collect();
-        Exec("SELECT 1 FROM sqlite_master WHERE name = @n", new Dictionary<string, object> { ["n"] = name }, sink, CmdSelect);
-        return sink.Rows.Count > 0;
+        Exec(sql, args.ToDictionary(a => a.name, a => a.value), sink, CmdOther);
+        return sink.Rows;
     }
 
+    bool TableExists(string name) => Run("SELECT 1 FROM sqlite_master WHERE name = @n", ("n", name)).Count > 0;
+
     /// <summary>Runs one SQLite statement and hands its result to the sink.</summary>
-    public void Exec(string sql, IReadOnlyDictionary<string, object> prms, ISink sink, int cmd, bool quiet = false)
+    void Exec(string sql, IReadOnlyDictionary<string, object> prms, ISink sink, int cmd)
     {
         if (Verbose) Console.Error.WriteLine($"[{Name}] {sql}");
         int rc = raw.sqlite3_prepare_v2(h, sql, out sqlite3_stmt stmt, out string tail);
@@ -196,7 +197,7 @@ sealed class Db : IDisposable
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW) { }
                 if (rc != raw.SQLITE_DONE) throw Fail(sql);
                 bool dml = cmd is CmdInsert or CmdUpdate or CmdDelete;
-                if (!quiet) sink.Done(cmd, dml ? raw.sqlite3_changes(h) : 0, dml && !NoCount);
+                sink.Done(cmd, dml ? raw.sqlite3_changes(h) : 0, dml && !NoCount);
             }
             else
             {
@@ -226,7 +227,7 @@ sealed class Db : IDisposable
                 sink.Rows(Shape(names, decls, direct, rows), rows);
             }
         }
-        if (!string.IsNullOrWhiteSpace(tail)) Exec(tail, prms, sink, cmd, quiet);
+        if (!string.IsNullOrWhiteSpace(tail)) Exec(tail, prms, sink, cmd);
     }
 
     static void Bind(sqlite3_stmt s, int i, object v)
@@ -251,7 +252,7 @@ sealed class Db : IDisposable
         if (Verbose) Console.Error.WriteLine($"[{Name}] error: {msg}");
         var m = Regex.Match(msg, @"^no such table: (?:main\.)?(.+)$");
         if (m.Success) return new SqlError(208, $"Invalid object name '{m.Groups[1].Value}'.");
-        m = Regex.Match(msg, @"^no such column: (.+)$");
+        m = Regex.Match(msg, @"^(?:no such column: |table \S+ has no column named )(.+)$");
         if (m.Success) return new SqlError(207, $"Invalid column name '{m.Groups[1].Value}'.");
         if (msg.StartsWith("UNIQUE constraint")) return new SqlError(2627, "Violation of UNIQUE KEY constraint: " + msg, 14);
         if (msg.Contains("syntax error")) return new SqlError(102, "Incorrect syntax (SQLite: " + msg + ").", 15);
@@ -387,16 +388,13 @@ sealed class Db : IDisposable
             ps.Add(pn + "\t" + type + "\t" + def);
         }
         if (i >= t.Count) throw new SqlError(102, $"Incorrect syntax near '{name}': CREATE PROCEDURE needs AS.", 15);
-        string body = i + 1 < t.Count ? src.Substring(t[i + 1].Pos, t[^1].End - t[i + 1].Pos) : "";
-        var sink = new Collect();
-        Exec($"CREATE TABLE IF NOT EXISTS {ProcTable} (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT NOT NULL, body TEXT NOT NULL)", NoParams, sink, CmdOther);
-        var args = new Dictionary<string, object> { ["n"] = name, ["p"] = string.Join("\n", ps), ["b"] = body };
-        if (!replace)
-        {
-            Exec($"SELECT 1 FROM {ProcTable} WHERE name = @n", args, sink, CmdSelect);
-            if (sink.Rows.Count > 0) throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
-        }
-        Exec($"INSERT OR REPLACE INTO {ProcTable} (name, params, body) VALUES (@n, @p, @b)", args, sink, CmdInsert);
+        int b0 = i + 1, b1 = t.Count - 1;
+        if (b0 < b1 && t[b0].Kw("BEGIN") && t[b1].Kw("END")) { b0++; b1--; }   // AS BEGIN ... END
+        string body = b0 <= b1 ? src.Substring(t[b0].Pos, t[b1].End - t[b0].Pos) : "";
+        Run($"CREATE TABLE IF NOT EXISTS {ProcTable} (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT NOT NULL, body TEXT NOT NULL)");
+        if (!replace && Run($"SELECT 1 FROM {ProcTable} WHERE name = @n", ("n", name)).Count > 0)
+            throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
+        Run($"INSERT OR REPLACE INTO {ProcTable} (name, params, body) VALUES (@n, @p, @b)", ("n", name), ("p", string.Join("\n", ps)), ("b", body));
     }
 
     /// <summary>Runs a stored procedure: arguments bound by name (or by position when unnamed),
@@ -404,11 +402,9 @@ sealed class Db : IDisposable
     public void CallProc(string procName, List<(string name, object value)> args, ISink sink)
     {
         string name = procName.Split('.').Last().Trim('[', ']');
-        var sink0 = new Collect();
-        if (TableExists(ProcTable))
-            Exec($"SELECT params, body FROM {ProcTable} WHERE name = @n", new Dictionary<string, object> { ["n"] = name }, sink0, CmdSelect);
-        if (sink0.Rows.Count == 0) throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
-        var decl = ((string)sink0.Rows[0][0]).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line =>
+        var found = TableExists(ProcTable) ? Run($"SELECT params, body FROM {ProcTable} WHERE name = @n", ("n", name)) : new();
+        if (found.Count == 0) throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
+        var decl = ((string)found[0][0]).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line =>
         {
             var f = line.Split('\t');
             object d = f[2].StartsWith("s:") ? f[2][2..] : f[2].StartsWith("n:") ? (f[2].Contains('.') ? double.Parse(f[2][2..], CultureInfo.InvariantCulture) : long.Parse(f[2][2..])) : null;
@@ -429,14 +425,14 @@ sealed class Db : IDisposable
             bound[p.Name] = ToDeclared(p.Default, p.Type);
         }
         bool noCount = NoCount;
-        try { RunBatch((string)sink0.Rows[0][1], bound, sink); }
+        try { RunBatch((string)found[0][1], bound, sink); }
         finally { NoCount = noCount; }
     }
 
     static object ToDeclared(object v, string type)
     {
         if (v == null || v is DBNull || !FromDecl(type, out var ct, out _)) return v is DBNull ? null : v;
-        if (To(v is DateTime dt ? TSql.Canon(dt) : v is bool b ? (b ? 1L : 0L) : v is decimal m ? (double)m : v, ct, 28, out var r))
+        if (To(v is bool b ? (b ? 1L : 0L) : v, ct, 28, out var r))
             return r switch { int i => (long)i, bool bb => bb ? 1L : 0L, decimal d => (double)d, DateTime d2 => TSql.Canon(d2), _ => r };
         throw new SqlError(8114, $"Error converting data type to {type}.");
     }
@@ -496,7 +492,8 @@ sealed class Db : IDisposable
         }
         catch (Exception e) when (e is SqliteException or IOException or UnauthorizedAccessException)
         {
-            throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error 5(Access is denied.). ({e.Message})");
+            string os = Directory.Exists(Path.GetDirectoryName(target)) ? "5(Access is denied.)" : "3(The system cannot find the path specified.)";
+            throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error {os}.");
         }
     }
 }

@@ -141,14 +141,14 @@ static class TSql
         for (int i = 0; i < toks.Count; i++)
         {
             var t = toks[i];
+            if (t.Is(";") && depth == 0) { Flush(); continue; }
+            if (depth == 0 && cur.Count > 0 && StartsStatement(cur, t, sawValues, sawSelect)) Flush();
             if (cur.Count == 0 && t.Kw("CREATE", "ALTER"))
             {
                 int j = i + 1;
                 if (j + 1 < toks.Count && toks[j].Kw("OR") && toks[j + 1].Kw("ALTER")) j += 2;
                 if (j < toks.Count && toks[j].Kw(WholeBatch)) { cur.AddRange(toks.Skip(i)); break; }
             }
-            if (t.Is(";") && depth == 0) { Flush(); continue; }
-            if (depth == 0 && cur.Count > 0 && StartsStatement(cur, t, sawValues, sawSelect)) Flush();
             if (t.Is("(")) depth++;
             else if (t.Is(")")) depth = Math.Max(0, depth - 1);
             else if (depth == 0 && t.Kw("VALUES")) sawValues = true;
@@ -192,6 +192,7 @@ static class TSql
     /// (so that '+' next to it concatenates).</summary>
     public static string ToSqlite(List<Tok> t, Func<string, bool> isText)
     {
+        t = QualifyOrderBy(t);
         var o = new List<string>();
         // one entry per open parenthesis: is it a CAST( , and a LIMIT to close it with (TOP n)
         var stack = new Stack<(bool cast, string limit)>();
@@ -259,6 +260,47 @@ static class TSql
         return Join(o);
     }
 
+    /// <summary>SQL Server resolves a bare ORDER BY name to a select-list column first
+    /// ("select k.Id ... order by Id"); SQLite calls it ambiguous when joined tables share it.
+    /// So a bare name that the top-level select list has as "alias.Name" gets that alias.</summary>
+    static List<Tok> QualifyOrderBy(List<Tok> t)
+    {
+        if (t.Count == 0 || !t[0].Kw("SELECT")) return t;
+        int from = -1, order = -1, depth = 0;
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (t[i].Is("(")) depth++;
+            else if (t[i].Is(")")) depth--;
+            else if (depth == 0 && from < 0 && t[i].Kw("FROM")) from = i;
+            else if (depth == 0 && t[i].Kw("ORDER") && i + 1 < t.Count && t[i + 1].Kw("BY")) order = i + 2;
+        }
+        if (from < 0 || order < from) return t;
+        var map = new Dictionary<string, Tok>(StringComparer.OrdinalIgnoreCase);
+        var item = new List<Tok>();
+        depth = 0;
+        foreach (var x in t.Skip(1).Take(from - 1).Append(new Tok(K.Op, ",")))
+        {
+            if (x.Is("(")) depth++;
+            if (x.Is(")")) depth--;
+            if (depth > 0 || !x.Is(",")) { item.Add(x); continue; }
+            if (item.Count == 3 && item[0].Kind == K.Word && item[1].Is(".") && item[2].Kind == K.Word) map.TryAdd(item[2].Name, item[0]);
+            item.Clear();
+        }
+        if (map.Count == 0) return t;
+        var r = t.Take(order).ToList();
+        depth = 0;
+        for (int i = order; i < t.Count; i++)
+        {
+            var x = t[i];
+            if (x.Is("(")) depth++;
+            if (x.Is(")")) depth--;
+            bool bare = depth == 0 && x.Kind == K.Word && !t[i - 1].Is(".") && !(i + 1 < t.Count && (t[i + 1].Is(".") || t[i + 1].Is("(")));
+            if (bare && map.TryGetValue(x.Name, out var alias)) r.AddRange(new[] { alias, new Tok(K.Op, ".") });
+            r.Add(x);
+        }
+        return r;
+    }
+
     static bool IsTextOperand(Tok t, Func<string, bool> isText) =>
         t != null && (t.Kind == K.Str || (t.Kind == K.Var && isText(t.Text)));
 
@@ -295,6 +337,7 @@ static class TSql
             if (depth == 1 && t[i].Is(",")) { defs.Add(cur); cur = new List<Tok>(); continue; }
             cur.Add(t[i]);
         }
+        if (i >= t.Count) return t;   // unbalanced: let SQLite report it
         if (cur.Count > 0) defs.Add(cur);
         string identity = null;
         var outDefs = new List<List<Tok>>();
@@ -306,7 +349,7 @@ static class TSql
             {
                 if (identity != null && def.Any(x => x.Kw("PRIMARY")))
                 {
-                    var cols = def.SkipWhile(x => !x.Is("(")).Where(x => x.Kind == K.Word && !x.Kw("ASC", "DESC")).Select(x => x.Name).ToList();
+                    var cols = def.SkipWhile(x => !x.Is("(")).TakeWhile(x => !x.Is(")")).Where(x => x.Kind == K.Word && !x.Kw("ASC", "DESC")).Select(x => x.Name).ToList();
                     if (cols.Count == 1 && cols[0].Equals(identity, StringComparison.OrdinalIgnoreCase)) continue;
                 }
                 outDefs.Add(def);
@@ -318,7 +361,7 @@ static class TSql
             var type = new List<Tok>();
             if (j < def.Count && def[j].Kind == K.Word && !def[j].Kw("IDENTITY", "NOT", "NULL", "DEFAULT", "CONSTRAINT", "PRIMARY", "COLLATE"))
             {
-                type.Add(def[j++]);
+                type.Add(new Tok(K.Word, def[j++].Name));   // [int] → int: the declared type is read back later
                 if (j < def.Count && def[j].Is("(")) { do type.Add(def[j]); while (!def[j++].Is(")")); }
             }
             var rest = def.Skip(j).ToList();
@@ -368,7 +411,7 @@ static class TSql
         {
             if (def[i].Kw("CLUSTERED", "NONCLUSTERED")) continue;
             if (def[i].Kw("WITH") && i + 1 < def.Count && def[i + 1].Is("("))
-            { int d = 0; do { if (def[i].Is("(")) d++; if (def[i].Is(")")) d--; i++; } while (i < def.Count && d > 0); i--; continue; }
+            { int d = 0; i++; do { if (def[i].Is("(")) d++; if (def[i].Is(")")) d--; i++; } while (i < def.Count && d > 0); i--; continue; }
             if (def[i].Kw("ON", "TEXTIMAGE_ON") && i + 1 < def.Count && def[i + 1].Name.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase)) { i++; continue; }
             r.Add(def[i]);
         }

@@ -1,0 +1,31 @@
+using System.Linq;
+using Xunit;
+
+namespace Tests
+{
+    public class AnaEkranTests
+    {
+        [Fact]
+        public void BolgeBasligiVeAyniSekme()
+        {
+            string eski = TalvaDex.Reg.Oku("Bolge");
+            TalvaDex.Reg.Kaydet("Bolge", "Mersin");
+            try
+            {
+                using (var f = TestBase.AnaEkran())
+                {
+                    Assert.Equal("MivotoPos", f.Text);
+                    Assert.Single(f.MdiChildren.OfType<TalvaDex.frmAnaSekme>());
+
+                    TestBase.Tikla(f, "barAnaSayfa");
+                    Assert.Single(f.MdiChildren.OfType<TalvaDex.frmAnaSekme>());
+                }
+            }
+            finally
+            {
+                TalvaDex.Reg.Kaydet("Bolge", eski);
+                TalvaDex.Reg.TopluOku();
+            }
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using Lib;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Shared by the tests: the shop database that the test command made (LibdbHelper reads the
+    /// registry values that the command wrote), a login as the program does it, and the answers
+    /// to the message boxes that a screen shows while a test presses its buttons.
+    /// </summary>
+    public static class TestBase
+    {
+        public static System.Data.SqlClient.SqlConnection Con()
+        {
+            return new LibdbHelper().con();
+        }
+
+        /// <summary>Logs in through the program's own login screen.</summary>
+        public static void Giris(string parola = "1")
+        {
+            using (var f = new TalvaDex.frmGiris())
+            {
+                f.Show();
+                f.txtParola.Text = parola;
+                f.btnGiris.PerformClick();
+            }
+        }
+
+        /// <summary>A field of a form (the designers keep their controls private).</summary>
+        public static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(nesne);
+        }
+
+        /// <summary>The main window as the start opens it, shown.</summary>
+        public static TalvaDex.frmAnaEkran AnaEkran()
+        {
+            TalvaDex.Reg.TopluOku();
+            var f = new TalvaDex.frmAnaEkran(1);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Clicks a ribbon item of the main window by its designer name.</summary>
+        public static void Tikla(TalvaDex.frmAnaEkran f, string ad)
+        {
+            Alan<DevExpress.XtraBars.BarItem>(f, ad).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>A text unique to this test run, for names and barcodes.</summary>
+        public static string Yeni(string onEk)
+        {
+            return onEk + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>
+        /// Runs the action while every message box that opens is answered with the given result;
+        /// returns the texts of the boxes shown.
+        /// </summary>
+        public static List<string> Cevapla(Action action, DialogResult cevap = DialogResult.OK)
+        {
+            var metinler = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    metinler.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { MesajMetni(f) })));
+                    f.DialogResult = f.AcceptButton != null && cevap == DialogResult.OK ? DialogResult.OK : cevap;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return metinler;
+        }
+
+        static string MesajMetni(Form f)
+        {
+            var alan = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return alan == null ? "" : Convert.ToString(alan.GetValue(f));
+        }
+    }
+}
