@@ -43,6 +43,9 @@ PY
 # The values the settings screen writes: the shop database, and the central server's address
 # in place of the fixed one in the code.
 seed_registry() {
+    if [ "$1" = "--if-unset" ] && grep -qs 'name="SQLServer"' "$HOME/.mono/registry/CurrentUser/software/bs/sql/values.xml"; then
+        return
+    fi
     reg_set software/bs/sql SQLServer "127.0.0.1,$SQL_PORT"
     reg_set software/bs/sql SQLData "$SQL_DATA"
     reg_set software/bs/sql SQLUser "$SQL_USER"
@@ -62,4 +65,17 @@ start_stubs() {
 stop_stubs() {
     "$ROOT/stubs/SqlServer/stop.sh" --pidfile "$1/sql.pid" || true
     "$ROOT/stubs/SqlServer/stop.sh" --pidfile "$1/sunucu.pid" || true
+}
+
+# run_gui EXE ARGS: runs a program of bin/ under Mono on $DISPLAY, or under Xvfb when there is none,
+# from a working folder where the code's C:\ paths land (C: is a folder there).
+run_gui() {
+    local exe="$1"; shift
+    mkdir -p "$RUN/app/C:"
+    cd "$RUN/app"
+    if [ -n "$DISPLAY" ]; then
+        mono "$ROOT/bin/$exe" "$@"
+    else
+        xvfb-run -a -s "-screen 0 1280x1024x24" mono "$ROOT/bin/$exe" "$@"
+    fi
 }

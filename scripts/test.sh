@@ -20,7 +20,8 @@ start_stubs "$T/data"
 trap 'stop_stubs "$T/data"; rm -rf "$T"' EXIT
 seed_registry
 
-# The program's Windows paths (C:\...) become file names in the working folder.
+# The code's C:\ paths land in a C: folder of the tests' folder, where xunit runs.
+mkdir -p "$ROOT/tests/bin/C:"
 cd "$T/cwd"
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -noshadow -xml "$T/results.xml" "$@"

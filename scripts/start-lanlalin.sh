@@ -1,0 +1,12 @@
+#!/bin/bash
+# Starts LanlaLin against the stand-ins (their data stays in run/data between starts) on $DISPLAY,
+# or under Xvfb when there is none.
+set -e
+source "$(dirname "$0")/common.sh"
+install_missing
+build
+mkdir -p "$RUN/data"
+start_stubs "$RUN/data"
+trap 'stop_stubs "$RUN/data"' EXIT
+seed_registry --if-unset
+run_gui LanlaLin.exe "$@"
