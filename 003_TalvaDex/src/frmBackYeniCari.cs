@@ -22,7 +22,7 @@ namespace TalvaDex
         private PanelControl panelControl3;
         private Label label5;
         private RichTextBox txtAdres;
-        private TextEdit txtAcilisBorc;
+        public TextEdit txtAcilisBorc;
         private Label label2;
         private PanelControl panelControl2;
         private TextEdit txtTel1;
@@ -30,11 +30,11 @@ namespace TalvaDex
         private TextEdit txtTel2;
         private Label label7;
         private PanelControl panelControl1;
-        private TextEdit txtCariAd;
+        public TextEdit txtCariAd;
         private Label label1;
-        private ErrorProvider errorProvider1;
+        public ErrorProvider errorProvider1;
         private SimpleButton btnVazgec;
-        private SimpleButton btnEkle;
+        public SimpleButton btnEkle;
         private PanelControl panelControl5;
         private Label label9;
         private PanelControl pnlIlce;
@@ -115,7 +115,7 @@ namespace TalvaDex
                         Lib.frFis FisMdl = new Lib.frFis()
                         {
                             Aktif = true,
-                            CariId = CariId,
+                            CariId = Sonuc,
                             KullaniciId = Lib.Global.AktifKullaniciId,
                             Tarih = DateTime.Now,
                             Tip = 5,
@@ -133,7 +133,7 @@ namespace TalvaDex
                                 FisId = FisId,
                                 Fiyat = Convert.ToDecimal(txtAcilisBorc.Text.Trim()),
                                 Miktar = 1,
-                                CariId = CariId,
+                                CariId = Sonuc,
                                 UrunId = 0
                             };
                             FisDetayId = Lib.Ekle.FisDetay(db.con(), FisDetayMdl);
@@ -471,7 +471,7 @@ namespace TalvaDex
             // 
             btnEkle.Appearance.Font = new Font("Segoe UI", 10.2F, FontStyle.Regular, GraphicsUnit.Point, 162);
             btnEkle.Appearance.Options.UseFont = true;
-            btnEkle.DialogResult = DialogResult.Cancel;
+            btnEkle.DialogResult = DialogResult.None;
             btnEkle.Image = (Image)resources.GetObject("btnEkle.Image");
             btnEkle.Location = new Point(396, 311);
             btnEkle.Margin = new Padding(3, 2, 3, 2);
