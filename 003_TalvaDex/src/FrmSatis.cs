@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO.Ports;
 using Lib;
-using Hugin.POS.CompactPrinter;
-using Hugin.POS.CompactPrinter.Emul.Character;
 using System.Management;
 using System.Linq;
 namespace TalvaDex

@@ -20,7 +20,17 @@ namespace TalvaDex
 
             int FirmaId;
             int.TryParse(Reg.Oku("FirmaId"), out FirmaId);
-            Application.Run(new frmAnaEkran(FirmaId));
+            // The user's opening screen, saved in Kayitlar.frmKullanici.
+            switch (Login.Kullanicim.AcilisEkran)
+            {
+                case "Satis":
+                    Application.Run(new frmSatis(FirmaId));
+                    break;
+                case "AnaEkran":
+                default:
+                    Application.Run(new frmAnaEkran(FirmaId));
+                    break;
+            }
         }
     }
 }

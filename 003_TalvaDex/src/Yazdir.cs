@@ -25,7 +25,7 @@ namespace TalvaDex
                 XtraReport rapor = new XtraReport();
 
                 string YazdirmadanOnceOnizle = Reg.Oku("YazdirmadanOnceOnizle");
-                string adYaz = Lib.Reg.OkuYazici("Fis");
+                string adYaz = Reg.OkuYazici("Fis");
 
                 // Gives up only when printing directly with no receipt printer set. Preview mode
                 // needs no printer name.
@@ -137,7 +137,7 @@ namespace TalvaDex
            List<Lib.frFisDetay> FisDetayListe = Lib.Liste.FisDetay(db.con(), FisId);
             XtraReport rapor = new XtraReport();
 
-            string adYaz = Lib.Reg.OkuYazici("Fis");
+            string adYaz = Reg.OkuYazici("Fis");
 
             if (adYaz == "") { return false; }
             // Product lines have positive UrunId and discount lines negative UrunId. Both sums
@@ -235,7 +235,7 @@ namespace TalvaDex
                 {
                     TeklifFisi teklif = new TeklifFisi();
 
-                    teklif.Firma = Reg.Oku("Firma");
+                    teklif.Firma = Reg.Oku("FirmaAdi");
                     teklif.Tarih = fis.Tarih;
                     teklif.CariAd = fis.Cari;
                     teklif.CariTel = cari.Telefon;
@@ -321,7 +321,7 @@ namespace TalvaDex
 
                 XtraReport rapor = new XtraReport();
 
-                string adYaz = Lib.Reg.OkuYazici("Fis");
+                string adYaz = Reg.OkuYazici("Fis");
 
                 if (adYaz == "" && YaziciTipi != "A4") { Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
 
@@ -615,7 +615,7 @@ namespace TalvaDex
             {
 
                 Loader.Ac();
-                string adYaz = Lib.Reg.OkuYazici("Fis");
+                string adYaz = Reg.OkuYazici("Fis");
                 string sYazdirmadanOnceOnizle = Reg.Oku("YazdirmadanOnceOnizle");
 
                 // As with receipts, a missing printer only matters when preview is off.
@@ -665,7 +665,7 @@ namespace TalvaDex
             try
             {
                 string adYaz = "";
-                adYaz = Lib.Reg.OkuYazici("Etiket");
+                adYaz = Reg.OkuYazici("Etiket");
 
                 if (adYaz == "") { return false; }
 

@@ -52,6 +52,7 @@ namespace TalvaDex
             frmAnaSekme f = new frmAnaSekme();
             FormSekme(f, 1);
             Loader.Kapat();
+            timer1.Start();
         }
 
         public void FormSekme(System.Windows.Forms.Form ctr, int n, bool multi)

@@ -34,6 +34,8 @@ namespace TalvaDex.Kayitlar
         public SimpleButton btnSil;
         public SimpleButton btnAktif;
         public SimpleButton btnHareket;
+        public SimpleButton btnRafYazdir;
+        public SimpleButton btnBarkodYazdir;
         private PanelControl panelControl3;
         private Label label1;
         public TextEdit txtUrunAd;
@@ -349,6 +351,32 @@ namespace TalvaDex.Kayitlar
             }
         }
 
+        // Prints the selected product's shelf label (Raf) or barcode label on the label printer.
+        private void EtiketYazdir(bool Raf)
+        {
+            if (Secili(gridView1, "Lütfen Ürün Seçiniz") == 0)
+            {
+                return;
+            }
+            string Ad = Convert.ToString(gridView1.GetFocusedRowCellValue(gridView1.Columns["Ad"]));
+            decimal Fiyat = Convert.ToDecimal(gridView1.GetFocusedRowCellValue(gridView1.Columns["SatisFiyat"]));
+            string Barkod = Convert.ToString(gridView1.GetFocusedRowCellValue(gridView1.Columns["Barkod"]));
+            if (!(Raf ? Yazdir.Raf(Ad, Fiyat, Barkod) : Yazdir.Barkod(Ad, Fiyat, Barkod, Reg.OkuYazici("Etiket"))))
+            {
+                Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı");
+            }
+        }
+
+        private void btnRafYazdir_Click(object sender, EventArgs e)
+        {
+            EtiketYazdir(true);
+        }
+
+        private void btnBarkodYazdir_Click(object sender, EventArgs e)
+        {
+            EtiketYazdir(false);
+        }
+
         // Adds (Id 0) or renames the category with the name typed; a name another category has is refused.
         private void KategoriKaydet(int Id)
         {
@@ -483,6 +511,8 @@ namespace TalvaDex.Kayitlar
             btnSil = new SimpleButton();
             btnAktif = new SimpleButton();
             btnHareket = new SimpleButton();
+            btnRafYazdir = new SimpleButton();
+            btnBarkodYazdir = new SimpleButton();
             panelControl3 = new PanelControl();
             label1 = new Label();
             txtUrunAd = new TextEdit();
@@ -627,6 +657,8 @@ namespace TalvaDex.Kayitlar
             panelControl2.Controls.Add(btnSil);
             panelControl2.Controls.Add(btnAktif);
             panelControl2.Controls.Add(btnHareket);
+            panelControl2.Controls.Add(btnRafYazdir);
+            panelControl2.Controls.Add(btnBarkodYazdir);
             panelControl2.Dock = DockStyle.Top;
             panelControl2.Name = "panelControl2";
             panelControl2.Size = new Size(992, 48);
@@ -699,6 +731,24 @@ namespace TalvaDex.Kayitlar
             btnHareket.TabIndex = 7;
             btnHareket.Text = "Hareketler";
             btnHareket.Click += new EventHandler(btnHareket_Click);
+            // 
+            // btnRafYazdir
+            // 
+            btnRafYazdir.Location = new Point(815, 8);
+            btnRafYazdir.Name = "btnRafYazdir";
+            btnRafYazdir.Size = new Size(85, 32);
+            btnRafYazdir.TabIndex = 8;
+            btnRafYazdir.Text = "Raf Etiketi";
+            btnRafYazdir.Click += new EventHandler(btnRafYazdir_Click);
+            // 
+            // btnBarkodYazdir
+            // 
+            btnBarkodYazdir.Location = new Point(905, 8);
+            btnBarkodYazdir.Name = "btnBarkodYazdir";
+            btnBarkodYazdir.Size = new Size(80, 32);
+            btnBarkodYazdir.TabIndex = 9;
+            btnBarkodYazdir.Text = "Barkod";
+            btnBarkodYazdir.Click += new EventHandler(btnBarkodYazdir_Click);
             // 
             // panelControl3
             // 

@@ -27,6 +27,7 @@ namespace TalvaDex.Kayitlar
         public TextEdit txtMiktar;
         public SimpleButton btnEkle;
         public SimpleButton btnCikar;
+        public SimpleButton btnYazdir;
         public GridControl gridControl1;
         public GridView gridView1;
 
@@ -89,6 +90,11 @@ namespace TalvaDex.Kayitlar
             ListeGoster();
         }
 
+        private void btnYazdir_Click(object sender, EventArgs e)
+        {
+            Yazdir.Siparis(Siparisler);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -110,6 +116,7 @@ namespace TalvaDex.Kayitlar
             txtMiktar = new TextEdit();
             btnEkle = new SimpleButton();
             btnCikar = new SimpleButton();
+            btnYazdir = new SimpleButton();
             gridControl1 = new GridControl();
             gridView1 = new GridView();
             ((ISupportInitialize)panelControl1).BeginInit();
@@ -132,6 +139,7 @@ namespace TalvaDex.Kayitlar
             panelControl1.Controls.Add(txtMiktar);
             panelControl1.Controls.Add(btnEkle);
             panelControl1.Controls.Add(btnCikar);
+            panelControl1.Controls.Add(btnYazdir);
             panelControl1.Dock = DockStyle.Top;
             panelControl1.Name = "panelControl1";
             panelControl1.Size = new Size(900, 48);
@@ -197,6 +205,15 @@ namespace TalvaDex.Kayitlar
             btnCikar.TabIndex = 4;
             btnCikar.Text = "Çıkar";
             btnCikar.Click += new EventHandler(btnCikar_Click);
+            // 
+            // btnYazdir
+            // 
+            btnYazdir.Location = new Point(845, 8);
+            btnYazdir.Name = "btnYazdir";
+            btnYazdir.Size = new Size(50, 32);
+            btnYazdir.TabIndex = 5;
+            btnYazdir.Text = "Yazdır";
+            btnYazdir.Click += new EventHandler(btnYazdir_Click);
             // 
             // gridControl1
             // 

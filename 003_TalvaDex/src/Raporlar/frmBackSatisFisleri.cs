@@ -24,6 +24,7 @@ namespace TalvaDex.Raporlar
         public SimpleButton btnListele;
         public SimpleButton btnDetay;
         public SimpleButton btnSil;
+        public SimpleButton btnYazdir;
         public Label lblOdemeTipi;
         public GridControl gridControl1;
         public GridView gridView1;
@@ -142,6 +143,16 @@ namespace TalvaDex.Raporlar
             ListeGetir();
         }
 
+        // Prints the selected receipt again on the receipt printer.
+        private void btnYazdir_Click(object sender, EventArgs e)
+        {
+            int FisId = SeciliFis();
+            if (FisId > 0 && !Yazdir.Fis(FisId))
+            {
+                Msj.UyariGoster("İşlem Başarısız");
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -163,6 +174,7 @@ namespace TalvaDex.Raporlar
             btnListele = new SimpleButton();
             btnDetay = new SimpleButton();
             btnSil = new SimpleButton();
+            btnYazdir = new SimpleButton();
             lblOdemeTipi = new Label();
             gridControl1 = new GridControl();
             gridView1 = new GridView();
@@ -192,6 +204,7 @@ namespace TalvaDex.Raporlar
             panelControl1.Controls.Add(btnListele);
             panelControl1.Controls.Add(btnDetay);
             panelControl1.Controls.Add(btnSil);
+            panelControl1.Controls.Add(btnYazdir);
             panelControl1.Controls.Add(lblOdemeTipi);
             panelControl1.Dock = DockStyle.Top;
             panelControl1.Name = "panelControl1";
@@ -269,9 +282,18 @@ namespace TalvaDex.Raporlar
             btnSil.Text = "Sil";
             btnSil.Click += new EventHandler(btnSil_Click);
             // 
+            // btnYazdir
+            // 
+            btnYazdir.Location = new Point(880, 8);
+            btnYazdir.Name = "btnYazdir";
+            btnYazdir.Size = new Size(80, 32);
+            btnYazdir.TabIndex = 9;
+            btnYazdir.Text = "Yazdır";
+            btnYazdir.Click += new EventHandler(btnYazdir_Click);
+            // 
             // lblOdemeTipi
             // 
-            lblOdemeTipi.Location = new Point(880, 14);
+            lblOdemeTipi.Location = new Point(965, 14);
             lblOdemeTipi.Name = "lblOdemeTipi";
             lblOdemeTipi.Size = new Size(115, 23);
             lblOdemeTipi.TabIndex = 8;

@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
@@ -20,6 +21,7 @@ namespace TalvaDex.Raporlar
         public GridView gridView1;
         public GridControl gridControl2;
         public GridView gridView2;
+        public SimpleButton btnYazdir;
 
         public List<Lib.RprZRapor> Rapor = new List<Lib.RprZRapor>();
         private bool RaporTarihli;
@@ -116,6 +118,11 @@ namespace TalvaDex.Raporlar
             RaporGetir();
         }
 
+        private void btnYazdir_Click(object sender, EventArgs e)
+        {
+            Yazdir.ZRapor(Rapor);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -132,6 +139,7 @@ namespace TalvaDex.Raporlar
             gridView1 = new GridView();
             gridControl2 = new GridControl();
             gridView2 = new GridView();
+            btnYazdir = new SimpleButton();
             ((ISupportInitialize)gridControl1).BeginInit();
             ((ISupportInitialize)gridView1).BeginInit();
             ((ISupportInitialize)gridControl2).BeginInit();
@@ -153,6 +161,15 @@ namespace TalvaDex.Raporlar
             gridControl2.Name = "gridControl2";
             gridControl2.TabIndex = 1;
             // 
+            // btnYazdir
+            // 
+            btnYazdir.Dock = DockStyle.Bottom;
+            btnYazdir.Name = "btnYazdir";
+            btnYazdir.Size = new Size(900, 40);
+            btnYazdir.TabIndex = 2;
+            btnYazdir.Text = "Yazdır";
+            btnYazdir.Click += new EventHandler(btnYazdir_Click);
+            // 
             // frmRprZRapor
             // 
             AutoScaleDimensions = new SizeF(8F, 16F);
@@ -160,6 +177,7 @@ namespace TalvaDex.Raporlar
             ClientSize = new Size(900, 560);
             Controls.Add(gridControl2);
             Controls.Add(gridControl1);
+            Controls.Add(btnYazdir);
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "frmRprZRapor";
