@@ -157,6 +157,7 @@ namespace TalvaDex.Kayitlar
             if (Yetki.KullaniciIslemleri == false)
             {
                 Msj.UyariGoster("Bu İşlem İçin Yetkiniz Yoktur!");
+                e.NewValue = e.CurrentValue;
                 return;
             }
             frYetki y = Yetkiler[e.Index];
