@@ -5,7 +5,9 @@ set -e
 source "$(dirname "$0")/common.sh"
 install_missing
 build
-mkdir -p "$RUN/data"
+mkdir -p "$RUN/data" "$RUN/app"
+cd "$RUN/app"
+lay_layouts "$RUN/app"
 start_stubs "$RUN/data"
 trap 'stop_stubs "$RUN/data"' EXIT
 seed_registry --if-unset

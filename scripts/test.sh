@@ -15,14 +15,15 @@ RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
 export HOME="$T/home"
 rm -rf "$T"
-mkdir -p "$T/data" "$HOME" "$T/cwd"
+mkdir -p "$T/data" "$HOME"
+# The tests run in tests/bin (xunit's folder), where the code's C:\... paths are file names; the
+# stand-ins start there too, so that a backup's path means the same to both.
+cd "$ROOT/tests/bin"
+lay_layouts "$ROOT/tests/bin"
 start_stubs "$T/data"
 trap 'stop_stubs "$T/data"; rm -rf "$T"' EXIT
 seed_registry
 
-# The code's C:\ paths land in a C: folder of the tests' folder, where xunit runs.
-mkdir -p "$ROOT/tests/bin/C:"
-cd "$T/cwd"
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" "$ROOT/tests/bin/Tests.dll" -noshadow -xml "$T/results.xml" "$@"
 rc=$?

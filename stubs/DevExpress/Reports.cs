@@ -1,6 +1,11 @@
 // Stand-in for DevExpress (not the vendor's code): XtraReport as Yazdir.cs uses it. A plain stand-in
-// for the report engine: it checks and remembers the layout file, and renders the data source's
-// rows as plain text, one line a row. Only members the project calls.
+// for the report engine: it checks and reads the layout file, and renders the data source's rows
+// as plain text the way the layout says. Only members the project calls.
+// Layout (.repx here is plain XML): <XtraReport> with bands <ReportHeader>, <Detail> (once a row),
+// <ReportFooter>, each holding <Line> texts; a <DetailReport DataMember="List"> inside <Detail>
+// repeats its own bands over that list of the row. In a line, [Field] or [Field:format] is a
+// field of the row (of the first row in header and footer) and [Sum(Field):format] the sum over
+// the rows. A layout without bands prints every field of every row.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -8,7 +13,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml.Linq;
 
 namespace DevExpress.XtraReports.UI
 {
@@ -34,11 +41,41 @@ namespace DevExpress.XtraReports.UI
             var text = new StringBuilder();
             text.AppendLine(Path.GetFileName(LayoutPath ?? ""));
             IList rows = DataSource == null ? null : ListBindingHelper.GetList(DataSource) as IList;
-            if (rows != null)
+            XElement layout = LayoutPath == null ? null : XDocument.Parse(File.ReadAllText(LayoutPath)).Root;
+            if (layout != null && layout.Elements().Any())
+                Bands(text, layout, rows ?? new object[0]);
+            else if (rows != null)
                 foreach (object row in rows)
                     text.AppendLine(string.Join(" | ", TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>()
                         .Select(p => p.Name + ": " + p.GetValue(row))));
             return text.ToString();
+        }
+
+        static void Bands(StringBuilder text, XElement report, IList rows)
+        {
+            object first = rows.Count > 0 ? rows[0] : null;
+            foreach (XElement line in report.Elements("ReportHeader").Elements("Line")) text.AppendLine(Fill(line.Value, first, rows));
+            foreach (object row in rows)
+                foreach (XElement part in report.Elements("Detail").Elements())
+                    if (part.Name == "Line") text.AppendLine(Fill(part.Value, row, rows));
+                    else Bands(text, part, Value(row, (string)part.Attribute("DataMember")) as IList ?? new object[0]);
+            foreach (XElement line in report.Elements("ReportFooter").Elements("Line")) text.AppendLine(Fill(line.Value, first, rows));
+        }
+
+        static string Fill(string line, object row, IList rows)
+        {
+            return Regex.Replace(line, @"\[(?:Sum\((\w+)\)|(\w+))(?::([^\]]+))?\]", m =>
+            {
+                object value = m.Groups[1].Success
+                    ? rows.Cast<object>().Sum(r => Convert.ToDecimal(Value(r, m.Groups[1].Value) ?? 0m))
+                    : Value(row, m.Groups[2].Value);
+                return value is IFormattable f && m.Groups[3].Success ? f.ToString(m.Groups[3].Value, null) : Convert.ToString(value);
+            });
+        }
+
+        static object Value(object row, string field)
+        {
+            return row == null ? null : TypeDescriptor.GetProperties(row)[field]?.GetValue(row);
         }
 
         /// <summary>Writes the rendered report to a new file in the printer's folder; returns its path.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: runs T-SQL statements on one SQLite file per database name, keeps
 // stored procedures in a table of that file, types result columns for the TDS layer and makes
-// BACKUP DATABASE copy the file.
+// BACKUP DATABASE copy the file (RESTORE DATABASE copies it back).
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -132,7 +132,7 @@ sealed class Db : IDisposable
         {
             if (TableExists(ProcTable)) Run($"DELETE FROM {ProcTable} WHERE name = @n", ("n", LastName(t, 2, out _)));
         }
-        else if (t[0].Kw("BACKUP")) Backup(t, prms);
+        else if (t[0].Kw("BACKUP", "RESTORE")) Backup(t, prms);
         else if (t[0].Kw("EXEC", "EXECUTE")) { ExecProcStatement(t, prms, sink); return; }
         else if (t[0].Kw("SET") && t.Count > 1 && t[1].Kind == K.Var) throw new SqlError(102, "SET @variable is not supported by the SQL Server stand-in.");
         else if (t[0].Kw("SET")) NoCount = t.Count > 2 && t[1].Kw("NOCOUNT") ? t[2].Kw("ON") : NoCount;
@@ -465,21 +465,27 @@ sealed class Db : IDisposable
         CallProc(name, args, sink);
     }
 
-    // ---------------- BACKUP DATABASE name TO DISK = 'path' ----------------
+    // ---------------- BACKUP DATABASE name TO DISK = 'path', RESTORE DATABASE name FROM DISK = 'path' ----------------
 
     void Backup(List<Tok> t, IReadOnlyDictionary<string, object> prms)
     {
         string Val(Tok x) => x.Kind == K.Var ? Convert.ToString(prms.TryGetValue(x.Text.TrimStart('@'), out var v) ? v : null) : x.Kind == K.Str ? x.Text : x.Name;
-        int to = t.FindIndex(x => x.Kw("TO"));
+        bool restore = t[0].Kw("RESTORE");
+        int to = t.FindIndex(x => x.Kw(restore ? "FROM" : "TO"));
         int eq = t.FindIndex(x => x.Is("="));
         if (t.Count < 3 || !t[1].Kw("DATABASE") || to < 0 || eq < 0 || eq + 1 >= t.Count)
-            throw new SqlError(102, "Only BACKUP DATABASE name TO DISK = 'path' is supported by the SQL Server stand-in.", 15);
+            throw new SqlError(102, "Only BACKUP DATABASE name TO DISK = 'path' and RESTORE DATABASE name FROM DISK = 'path' are supported by the SQL Server stand-in.", 15);
         string db = Val(t[2]), disk = Val(t[eq + 1]) ?? "";
         string file = FileFor(DataDir, db);
+        if (restore)
+        {
+            // The backup (a copy of the SQLite file) becomes database name.
+            if (!File.Exists(DiskPath(disk))) throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error 2(The system cannot find the file specified.).");
+            File.Copy(DiskPath(disk), file, true);
+            return;
+        }
         if (!File.Exists(file)) throw new SqlError(911, $"Database '{db}' does not exist. Make sure that the name is entered correctly.");
-        // Backslashes are folder separators (as on Windows); a relative path (also C:\...) is taken
-        // from the stand-in's working directory.
-        string target = Path.GetFullPath(Regex.Replace(disk.Replace('\\', '/'), "/{2,}", "/"));
+        string target = DiskPath(disk);
         try
         {
             if (Directory.Exists(target)) throw new IOException("is a directory");
@@ -495,6 +501,16 @@ sealed class Db : IDisposable
             string os = Directory.Exists(Path.GetDirectoryName(target)) ? "5(Access is denied.)" : "3(The system cannot find the path specified.)";
             throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error {os}.");
         }
+    }
+
+    // Backslashes are folder separators (as on Windows); a relative path (also C:\...) is taken
+    // from the stand-in's working directory. A folder that exists under the literal Windows name
+    // (as Mono on the program's side makes C:\x\y: one folder of that name) is taken as it is.
+    static string DiskPath(string disk)
+    {
+        var m = Regex.Match(disk, @"^(.+?)\\+([^\\]+)$");
+        if (m.Success && Directory.Exists(m.Groups[1].Value)) return Path.GetFullPath(Path.Combine(m.Groups[1].Value, m.Groups[2].Value));
+        return Path.GetFullPath(Regex.Replace(disk.Replace('\\', '/'), "/{2,}", "/"));
     }
 }
 

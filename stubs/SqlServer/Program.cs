@@ -10,7 +10,8 @@
 //
 // What it takes: SQL batches, sp_executesql (Dapper's parameters), stored procedures by name (the
 // body that CREATE PROCEDURE stored in the table __tsql_procedures of that file), EXEC, BACKUP
-// DATABASE (a copy of the file). T-SQL spellings rewritten for SQLite: see TSql.ToSqlite.
+// DATABASE (a copy of the file), RESTORE DATABASE (the copy back). T-SQL spellings rewritten for
+// SQLite: see TSql.ToSqlite.
 // Datetimes are stored as text 'yyyy-MM-dd HH:mm:ss.fff' (parameters, literals such as the
 // program's 'yyyy.MM.dd HH:mm:ss', GETDATE()), so they compare as text. Result column types come
 // from the declared column types of CREATE TABLE (kept in the SQLite schema), else from the values.

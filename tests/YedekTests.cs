@@ -1,0 +1,78 @@
+using Dapper;
+using Lib;
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using TalvaDex;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The backup and its upload as the sales screen's backup worker runs them (AutoYedek.Baslat,
+    /// then Ftp.Bas), the licence gate aside, and Genel.Yedekle of the settings dialog.
+    /// </summary>
+    public class YedekTests
+    {
+        // The file of that name on the FTP server of the settings, as its bytes.
+        static byte[] FtpIndir(string ad)
+        {
+            using (var istemci = new WebClient { Credentials = new NetworkCredential(Reg.Oku("FtpKullanici"), Reg.Oku("FtpSifre")) })
+            {
+                return istemci.DownloadData(Reg.Oku("FtpSunucu").TrimEnd('/') + "/" + ad);
+            }
+        }
+
+        // The worker's run: the zip holds the shop database (read back by RESTORE), the backup
+        // folder is gone, and the upload puts the zip on the FTP server as it is.
+        [Fact]
+        public void YedekZiplenipFtpyeGonderilir()
+        {
+            string cari = TestBase.Yeni("Yedek");
+            TestBase.Con().Execute("insert into frCari (Ad, Aktif) values (@cari, 1)", new { cari });
+
+            string zip = AutoYedek.Baslat();
+            string sonuc = Ftp.Bas(zip);
+
+            Assert.True(File.Exists(zip), zip);
+            Assert.False(Directory.Exists(zip.Substring(0, zip.Length - 4)));
+            string klasor = Path.Combine(Path.GetTempPath(), TestBase.Yeni("yedek"));
+            ZipFile.ExtractToDirectory(zip, klasor);
+            string geri = TestBase.Yeni("Geri");
+            TestBase.Con().Execute("RESTORE DATABASE " + geri + " FROM DISK = @bak", new { bak = Directory.GetFiles(klasor).Single() });
+            var baglanti = new SqlConnectionStringBuilder(TestBase.Con().ConnectionString) { InitialCatalog = geri };
+            using (var con = new SqlConnection(baglanti.ConnectionString))
+            {
+                Assert.Equal(1, con.ExecuteScalar<int>("select count(*) from frCari where Ad = @cari", new { cari }));
+            }
+            Assert.StartsWith("226", sonuc);
+            Assert.Equal(File.ReadAllBytes(zip), FtpIndir(zip.Substring(zip.LastIndexOf('\\') + 1)));
+        }
+
+        [Fact]
+        public void FtpBasYanlisSifredeHataMetniDoner()
+        {
+            string sifre = Reg.Oku("FtpSifre");
+            string dosya = Path.GetTempFileName();
+            try
+            {
+                Reg.Kaydet("FtpSifre", "yanlis");
+                Assert.Contains("530", Ftp.Bas(dosya));
+            }
+            finally
+            {
+                Reg.Kaydet("FtpSifre", sifre);
+                File.Delete(dosya);
+            }
+        }
+
+        [Fact]
+        public void YedekleYazilamayanKlasordeMesajVerir()
+        {
+            Assert.Equal("Lütfen farklı bir lokasyon seçip tekrar deneyiniz!", Genel.Yedekle("/olmayan/klasor", TestBase.Con()));
+        }
+    }
+}
