@@ -351,6 +351,11 @@ namespace TalvaDex
             {
                 Ekle.Odeme(db.con(), new frOdeme { FisId = fisId, OdemeTipiId = a.tip, Tutar = a.Tutar, CariId = cariId });
             }
+            if (Ayar.SatisOtomatikYazdir)
+            {
+                // The receipt: the product lines, and the discount lines' sum as the discount.
+                Yazdir.AnaEkran(doldur.Where(u => u.Id >= 0).Select(u => new frFisDetay { Id = u.Id, UrunAd = u.UrunAd, Miktar = u.Miktar, Fiyat = u.Fiyat, Tutar = u.Tutar }).ToList(), doldur.Where(u => u.Id < 0).Sum(u => u.Tutar), Global.AlinanPara);
+            }
             string tseSonuc = TSE.CreateDocument(satirlar: doldur);
             if (tseSonuc != "") Log.YazTxt("TSE : " + tseSonuc);
             Led.totalYaz();
