@@ -24,6 +24,10 @@ namespace TalvaDex
         public SimpleButton btnAktif;
         public SimpleButton btnSil;
         public SimpleButton btnEkstre;
+        public PanelControl panelControl2;
+        public SimpleButton btnEkstreYazdir;
+        public SimpleButton btnEkstreA4;
+        public SimpleButton btnCariListe;
         public GridControl gridControl1;
         public GridView gridView1;
         public GridControl gridControl2;
@@ -158,6 +162,38 @@ namespace TalvaDex
             }
         }
 
+        // The selected account's statement on the receipt paper of the settings, a line a receipt.
+        private void btnEkstreYazdir_Click(object sender, EventArgs e)
+        {
+            int CariId = SeciliCari();
+            if (CariId == 0)
+            {
+                return;
+            }
+            ListeGetirCari(false, true, CariId);
+            List<Lib.frFis> Fisler = (List<Lib.frFis>)gridControl2.DataSource;
+            List<Lib.frFisDetay> Satirlar = new List<Lib.frFisDetay>();
+            foreach (Lib.frFis Fis in Fisler)
+            {
+                Satirlar.Add(new Lib.frFisDetay { IslemTipi = Fis.Tarih.ToString("dd.MM.yyyy") + " " + Fis.Aciklama, Borc = Fis.Borc, Alacak = Fis.Alacak, Hesap = Fis.Hesap });
+            }
+            Yazdir.CariEkstre(Satirlar, Fisler.Count > 0 ? Fisler[0].Tarih : DateTime.Today, DateTime.Today, CariId, Reg.Oku("YaziciTipi"));
+        }
+
+        private void btnEkstreA4_Click(object sender, EventArgs e)
+        {
+            int CariId = SeciliCari();
+            if (CariId > 0)
+            {
+                Yazdir.CariEkstreA4(CariId);
+            }
+        }
+
+        private void btnCariListe_Click(object sender, EventArgs e)
+        {
+            Yazdir.CariListe();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -179,6 +215,10 @@ namespace TalvaDex
             btnAktif = new SimpleButton();
             btnSil = new SimpleButton();
             btnEkstre = new SimpleButton();
+            panelControl2 = new PanelControl();
+            btnEkstreYazdir = new SimpleButton();
+            btnEkstreA4 = new SimpleButton();
+            btnCariListe = new SimpleButton();
             gridControl1 = new GridControl();
             gridView1 = new GridView();
             gridControl2 = new GridControl();
@@ -279,6 +319,43 @@ namespace TalvaDex
             btnEkstre.Text = "Ekstre";
             btnEkstre.Click += new EventHandler(btnEkstre_Click);
             // 
+            // panelControl2
+            // 
+            panelControl2.Controls.Add(btnEkstreYazdir);
+            panelControl2.Controls.Add(btnEkstreA4);
+            panelControl2.Controls.Add(btnCariListe);
+            panelControl2.Dock = DockStyle.Bottom;
+            panelControl2.Name = "panelControl2";
+            panelControl2.Size = new Size(900, 48);
+            panelControl2.TabIndex = 3;
+            // 
+            // btnEkstreYazdir
+            // 
+            btnEkstreYazdir.Location = new Point(9, 8);
+            btnEkstreYazdir.Name = "btnEkstreYazdir";
+            btnEkstreYazdir.Size = new Size(120, 32);
+            btnEkstreYazdir.TabIndex = 0;
+            btnEkstreYazdir.Text = "Ekstre Yazdır";
+            btnEkstreYazdir.Click += new EventHandler(btnEkstreYazdir_Click);
+            // 
+            // btnEkstreA4
+            // 
+            btnEkstreA4.Location = new Point(135, 8);
+            btnEkstreA4.Name = "btnEkstreA4";
+            btnEkstreA4.Size = new Size(120, 32);
+            btnEkstreA4.TabIndex = 1;
+            btnEkstreA4.Text = "Ekstre A4";
+            btnEkstreA4.Click += new EventHandler(btnEkstreA4_Click);
+            // 
+            // btnCariListe
+            // 
+            btnCariListe.Location = new Point(261, 8);
+            btnCariListe.Name = "btnCariListe";
+            btnCariListe.Size = new Size(120, 32);
+            btnCariListe.TabIndex = 2;
+            btnCariListe.Text = "Cari Listesi";
+            btnCariListe.Click += new EventHandler(btnCariListe_Click);
+            // 
             // gridControl1
             // 
             gridControl1.Dock = DockStyle.Fill;
@@ -301,6 +378,7 @@ namespace TalvaDex
             ClientSize = new Size(900, 560);
             Controls.Add(gridControl1);
             Controls.Add(gridControl2);
+            Controls.Add(panelControl2);
             Controls.Add(panelControl1);
             Name = "frmBackCariIslemleri";
             Text = "Cari İşlemleri";

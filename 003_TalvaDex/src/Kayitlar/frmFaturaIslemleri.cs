@@ -44,6 +44,7 @@ namespace TalvaDex.Kayitlar
         public SimpleButton btnSil;
         public SimpleButton btnKaydet;
         public SimpleButton btnEFatura;
+        public SimpleButton btnTeklifYazdir;
         private ErrorProvider errorProvider1;
 
         private int FisId = 0;
@@ -66,6 +67,7 @@ namespace TalvaDex.Kayitlar
             {
                 Text = "Teklif İşlemleri";
                 cmbTip.Visible = false;
+                btnTeklifYazdir.Visible = true;
             }
             cmbCari.DisplayMember = "Ad";
             cmbCari.ValueMember = "Id";
@@ -301,6 +303,15 @@ namespace TalvaDex.Kayitlar
             }
         }
 
+        // The opened quote, on A4 in a preview.
+        private void btnTeklifYazdir_Click(object sender, EventArgs e)
+        {
+            if (FisId > 0)
+            {
+                Yazdir.Teklif(FisId);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -338,6 +349,7 @@ namespace TalvaDex.Kayitlar
             btnSil = new SimpleButton();
             btnKaydet = new SimpleButton();
             btnEFatura = new SimpleButton();
+            btnTeklifYazdir = new SimpleButton();
             errorProvider1 = new ErrorProvider(components);
             ((ISupportInitialize)gridFatura).BeginInit();
             ((ISupportInitialize)gridViewFatura).BeginInit();
@@ -557,6 +569,16 @@ namespace TalvaDex.Kayitlar
             btnEFatura.Visible = false;
             btnEFatura.Click += new EventHandler(btnEFatura_Click);
             // 
+            // btnTeklifYazdir
+            // 
+            btnTeklifYazdir.Location = new Point(350, 507);
+            btnTeklifYazdir.Name = "btnTeklifYazdir";
+            btnTeklifYazdir.Size = new Size(120, 38);
+            btnTeklifYazdir.TabIndex = 14;
+            btnTeklifYazdir.Text = "Teklif Yazdır";
+            btnTeklifYazdir.Visible = false;
+            btnTeklifYazdir.Click += new EventHandler(btnTeklifYazdir_Click);
+            // 
             // errorProvider1
             // 
             errorProvider1.ContainerControl = this;
@@ -575,6 +597,7 @@ namespace TalvaDex.Kayitlar
             Controls.Add(btnSil);
             Controls.Add(btnKaydet);
             Controls.Add(btnEFatura);
+            Controls.Add(btnTeklifYazdir);
             Name = "frmFaturaIslemleri";
             Text = "Fatura İşlemleri";
             Load += new EventHandler(frmFaturaIslemleri_Load);
