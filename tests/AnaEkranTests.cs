@@ -27,5 +27,18 @@ namespace Tests
                 TalvaDex.Reg.TopluOku();
             }
         }
+
+        [Fact]
+        public void FaturaVeTeklifAyriSekmeler()
+        {
+            TestBase.Giris("1");
+            using (var f = TestBase.AnaEkran())
+            {
+                TestBase.Tikla(f, "barFaturaIslemleri");
+                TestBase.Tikla(f, "barTeklifIslemleri");
+                TestBase.Tikla(f, "barTeklifIslemleri");
+                Assert.Equal(2, f.MdiChildren.OfType<TalvaDex.Kayitlar.frmFaturaIslemleri>().Count());
+            }
+        }
     }
 }

@@ -204,7 +204,8 @@ namespace TalvaDex
             Loader.Ac();
             frmFaturaIslemleri f = new frmFaturaIslemleri(0, "Teklif");
 
-            FormSekme(f, 1);
+            // The quotes screen is the invoices form too: its own n keeps it apart from "Fatura".
+            FormSekme(f, 2);
             Loader.Kapat();
         }
         #endregion
