@@ -33,9 +33,10 @@ if [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; then
     exit 0
 fi
 
-# The test CA and the server certificate for every host name.
+# The test CA and the server certificate for every host name. The CA's name is its own, so that a
+# CA of another checkout that the trust stores still hold is not taken for it.
 if [ ! -f "$ca/server.crt" ]; then
-    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=TalvaDex test CA" \
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=TalvaDex test CA $(date +%s%N)" \
         -addext "basicConstraints=critical,CA:TRUE" -addext "keyUsage=critical,keyCertSign,cRLSign" \
         -keyout "$ca/ca.key" -out "$ca/ca.crt" 2>/dev/null
     openssl req -newkey rsa:2048 -nodes -subj "/CN=api.posvendor.example" \
