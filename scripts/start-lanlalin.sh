@@ -23,3 +23,5 @@ sunucu_sorgu "insert into frFirma (FirmaAdi, Aktif, Aktarim, AktarimGun) select 
 # The updater starts TalvaDex from its folder; Mono finds the libraries beside it through MONO_PATH.
 export MONO_PATH="$ROOT/bin"
 run_gui LanlaLin.exe
+# The updater ends by starting TalvaDex: the stand-ins stay up while that runs.
+while pgrep -f 'TalvaDex\.exe' >/dev/null; do sleep 1; done
