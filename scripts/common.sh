@@ -141,6 +141,6 @@ run_gui() {
     if [ -n "$DISPLAY" ]; then
         mono "$ROOT/bin/$exe" "$@"
     else
-        xvfb-run -a -s "-screen 0 1280x1024x24" mono "$ROOT/bin/$exe" "$@"
+        xvfb-run -a -s "-screen 0 1920x1080x24" mono "$ROOT/bin/$exe" "$@"
     fi
 }
