@@ -52,6 +52,7 @@ namespace Tests
                     f.cmbBolge.Text = bolge;
                     f.chkIsimlerBuyuk.Checked = buyuk;
                     f.cmbFisYazici.Text = yazici;
+                    f.cmbYaziciTipi.Text = "58MM";
                     var mesajlar = TestBase.Cevapla(() => f.btnKaydet.PerformClick());
                     Assert.Contains(mesajlar, m => m.Contains("Ayarlar Kaydedildi"));
                 }
@@ -62,6 +63,7 @@ namespace Tests
                 Reg.TopluOku();
                 Assert.Equal(bolge, Lib.Ayar.Bolge);
                 Assert.Equal(yazici, Reg.OkuYazici("Fis"));
+                Assert.Equal("58MM", Reg.Oku("YaziciTipi"));
                 Assert.True(Reg.OkuAyar("AyarlarYapildi"));
             }
             finally

@@ -42,6 +42,7 @@ namespace TalvaDex
         public CheckBox chkTicari1Aktif;
         public ComboBox cmbFisYazici;
         public ComboBox cmbEtiketYazici;
+        public ComboBox cmbYaziciTipi;
         public TextEdit txtSqlServer;
         public TextEdit txtSqlData;
         public TextEdit txtSqlUser;
@@ -119,6 +120,7 @@ namespace TalvaDex
             }
             cmbFisYazici.Text = Reg.OkuYazici("Fis");
             cmbEtiketYazici.Text = Reg.OkuYazici("Etiket");
+            cmbYaziciTipi.Text = Reg.Oku("YaziciTipi");
 
             txtSqlServer.Text = Reg.OkuSQL("SQLServer");
             txtSqlData.Text = Reg.OkuSQL("SQLData");
@@ -189,6 +191,8 @@ namespace TalvaDex
 
             Reg.KaydetYazici("Fis", cmbFisYazici.Text.Trim());
             Reg.KaydetYazici("Etiket", cmbEtiketYazici.Text.Trim());
+            // The paper width that Yazdir picks the receipt and statement layouts by.
+            Reg.Kaydet("YaziciTipi", cmbYaziciTipi.Text.Trim());
 
             Reg.KaydetAyar("AyarlarYapildi", true);
             // Loaded again so the running program uses the new values at once.
@@ -241,6 +245,16 @@ namespace TalvaDex
         /// </summary>
         private static void Satir(PanelControl panel, string baslik, Control editor, int sira)
         {
+            // A switch carries its own caption, so that a long caption does not cover it.
+            if (editor is CheckBox)
+            {
+                editor.Text = baslik;
+                editor.Location = new Point(8, 6 + sira * 32);
+                editor.Size = new Size(310, 28);
+                editor.TabIndex = sira;
+                panel.Controls.Add(editor);
+                return;
+            }
             Label label = new Label();
             label.AutoSize = true;
             label.Location = new Point(8, 10 + sira * 32);
@@ -283,6 +297,7 @@ namespace TalvaDex
             chkTicari1Aktif = new CheckBox();
             cmbFisYazici = new ComboBox();
             cmbEtiketYazici = new ComboBox();
+            cmbYaziciTipi = new ComboBox();
             txtSqlServer = new TextEdit();
             txtSqlData = new TextEdit();
             txtSqlUser = new TextEdit();
@@ -366,9 +381,11 @@ namespace TalvaDex
             // 
             Satir(pnlYazici, "Fiş Yazıcısı :", cmbFisYazici, 0);
             Satir(pnlYazici, "Etiket Yazıcısı :", cmbEtiketYazici, 1);
+            Satir(pnlYazici, "Kağıt Tipi :", cmbYaziciTipi, 2);
+            cmbYaziciTipi.Items.AddRange(new object[] { "58MM", "80MM" });
             pnlYazici.Location = new Point(345, 375);
             pnlYazici.Name = "pnlYazici";
-            pnlYazici.Size = new Size(330, 75);
+            pnlYazici.Size = new Size(330, 107);
             pnlYazici.TabIndex = 2;
             // 
             // pnlSql
