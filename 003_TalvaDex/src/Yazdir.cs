@@ -323,7 +323,7 @@ namespace TalvaDex
 
                 string adYaz = Reg.OkuYazici("Fis");
 
-                if (adYaz == "" && YaziciTipi != "A4") { Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
+                if (adYaz == "" && YaziciTipi != "A4") { Loader.Kapat(); Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
 
                 LibdbHelper db = new LibdbHelper();
                 Lib.frCari cariGetir = Lib.Liste.Cari(db.con(), CariId).FirstOrDefault();
@@ -340,6 +340,7 @@ namespace TalvaDex
                 }
                 else
                 {
+                    Loader.Kapat();
                     Msj.UyariGoster("Lütfen Kağıt Tipi Tanımlayın");
                     return false;
                 }
