@@ -13,6 +13,8 @@ build
 PACKAGES=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
 RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
+# The stand-ins build with the same package folder whatever HOME the tests get.
+export NUGET_PACKAGES="$PACKAGES"
 export HOME="$T/home"
 rm -rf "$T"
 mkdir -p "$T/data" "$HOME"
