@@ -75,6 +75,19 @@ namespace TalvaDex
             return Convert.ToInt32(gridView1.GetFocusedRowCellValue(gridView1.Columns["Id"]));
         }
 
+        // Lists the accounts again after a change, or tells that it failed.
+        private void Yenile(int Sonuc)
+        {
+            if (Sonuc > 0)
+            {
+                ListeGetirCari(true, false, 0);
+            }
+            else
+            {
+                Msj.UyariGoster("İşlem Başarısız");
+            }
+        }
+
         private void frmBackCariIslemleri_Load(object sender, EventArgs e)
         {
             ListeGetirCari(true, false, 0);
@@ -107,33 +120,17 @@ namespace TalvaDex
         private void btnPasif_Click(object sender, EventArgs e)
         {
             int CariId = SeciliCari();
-            if (CariId == 0)
+            if (CariId > 0)
             {
-                return;
-            }
-            if (Lib.Ekle.CariPasif(db.con(), CariId) > 0)
-            {
-                ListeGetirCari(true, false, 0);
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
+                Yenile(Lib.Ekle.CariPasif(db.con(), CariId));
             }
         }
 
         private void btnAktif_Click(object sender, EventArgs e)
         {
-            if (SeciliCari() == 0)
+            if (SeciliCari() > 0)
             {
-                return;
-            }
-            if (Lib.Ekle.CariAktif(db.con(), Convert.ToString(gridView1.GetFocusedRowCellValue(gridView1.Columns["Ad"]))) > 0)
-            {
-                ListeGetirCari(true, false, 0);
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
+                Yenile(Lib.Ekle.CariAktif(db.con(), Convert.ToString(gridView1.GetFocusedRowCellValue(gridView1.Columns["Ad"]))));
             }
         }
 

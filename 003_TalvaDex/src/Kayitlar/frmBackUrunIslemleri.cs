@@ -116,6 +116,20 @@ namespace TalvaDex.Kayitlar
             return Convert.ToInt32(view.GetFocusedRowCellValue(view.Columns["Id"]));
         }
 
+        // Lists the products again after a change, or tells that it failed.
+        private bool Yenile(int Sonuc)
+        {
+            if (Sonuc > 0)
+            {
+                UrunListele();
+            }
+            else
+            {
+                Msj.UyariGoster("İşlem Başarısız");
+            }
+            return Sonuc > 0;
+        }
+
         private void Temizle()
         {
             UrunId = 0;
@@ -231,24 +245,15 @@ namespace TalvaDex.Kayitlar
             {
                 Urun.PluNo = Lib.Bilgi.PluGetir(db.con());
             }
-            if (Lib.Ekle.Urun(db.con(), Urun) > 0)
+            if (Yenile(Lib.Ekle.Urun(db.con(), Urun)))
             {
                 Temizle();
-                UrunListele();
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
             }
         }
 
         private void btnFiyat_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.FiyatDegistirme))
-            {
-                return;
-            }
-            int Id = Secili(gridView1, "Lütfen Ürün Seçiniz");
+            int Id = Yetkili(Lib.Yetki.FiyatDegistirme) ? Secili(gridView1, "Lütfen Ürün Seçiniz") : 0;
             if (Id == 0)
             {
                 return;
@@ -259,24 +264,15 @@ namespace TalvaDex.Kayitlar
                 return;
             }
             // UrunFiyat writes the old and the new price to frTabloLog (Ekle.TabloLog).
-            if (Lib.Ekle.UrunFiyat(db.con(), Convert.ToDecimal(txtYeniFiyat.Text.Trim()), Id) > 0)
+            if (Yenile(Lib.Ekle.UrunFiyat(db.con(), Convert.ToDecimal(txtYeniFiyat.Text.Trim()), Id)))
             {
                 txtYeniFiyat.Text = "";
-                UrunListele();
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
             }
         }
 
         private void btnAlis_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView1, "Lütfen Ürün Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView1, "Lütfen Ürün Seçiniz") : 0;
             if (Id == 0)
             {
                 return;
@@ -288,57 +284,29 @@ namespace TalvaDex.Kayitlar
             }
             // The VAT rate stays as the product has it.
             int Kdv = Convert.ToInt32(gridView1.GetFocusedRowCellValue(gridView1.Columns["KdvOrani"]));
-            if (Lib.Ekle.UrunAlis(db.con(), Id, Convert.ToDecimal(txtYeniAlis.Text.Trim()), Kdv) > 0)
+            if (Yenile(Lib.Ekle.UrunAlis(db.con(), Id, Convert.ToDecimal(txtYeniAlis.Text.Trim()), Kdv)))
             {
                 txtYeniAlis.Text = "";
-                UrunListele();
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
             }
         }
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView1, "Lütfen Ürün Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView1, "Lütfen Ürün Seçiniz") : 0;
             if (Id == 0 || !Msj.Soru("Seçili Ürün Silinecektir. Devam Etmek İstiyormusunuz?"))
             {
                 return;
             }
             // Sil.Urun makes the product passive: its movements stay and Aktif Yap brings it back.
-            if (Lib.Sil.Urun(db.con(), Id) > 0)
-            {
-                UrunListele();
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
-            }
+            Yenile(Lib.Sil.Urun(db.con(), Id));
         }
 
         private void btnAktif_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView1, "Lütfen Ürün Seçiniz") : 0;
+            if (Id > 0)
             {
-                return;
-            }
-            int Id = Secili(gridView1, "Lütfen Ürün Seçiniz");
-            if (Id == 0)
-            {
-                return;
-            }
-            if (Lib.Ekle.UrunAktif(db.con(), Id) > 0)
-            {
-                UrunListele();
-            }
-            else
-            {
-                Msj.UyariGoster("İşlem Başarısız");
+                Yenile(Lib.Ekle.UrunAktif(db.con(), Id));
             }
         }
 
@@ -415,11 +383,7 @@ namespace TalvaDex.Kayitlar
 
         private void btnKategoriGuncelle_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView3, "Lütfen Kategori Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView3, "Lütfen Kategori Seçiniz") : 0;
             if (Id > 0)
             {
                 KategoriKaydet(Id);
@@ -428,11 +392,7 @@ namespace TalvaDex.Kayitlar
 
         private void btnKategoriPasif_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView3, "Lütfen Kategori Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView3, "Lütfen Kategori Seçiniz") : 0;
             if (Id > 0 && Lib.Ekle.KategoriPasif(db.con(), Id) > 0)
             {
                 KategoriListele();
@@ -441,11 +401,7 @@ namespace TalvaDex.Kayitlar
 
         private void btnKategoriAktif_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView3, "Lütfen Kategori Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView3, "Lütfen Kategori Seçiniz") : 0;
             if (Id > 0 && Lib.Ekle.KategoriAktif(db.con(), Id) > 0)
             {
                 KategoriListele();
@@ -454,11 +410,7 @@ namespace TalvaDex.Kayitlar
 
         private void btnKategoriSil_Click(object sender, EventArgs e)
         {
-            if (!Yetkili(Lib.Yetki.UrunYonetimi))
-            {
-                return;
-            }
-            int Id = Secili(gridView3, "Lütfen Kategori Seçiniz");
+            int Id = Yetkili(Lib.Yetki.UrunYonetimi) ? Secili(gridView3, "Lütfen Kategori Seçiniz") : 0;
             if (Id == 0)
             {
                 return;

@@ -103,7 +103,7 @@ namespace TalvaDex.Kayitlar
             cmbCari.SelectedValue = Fis.CariId;
             cmbTip.SelectedIndex = Fis.Tip == 3 ? 0 : 1;
             txtFaturaNo.Text = Fis.FaturaNo;
-            Satirlar = Lib.Liste.FisDetay(db.con(), FisId).Select(d => Satir(d.UrunId, d.UrunAd, d.Miktar, d.Fiyat, d.KdvYuzde, null)).ToList();
+            Satirlar = Lib.Liste.FisDetay(db.con(), FisId).Select(d => Satir(d.UrunId, d.UrunAd, d.Miktar, d.Fiyat, d.KdvYuzde)).ToList();
             SatirlariGoster();
             cmbCari.Enabled = false;
             cmbTip.Enabled = false;
@@ -128,7 +128,7 @@ namespace TalvaDex.Kayitlar
 
         // Prices include VAT, as Yazdir.Teklif reads them: the line total is Miktar * Fiyat and
         // the net amount is that total divided by 1 + rate / 100.
-        private static FaturaSatir Satir(int UrunId, string UrunAd, decimal Miktar, decimal Fiyat, int KdvOrani, string Barkod)
+        private static FaturaSatir Satir(int UrunId, string UrunAd, decimal Miktar, decimal Fiyat, int KdvOrani)
         {
             decimal KdvliTutar = Miktar * Fiyat;
             decimal Tutar = Math.Round(KdvliTutar / (1 + KdvOrani / 100m), 2);
@@ -141,8 +141,7 @@ namespace TalvaDex.Kayitlar
                 KdvOrani = KdvOrani,
                 Tutar = Tutar,
                 KdvTutar = KdvliTutar - Tutar,
-                KdvliTutar = KdvliTutar,
-                Barkod = Barkod
+                KdvliTutar = KdvliTutar
             };
         }
 
@@ -191,7 +190,7 @@ namespace TalvaDex.Kayitlar
                 errorProvider1.SetError(txtKdv, "Lütfen Kdv Oranı Giriniz");
                 return;
             }
-            Satirlar.Add(Satir(Urun.Id, Urun.Ad, Convert.ToDecimal(txtMiktar.Text.Trim()), Convert.ToDecimal(txtFiyat.Text.Trim()), Kdv, Urun.Barkod));
+            Satirlar.Add(Satir(Urun.Id, Urun.Ad, Convert.ToDecimal(txtMiktar.Text.Trim()), Convert.ToDecimal(txtFiyat.Text.Trim()), Kdv));
             SatirlariGoster();
         }
 
