@@ -21,36 +21,15 @@ namespace Tests
         }
 
         // Presses a button that opens frmBackYeniCari with ShowDialog and works in the dialog once it shows.
-        static void Dialogta(Button buton, Action<frmBackYeniCari> islem)
-        {
-            Exception hata = null;
-            bool acildi = false;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<frmBackYeniCari>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                timer.Stop();
-                acildi = true;
-                try { islem(d); } catch (Exception ex) { hata = ex; }
-                if (!d.IsDisposed && d.Visible) d.Close();
-            };
-            timer.Start();
-            try { buton.PerformClick(); } finally { timer.Stop(); timer.Dispose(); }
-            Assert.True(acildi);
-            if (hata != null) throw hata;
-        }
+        static void Dialogta(Button buton, Action<frmBackYeniCari> islem) => TestBase.Dialogda(buton.PerformClick, islem);
 
         // Focuses the listed account of that name; false when it is not listed.
         static bool Sec(frmBackCariIslemleri f, string ad)
         {
-            for (int i = 0; i < f.gridView1.RowCount; i++)
-            {
-                if ((string)f.gridView1.GetRowCellValue(i, "Ad") != ad) continue;
-                f.gridView1.FocusedRowHandle = i;
-                return f.gridView1.FocusedRowHandle == i;
-            }
-            return false;
+            int i = TestBase.Satir(f.gridView1, "Ad", ad);
+            if (i < 0) return false;
+            f.gridView1.FocusedRowHandle = i;
+            return f.gridView1.FocusedRowHandle == i;
         }
 
         static int YeniCari(string ad) => Ekle.Cari(TestBase.Con(), 0, ad, 1, "", "", "", "", "", "", "", "", "Back");

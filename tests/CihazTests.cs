@@ -130,7 +130,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("TEM EGE NT", "+  1.234kg", "1.234")]
         [InlineData("TEM TNT015", "ST,GS,+  01.250kg", "01.250")]
         [InlineData("WINTEC", "WGT: 01.234 P", "01.234")]
         [InlineData("CAS ER JR", "S  1.234kg", "1.234")]

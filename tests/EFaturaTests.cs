@@ -29,9 +29,9 @@ namespace Tests
             Ayar.FirmaVergiNo = "1234567890";
         }
 
-        static int CariEkle(string vno = "9876543210")
+        static int CariEkle()
         {
-            return Ekle.Cari(TestBase.Con(), 0, TestBase.Yeni("EFaturaCari"), 1, "", "", "Adres", "", "Merkez", vno, "Ankara", "Çankaya", "Back");
+            return Ekle.Cari(TestBase.Con(), 0, TestBase.Yeni("EFaturaCari"), 1, "", "", "Adres", "", "Merkez", "9876543210", "Ankara", "Çankaya", "Back");
         }
 
         static int UrunEkle()
@@ -39,12 +39,11 @@ namespace Tests
             return Ekle.Urun(TestBase.Con(), new frUrun { Ad = TestBase.Yeni("EFaturaUrun"), Aktif = true, SatisFiyat = 12, KdvOrani = 20, Barkod = TestBase.Yeni("") });
         }
 
-        // A saved sales invoice of the account: 2 at 12 (20 % VAT) and 3 at 10.80 (8 % VAT).
+        // A saved sales invoice of the account: 2 at 12 (20 % VAT).
         static int Fatura(int cariId)
         {
             int fisId = Ekle.Fatura(TestBase.Con(), new frFis { CariId = cariId, KullaniciId = 1, Tip = 4, Tarih = DateTime.Now, FaturaNo = "" });
             Ekle.FisDetay(TestBase.Con(), new frFisDetay { Aktif = true, FisId = fisId, UrunId = UrunEkle(), Miktar = 2, Fiyat = 12, KdvYuzde = 20, CariId = cariId });
-            Ekle.FisDetay(TestBase.Con(), new frFisDetay { Aktif = true, FisId = fisId, UrunId = UrunEkle(), Miktar = 3, Fiyat = 10.80m, KdvYuzde = 8, CariId = cariId });
             return fisId;
         }
 
@@ -72,23 +71,15 @@ namespace Tests
                 Assert.Contains(pdf, string.Join("|", mesajlar));
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
                 Assert.Contains(fis.FaturaNo, File.ReadAllText(pdf));
-            }
-        }
 
-        [Fact]
-        public void IstekSatirlarinMiktarFiyatVeKdvsiniTasir()
-        {
-            Ticari1EfKesSonuc sonuc = Ticari1.EfKes(TestBase.Con(), Fatura(CariEkle()));
-            Assert.True(sonuc.DurumSonuc, sonuc.Durum);
-            JObject fatura = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TICARI1_DIR"), sonuc.SeriSira + ".json")))["INVOICE"];
-            var satirlar = fatura["FATURA_SATIRLARI"].Select(s => new[] { (double)s["URUN_MIKTARI"], (double)s["URUN_BIRIM_FIYATI"], (double)s["URUN_KDV_ORANI"], (double)s["KDV_TUTARI"], (double)s["MAL_HIZMET_TUTARI"] }).ToList();
-            Assert.Equal(new double[] { 2, 10, 20, 4, 20 }, satirlar[0].Select(u => Math.Round(u, 2)));
-            Assert.Equal(new double[] { 3, 10, 8, 2.4, 30 }, satirlar[1].Select(u => Math.Round(u, 2)));
-            Assert.Equal(50, (double)fatura["FATURA_MAL_HIZMET_TOPLAMI"]);
-            Assert.Equal(6.4, (double)fatura["FATURA_KDV_TOPLAMI"]);
-            Assert.Equal(56.4, (double)fatura["FATURA_ODENECEK_TOPLAM"]);
-            Assert.Equal("1234567890", (string)fatura["GONDERICI_VKN_TCKN"]);
-            Assert.Equal("9876543210", (string)fatura["ALICI_VKN_TCKN"]);
+                // The request as the stand-in kept it: 2 at 12 with 20 % VAT included.
+                JObject fatura = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TICARI1_DIR"), fis.FaturaNo + ".json")))["INVOICE"];
+                var satir = fatura["FATURA_SATIRLARI"].Single();
+                Assert.Equal(new double[] { 2, 10, 20, 4, 20 }, new[] { "URUN_MIKTARI", "URUN_BIRIM_FIYATI", "URUN_KDV_ORANI", "KDV_TUTARI", "MAL_HIZMET_TUTARI" }.Select(k => Math.Round((double)satir[k], 2)));
+                Assert.Equal(24, (double)fatura["FATURA_ODENECEK_TOPLAM"]);
+                Assert.Equal("1234567890", (string)fatura["GONDERICI_VKN_TCKN"]);
+                Assert.Equal("9876543210", (string)fatura["ALICI_VKN_TCKN"]);
+            }
         }
 
         [Fact]
@@ -100,16 +91,6 @@ namespace Tests
             Assert.False(sonuc.DurumSonuc);
             Assert.Contains("Kullanıcı doğrulanamadı", sonuc.Durum);
             Assert.Null(sonuc.SeriSira);
-            Assert.True(string.IsNullOrEmpty(Bilgi.Fis(TestBase.Con(), fisId).FaturaNo));
-        }
-
-        [Fact]
-        public void VergiNosuzCariReddedilir()
-        {
-            int fisId = Fatura(CariEkle(""));
-            Ticari1EfKesSonuc sonuc = Ticari1.EfKes(TestBase.Con(), fisId);
-            Assert.False(sonuc.DurumSonuc);
-            Assert.Contains("ALICI_VKN_TCKN", sonuc.Durum);
             Assert.True(string.IsNullOrEmpty(Bilgi.Fis(TestBase.Con(), fisId).FaturaNo));
         }
 

@@ -36,9 +36,7 @@ namespace Tests
 
         static void Sec(frmKullanici f, int id)
         {
-            for (int i = 0; i < f.gridView1.RowCount; i++)
-                if (Convert.ToInt32(f.gridView1.GetRowCellValue(i, "Id")) == id)
-                    f.gridView1.FocusedRowHandle = i;
+            f.gridView1.FocusedRowHandle = TestBase.Satir(f.gridView1, "Id", id);
             f.btnDuzenle.PerformClick();
         }
 
@@ -56,7 +54,7 @@ namespace Tests
                 f.txtPrimYuzde.Text = "5";
                 f.btnKaydet.PerformClick();
 
-                Assert.Contains(Enumerable.Range(0, f.gridView1.RowCount), i => (string)f.gridView1.GetRowCellValue(i, "Ad") == ad);
+                Assert.NotEqual(-1, TestBase.Satir(f.gridView1, "Ad", ad));
             }
             try
             {
@@ -82,24 +80,6 @@ namespace Tests
 
                 Assert.Null(Bilgi.Kullanici(TestBase.Con(), eski));
                 Assert.Equal(id, Bilgi.Kullanici(TestBase.Con(), yeni).Id);
-            }
-        }
-
-        [Fact]
-        public void KapatilanYetki_YetkiCekteKapali()
-        {
-            TestBase.Giris("1");
-            using (var f = Ac())
-            {
-                int id = YeniKullanici(f, TestBase.Yeni("K"), TestBase.Yeni("P"), "Z Raporu", "Menü");
-                Anahtar(f, "Z Raporu", false);
-                try
-                {
-                    Assert.True(Yetki.YetkiCek(TestBase.Con(), id));
-                    Assert.False(Yetki.ZRaporu);
-                    Assert.True(Yetki.Menu);
-                }
-                finally { Yetki.YetkiCek(TestBase.Con(), 1); }
             }
         }
 

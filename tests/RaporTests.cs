@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Views.Grid;
 using Lib;
 using System;
 using System.Linq;
@@ -37,14 +36,6 @@ namespace Tests
             }
         }
 
-        // The row whose field holds the value, or -1.
-        static int Satir(GridView view, string alan, object deger)
-        {
-            for (int i = 0; i < view.RowCount; i++)
-                if (Equals(view.GetRowCellValue(i, alan), deger)) return i;
-            return -1;
-        }
-
         static T Sekme<T>(TalvaDex.frmAnaEkran ana, string buton) where T : Form
         {
             TestBase.Tikla(ana, buton);
@@ -69,11 +60,11 @@ namespace Tests
                 // The loader the main window left open is closed by the screen.
                 Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
 
-                int satir = Satir(f.gridView1, "Id", urunId);
+                int satir = TestBase.Satir(f.gridView1, "Id", urunId);
                 Assert.Equal(8m, f.gridView1.GetRowCellValue(satir, "Stok"));
                 Assert.Equal(32m, f.gridView1.GetRowCellValue(satir, "AlisToplam"));
                 Assert.Equal(80m, f.gridView1.GetRowCellValue(satir, "SatisToplam"));
-                Assert.NotEqual(-1, Satir(f.gridView1, "Id", bosId));
+                Assert.NotEqual(-1, TestBase.Satir(f.gridView1, "Id", bosId));
 
                 f.gridView1.FocusedRowHandle = satir;
                 f.btnHareket.PerformClick();
@@ -83,8 +74,8 @@ namespace Tests
 
                 // Only products in stock: the one without movements leaves the list.
                 f.chkStoklular.Checked = true;
-                Assert.Equal(-1, Satir(f.gridView1, "Id", bosId));
-                Assert.NotEqual(-1, Satir(f.gridView1, "Id", urunId));
+                Assert.Equal(-1, TestBase.Satir(f.gridView1, "Id", bosId));
+                Assert.NotEqual(-1, TestBase.Satir(f.gridView1, "Id", urunId));
             }
         }
 
@@ -100,9 +91,9 @@ namespace Tests
             using (var ana = TestBase.AnaEkran())
             {
                 var f = Sekme<frmRprUrunMinimal>(ana, "barMinimalRapor");
-                int satir = Satir(f.gridView1, "Id", altId);
+                int satir = TestBase.Satir(f.gridView1, "Id", altId);
                 Assert.Equal(3m, f.gridView1.GetRowCellValue(satir, "Siparis"));
-                Assert.Equal(-1, Satir(f.gridView1, "Id", sinirId));
+                Assert.Equal(-1, TestBase.Satir(f.gridView1, "Id", sinirId));
             }
         }
 
@@ -118,12 +109,12 @@ namespace Tests
             using (var ana = TestBase.AnaEkran())
             {
                 var f = Sekme<frmCariyeSiparis>(ana, "barCariyeSiparis");
-                Assert.Equal(4m, f.gridView1.GetRowCellValue(Satir(f.gridView1, "Id", altId), "Siparis"));
+                Assert.Equal(4m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", altId), "Siparis"));
 
                 f.txtUrun.Text = secilen;
                 f.txtMiktar.Text = "7";
                 Assert.Empty(TestBase.Cevapla(() => f.btnEkle.PerformClick()));
-                Assert.Equal(7m, f.gridView1.GetRowCellValue(Satir(f.gridView1, "Id", secilenId), "Siparis"));
+                Assert.Equal(7m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", secilenId), "Siparis"));
                 Assert.Equal(7m, f.Siparisler.Single(u => u.Id == secilenId).Siparis);
 
                 // An unknown product adds nothing.
@@ -136,7 +127,7 @@ namespace Tests
 
         static decimal ZDeger(frmRprZRapor f, string baslik)
         {
-            return (decimal)f.gridView1.GetRowCellValue(Satir(f.gridView1, "Key", baslik), "Value");
+            return (decimal)f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Key", baslik), "Value");
         }
 
         [Fact]
@@ -194,17 +185,17 @@ namespace Tests
                 f.dtBas.Value = gun;
                 f.dtBit.Value = gun;
                 f.btnListele.PerformClick();
-                f.gridView1.FocusedRowHandle = Satir(f.gridView1, "Id", fisId);
+                f.gridView1.FocusedRowHandle = TestBase.Satir(f.gridView1, "Id", fisId);
                 f.btnDetay.PerformClick();
                 Assert.Equal(20m, f.gridView2.GetRowCellValue(0, "Tutar"));
                 Assert.Equal("Kredi Kartı", f.gridView3.GetRowCellValue(0, "OdemeTipiStr"));
                 Assert.Equal("Ödeme : Kredi Kartı", f.lblOdemeTipi.Text);
 
                 Assert.Contains(TestBase.Cevapla(() => f.btnSil.PerformClick(), DialogResult.Yes), m => m.Contains("Silinecektir"));
-                Assert.Equal(-1, Satir(f.gridView1, "Id", fisId));
+                Assert.Equal(-1, TestBase.Satir(f.gridView1, "Id", fisId));
 
                 f.chkSilinen.Checked = true;
-                int satir = Satir(f.gridView1, "Id", fisId);
+                int satir = TestBase.Satir(f.gridView1, "Id", fisId);
                 Assert.Contains("_Kullanici : " + Global.AktifKullanici + "_KullaniciId : " + Global.AktifKullaniciId, (string)f.gridView1.GetRowCellValue(satir, "SilinmeAciklama"));
                 // The deleted receipt's lines are shown with it.
                 f.gridView1.FocusedRowHandle = satir;
@@ -228,9 +219,9 @@ namespace Tests
                     f.dtBas.Value = gun;
                     f.dtBit.Value = gun;
                     f.btnListele.PerformClick();
-                    f.gridView1.FocusedRowHandle = Satir(f.gridView1, "Id", fisId);
+                    f.gridView1.FocusedRowHandle = TestBase.Satir(f.gridView1, "Id", fisId);
                     Assert.Contains(TestBase.Cevapla(() => f.btnSil.PerformClick(), DialogResult.Yes), m => m.Contains("Bu İşlem İçin Yetkiniz Yoktur!"));
-                    Assert.NotEqual(-1, Satir(f.gridView1, "Id", fisId));
+                    Assert.NotEqual(-1, TestBase.Satir(f.gridView1, "Id", fisId));
                 }
             }
             finally

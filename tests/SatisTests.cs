@@ -46,20 +46,8 @@ namespace Tests
         static decimal Stok(int urunId) => Bilgi.Stok(TestBase.Con(), urunId).Stok;
 
         // Runs the action while the numeric pad, once it opens, gets the text and its Tamam.
-        static void Pad(string metin, Action action)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var p = Application.OpenForms.OfType<frmNumerik>().FirstOrDefault(x => x.Visible);
-                if (p == null) return;
-                timer.Stop();
-                p.txtSayi.Text = metin;
-                p.btnTamam.PerformClick();
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); timer.Dispose(); }
-        }
+        static void Pad(string metin, Action action) =>
+            TestBase.Dialogda<frmNumerik>(action, p => { p.txtSayi.Text = metin; p.btnTamam.PerformClick(); });
 
         [Fact]
         public void BarkodVeAdlaGirilenUcUrunNakitSatilir()

@@ -55,6 +55,38 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>The first row of the view whose field holds the value, or -1.</summary>
+        public static int Satir(DevExpress.XtraGrid.Views.Grid.GridView view, string alan, object deger)
+        {
+            for (int i = 0; i < view.RowCount; i++)
+                if (Equals(view.GetRowCellValue(i, alan), deger)) return i;
+            return -1;
+        }
+
+        /// <summary>
+        /// Runs the action (which opens a dialog of type T with ShowDialog) and works in the dialog
+        /// once it shows; closes it if the work left it open.
+        /// </summary>
+        public static void Dialogda<T>(Action action, Action<T> islem) where T : Form
+        {
+            Exception hata = null;
+            bool acildi = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                timer.Stop();
+                acildi = true;
+                try { islem(d); } catch (Exception ex) { hata = ex; }
+                if (!d.IsDisposed && d.Visible) d.Close();
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(acildi);
+            if (hata != null) throw hata;
+        }
+
         /// <summary>A text unique to this test run, for names and barcodes.</summary>
         public static string Yeni(string onEk)
         {

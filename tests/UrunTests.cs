@@ -13,7 +13,7 @@ namespace Tests
         // Focuses the row with the given Id, as a click on it does.
         static void Sec(DevExpress.XtraGrid.Views.Grid.GridView view, int id)
         {
-            int satir = Enumerable.Range(0, view.RowCount).First(i => Convert.ToInt32(view.GetRowCellValue(i, "Id")) == id);
+            int satir = TestBase.Satir(view, "Id", id);
             view.FocusedRowHandle = satir;
             Assert.Equal(satir, view.FocusedRowHandle);
         }

@@ -11,11 +11,7 @@ namespace DevExpress.XtraBars
 {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     /// <summary>A command shown by the ribbon (a button there); ItemClick runs its handler.</summary>
     public class BarItem : Component
@@ -23,13 +19,12 @@ namespace DevExpress.XtraBars
         public string Caption { get; set; } = "";
         public int Id { get; set; }
         public string Name { get; set; } = "";
-        public Image Glyph { get; set; }
         public Image LargeGlyph { get; set; }
 
         public event ItemClickEventHandler ItemClick;
 
         /// <summary>Raises ItemClick as a click on the item does.</summary>
-        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
     }
 
     public class BarButtonItem : BarItem { }
@@ -41,7 +36,6 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
 
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
@@ -56,7 +50,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+    public enum RibbonQuickAccessToolbarLocation { Default, Hidden }
 
     public class RibbonPageGroup : Component
     {
@@ -126,7 +120,7 @@ namespace DevExpress.XtraBars.Ribbon
                         {
                             Name = item.Name,
                             Text = item.Caption,
-                            Image = item.LargeGlyph ?? item.Glyph,
+                            Image = item.LargeGlyph,
                             TextImageRelation = TextImageRelation.ImageAboveText,
                             Size = new Size(90, 72),
                             Margin = new Padding(2),
@@ -147,11 +141,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode
-    {
-        Default, InTabControlHeader, InAllTabPageHeaders, InActiveTabPageHeader,
-        InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover
-    }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader }
 }
 
 namespace DevExpress.XtraTabbedMdi
@@ -168,7 +158,6 @@ namespace DevExpress.XtraTabbedMdi
         TabControl strip;
         bool syncing;
 
-        public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
 
         public XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }

@@ -9,44 +9,25 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    /// <summary>A look set on a control; Font counts once Options.UseFont is true.</summary>
+    /// <summary>A look set on a control: its Font is the control's (the designers set UseFont with it).</summary>
     public class AppearanceObject
     {
-        Font font;
+        readonly Control owner;
 
-        public AppearanceObject() { Options = new AppearanceOptions(this); }
+        internal AppearanceObject(Control owner) { this.owner = owner; }
 
-        public AppearanceOptions Options { get; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
 
         public Font Font
         {
-            get => font;
-            set { font = value; OnChanged(); }
-        }
-
-        /// <summary>Raised when Font or an option changes; the owning control applies the look.</summary>
-        public event EventHandler Changed;
-
-        internal void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
-
-        internal void ApplyTo(Control control)
-        {
-            if (Options.UseFont && font != null) control.Font = font;
+            get => owner.Font;
+            set => owner.Font = value;
         }
     }
 
     public class AppearanceOptions
     {
-        readonly AppearanceObject owner;
-        bool useFont;
-
-        internal AppearanceOptions(AppearanceObject owner) { this.owner = owner; }
-
-        public bool UseFont
-        {
-            get => useFont;
-            set { useFont = value; owner.OnChanged(); }
-        }
+        public bool UseFont { get; set; }
     }
 }
 
@@ -57,7 +38,9 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>The settings of a TextEdit (its Properties).</summary>
     public class RepositoryItemTextEdit : Component, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        internal RepositoryItemTextEdit(Control owner) { Appearance = new AppearanceObject(owner); }
+
+        public AppearanceObject Appearance { get; }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -71,12 +54,9 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public TextEdit()
-        {
-            Properties.Appearance.Changed += (s, e) => Properties.Appearance.ApplyTo(this);
-        }
+        public TextEdit() { Properties = new RepositoryItemTextEdit(this); }
 
-        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public RepositoryItemTextEdit Properties { get; }
 
         /// <summary>The edited value; here the text (null reads back as "").</summary>
         public object EditValue
@@ -91,10 +71,10 @@ namespace DevExpress.XtraEditors
         public PanelControl()
         {
             BorderStyle = BorderStyle.FixedSingle;
-            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            Appearance = new AppearanceObject(this);
         }
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -102,11 +82,8 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
-        public SimpleButton()
-        {
-            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
-        }
+        public SimpleButton() { Appearance = new AppearanceObject(this); }
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; }
     }
 }

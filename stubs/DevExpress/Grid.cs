@@ -1,9 +1,7 @@
 // Stand-in for DevExpress (not the vendor's code): GridControl and its GridView, built on a
 // DataGridView. Only members the project calls. The view reads rows straight from the bound
 // data source (a list, a DataTable...), in its order, so it works whether or not the grid is shown.
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -12,10 +10,9 @@ namespace DevExpress.XtraGrid.Columns
     /// <summary>A column of a view, named by the data source's field (property) it shows.</summary>
     public class GridColumn
     {
-        public GridColumn() { }
-        public GridColumn(string fieldName) { FieldName = fieldName; }
+        internal GridColumn(string fieldName) { FieldName = fieldName; }
 
-        public string FieldName { get; set; } = "";
+        public string FieldName { get; }
     }
 }
 
@@ -25,27 +22,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridColumnCollection
     {
-        readonly Dictionary<string, GridColumn> columns = new Dictionary<string, GridColumn>(StringComparer.OrdinalIgnoreCase);
-
-        /// <summary>The column of a field; made on first use, as the grid's columns follow the data source.</summary>
-        public GridColumn this[string fieldName]
-        {
-            get
-            {
-                if (fieldName == null) return null;
-                if (!columns.TryGetValue(fieldName, out GridColumn column))
-                    columns[fieldName] = column = new GridColumn(fieldName);
-                return column;
-            }
-        }
+        /// <summary>The column of a field: the grid's columns follow the data source.</summary>
+        public GridColumn this[string fieldName] => new GridColumn(fieldName);
     }
 
     public class GridView : Component, ISupportInitialize
     {
         GridControl grid;
-
-        public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
 
         public GridControl GridControl
         {

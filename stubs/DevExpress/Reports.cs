@@ -5,7 +5,7 @@
 // <ReportFooter>, each holding <Line> texts; a <DetailReport DataMember="List"> inside <Detail>
 // repeats its own bands over that list of the row. In a line, [Field] or [Field:format] is a
 // field of the row (of the first row in header and footer) and [Sum(Field):format] the sum over
-// the rows. A layout without bands prints every field of every row.
+// the rows.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -21,10 +21,8 @@ namespace DevExpress.XtraReports.UI
 {
     public class XtraReport : Component
     {
-        /// <summary>Folder that Print writes into (a subfolder per printer); set by the run.</summary>
-        public const string PrintFolderVariable = "DEVEXPRESS_STUB_PRINT_DIR";
+        string layoutPath;
 
-        public string LayoutPath { get; private set; }
         public object DataSource { get; set; }
         public bool ShowPrintMarginsWarning { get; set; } = true;
 
@@ -32,22 +30,16 @@ namespace DevExpress.XtraReports.UI
         public void LoadLayout(string fileName)
         {
             if (!File.Exists(fileName)) throw new FileNotFoundException("File not found.", fileName);
-            LayoutPath = fileName;
+            layoutPath = fileName;
         }
 
-        /// <summary>The report as text: the layout's name, then each row's fields.</summary>
-        public string RenderText()
+        /// <summary>The report as text: the layout's name, then its bands over the rows.</summary>
+        string RenderText()
         {
             var text = new StringBuilder();
-            text.AppendLine(Path.GetFileName(LayoutPath ?? ""));
+            text.AppendLine(Path.GetFileName(layoutPath));
             IList rows = DataSource == null ? null : ListBindingHelper.GetList(DataSource) as IList;
-            XElement layout = LayoutPath == null ? null : XDocument.Parse(File.ReadAllText(LayoutPath)).Root;
-            if (layout != null && layout.Elements().Any())
-                Bands(text, layout, rows ?? new object[0]);
-            else if (rows != null)
-                foreach (object row in rows)
-                    text.AppendLine(string.Join(" | ", TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>()
-                        .Select(p => p.Name + ": " + p.GetValue(row))));
+            Bands(text, XDocument.Parse(File.ReadAllText(layoutPath)).Root, rows ?? new object[0]);
             return text.ToString();
         }
 
@@ -78,17 +70,16 @@ namespace DevExpress.XtraReports.UI
             return row == null ? null : TypeDescriptor.GetProperties(row)[field]?.GetValue(row);
         }
 
-        /// <summary>Writes the rendered report to a new file in the printer's folder; returns its path.</summary>
-        public string Print(string printerName)
+        /// <summary>Writes the rendered report to a new file in the printer's folder (under $DEVEXPRESS_STUB_PRINT_DIR).</summary>
+        public void Print(string printerName)
         {
-            string root = Environment.GetEnvironmentVariable(PrintFolderVariable);
+            string root = Environment.GetEnvironmentVariable("DEVEXPRESS_STUB_PRINT_DIR");
             if (string.IsNullOrEmpty(root)) root = Path.Combine(Path.GetTempPath(), "DevExpress.Stub.Prints");
             string name = string.IsNullOrEmpty(printerName) ? "default" : printerName;
             foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
             string folder = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
             string file = Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".txt");
             File.WriteAllText(file, RenderText(), Encoding.UTF8);
-            return file;
         }
 
         /// <summary>Shows the rendered report in a window (modeless).</summary>
@@ -99,7 +90,7 @@ namespace DevExpress.XtraReports.UI
                 Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
                 Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9F), Text = RenderText(),
             };
-            var preview = new Form { Text = Path.GetFileName(LayoutPath ?? "Önizleme"), Size = new Size(800, 600), StartPosition = FormStartPosition.CenterScreen };
+            var preview = new Form { Text = Path.GetFileName(layoutPath), Size = new Size(800, 600), StartPosition = FormStartPosition.CenterScreen };
             preview.Controls.Add(box);
             preview.Show();
         }

@@ -9,13 +9,7 @@ namespace DevExpress.XtraWaitForm
     /// <summary>Base of a wait form: a small borderless window that shows a caption and a description.</summary>
     public class WaitForm : System.Windows.Forms.Form
     {
-        public WaitForm()
-        {
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            TopMost = true;
-        }
+        public WaitForm() { TopMost = true; }
 
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
@@ -40,7 +34,6 @@ namespace DevExpress.XtraSplashScreen
 
         public static void ShowForm(Type formType)
         {
-            if (formType == null) throw new ArgumentNullException(nameof(formType));
             Default?.Close();
             var manager = new SplashScreenManager();
             manager.form = (System.Windows.Forms.Form)Activator.CreateInstance(formType);
@@ -58,17 +51,14 @@ namespace DevExpress.XtraSplashScreen
         void OnForm(Action<WaitForm> action)
         {
             if (!(form is WaitForm wait) || wait.IsDisposed) return;
-            MethodInvoker run = () => { action(wait); wait.Refresh(); };
-            if (wait.InvokeRequired) wait.Invoke(run); else run();
+            action(wait);
+            wait.Refresh();
         }
 
         void Close()
         {
-            System.Windows.Forms.Form f = form;
+            form?.Dispose();
             form = null;
-            if (f == null || f.IsDisposed) return;
-            MethodInvoker run = () => { f.Close(); f.Dispose(); };
-            if (f.InvokeRequired) f.Invoke(run); else run();
         }
     }
 }
