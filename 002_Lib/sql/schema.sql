@@ -228,9 +228,7 @@ GO
 CREATE PROCEDURE sp_ListStok
     @UrunId int
 AS
-SELECT u.*, k.Ad AS Kategori, s.Stok,
-    CAST(s.Stok * u.AlisFiyat AS decimal(18,5)) AS AlisToplam,
-    CAST(s.Stok * u.SatisFiyat AS decimal(18,5)) AS SatisToplam
+SELECT u.*, k.Ad AS Kategori, s.Stok
 FROM frUrun u
 LEFT JOIN frKategori k ON k.Id = u.KategoriId
 INNER JOIN vwUrunStok s ON s.UrunId = u.Id
@@ -258,9 +256,7 @@ GO
 CREATE PROCEDURE sp_ListMinial
 AS
 SELECT u.*, k.Ad AS Kategori, s.Stok,
-    CAST(u.Minimal - s.Stok AS decimal(18,5)) AS Siparis,
-    CAST(s.Stok * u.AlisFiyat AS decimal(18,5)) AS AlisToplam,
-    CAST(s.Stok * u.SatisFiyat AS decimal(18,5)) AS SatisToplam
+    CAST(u.Minimal - s.Stok AS decimal(18,5)) AS Siparis
 FROM frUrun u
 LEFT JOIN frKategori k ON k.Id = u.KategoriId
 INNER JOIN vwUrunStok s ON s.UrunId = u.Id

@@ -24,13 +24,11 @@ namespace TalvaDex
         public GridControl gridControl1;
         public GridView gridView1;
 
-        private string Nereden = "";
         LibdbHelper db = new LibdbHelper();
         private IContainer components = null;
 
         public frmCariler(string _Nereden)
         {
-            Nereden = _Nereden;
             InitializeComponent();
         }
 

@@ -47,10 +47,6 @@ namespace TalvaDex
             {
                 lblBilgi.Text = "Alınan Para (Tutar : " + Deger + ") :";
             }
-            else
-            {
-                txtSayi.Text = Deger;
-            }
         }
 
         private void Tus_Click(object sender, EventArgs e)

@@ -32,13 +32,11 @@ namespace TalvaDex.Kayitlar
         public GridView gridView1;
 
         public List<Lib.frUrun> Siparisler = new List<Lib.frUrun>();
-        private string Nereden = "";
         Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
 
         public frmCariyeSiparis(string _Nereden)
         {
-            Nereden = _Nereden;
             InitializeComponent();
         }
 

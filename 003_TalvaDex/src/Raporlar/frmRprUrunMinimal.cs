@@ -19,13 +19,11 @@ namespace TalvaDex.Raporlar
         public GridControl gridControl1;
         public GridView gridView1;
 
-        private string Nereden = "";
         Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
 
         public frmRprUrunMinimal(string _Nereden)
         {
-            Nereden = _Nereden;
             InitializeComponent();
         }
 

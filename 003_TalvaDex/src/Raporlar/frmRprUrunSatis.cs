@@ -23,13 +23,11 @@ namespace TalvaDex.Raporlar
         public GridControl gridControl1;
         public GridView gridView1;
 
-        private string Nereden = "";
         Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
 
         public frmRprUrunSatis(string _Nereden)
         {
-            Nereden = _Nereden;
             InitializeComponent();
         }
 

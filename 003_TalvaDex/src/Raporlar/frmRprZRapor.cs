@@ -27,7 +27,6 @@ namespace TalvaDex.Raporlar
         private bool RaporTarihli;
         private DateTime BasTarih;
         private DateTime BitTarih;
-        private string Nereden = "";
         private int KullaniciId = 0;
         Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
@@ -37,7 +36,6 @@ namespace TalvaDex.Raporlar
             RaporTarihli = _RaporTarihli;
             BasTarih = _BasTarih;
             BitTarih = _BitTarih;
-            Nereden = _Nereden;
             KullaniciId = _KullaniciId;
             InitializeComponent();
         }

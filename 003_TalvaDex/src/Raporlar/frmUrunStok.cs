@@ -29,13 +29,11 @@ namespace TalvaDex.Raporlar
         public GridControl gridControl2;
         public GridView gridView2;
 
-        private string Nereden = "";
         Lib.LibdbHelper db = new Lib.LibdbHelper();
         private IContainer components = null;
 
         public frmUrunStok(string _Nereden)
         {
-            Nereden = _Nereden;
             InitializeComponent();
         }
 
