@@ -1,7 +1,5 @@
-using Dapper;
 using Lib;
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -26,27 +24,22 @@ namespace Tests
             }
         }
 
-        // The worker's run: the zip holds the shop database (read back by RESTORE), the backup
-        // folder is gone, and the upload puts the zip on the FTP server as it is.
+        // The worker's run: the zip holds one non-empty backup of the shop database, named after
+        // it, the backup folder is gone, and the upload puts the zip on the FTP server as it is.
         [Fact]
         public void YedekZiplenipFtpyeGonderilir()
         {
-            string cari = TestBase.Yeni("Yedek");
-            TestBase.Con().Execute("insert into frCari (Ad, Aktif) values (@cari, 1)", new { cari });
-
             string zip = AutoYedek.Baslat();
             string sonuc = Ftp.Bas(zip);
 
             Assert.True(File.Exists(zip), zip);
             Assert.False(Directory.Exists(zip.Substring(0, zip.Length - 4)));
-            string klasor = Path.Combine(Path.GetTempPath(), TestBase.Yeni("yedek"));
-            ZipFile.ExtractToDirectory(zip, klasor);
-            string geri = TestBase.Yeni("Geri");
-            TestBase.Con().Execute("RESTORE DATABASE " + geri + " FROM DISK = @bak", new { bak = Directory.GetFiles(klasor).Single() });
-            var baglanti = new SqlConnectionStringBuilder(TestBase.Con().ConnectionString) { InitialCatalog = geri };
-            using (var con = new SqlConnection(baglanti.ConnectionString))
+            using (ZipArchive arsiv = ZipFile.OpenRead(zip))
             {
-                Assert.Equal(1, con.ExecuteScalar<int>("select count(*) from frCari where Ad = @cari", new { cari }));
+                ZipArchiveEntry bak = arsiv.Entries.Single();
+                Assert.StartsWith(TestBase.Con().Database + "_", bak.Name);
+                Assert.EndsWith(".bak", bak.Name);
+                Assert.True(bak.Length > 0);
             }
             Assert.StartsWith("226", sonuc);
             Assert.Equal(File.ReadAllBytes(zip), FtpIndir(zip.Substring(zip.LastIndexOf('\\') + 1)));

@@ -11,7 +11,7 @@
 # as a serial port. Writes the pids to the pid file and waits until everything is there.
 #
 # usage: start.sh --dir DIR --cwd CWD --program-dir BIN --cekmece COM3 --led COM4 --terazi COM5
-#                 [--tse-port 7678] [--pidfile FILE] [--log FILE]
+#                 [--pidfile FILE] [--log FILE]
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 dir="" cwd="" bin="" cekmece="" led="" terazi="" tseport=7678 pidfile="" log=""
@@ -23,7 +23,6 @@ while [ $# -gt 0 ]; do
         --cekmece) cekmece=$2 ;;
         --led) led=$2 ;;
         --terazi) terazi=$2 ;;
-        --tse-port) tseport=$2 ;;
         --pidfile) pidfile=$2 ;;
         --log) log=$2 ;;
         *) echo "start.sh: unknown option $1" >&2; exit 2 ;;

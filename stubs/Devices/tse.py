@@ -49,9 +49,7 @@ class Handler(BaseHTTPRequestHandler):
         with lock:
             n = kept() + 1
         now = int(time.time())
-        self.answer(200, {"fiscalCountry": "DE", "fiscalisationDocumentNumber": n,
-                          "fiscalDocumentNumber": str(n), "fiscalDocumentStartTime": now,
-                          "processStartTime": now, "cashRegisterId": "stand-in"})
+        self.answer(200, {"fiscalDocumentNumber": str(n), "fiscalDocumentStartTime": now})
 
     def do_PUT(self):
         data = self.body()
@@ -61,7 +59,7 @@ class Handler(BaseHTTPRequestHandler):
             n = kept() + 1
             with open(os.path.join(args.dir, "%d.json" % n), "wb") as f:
                 f.write(data)
-        self.answer(200, {"fiscalDocumentNumber": str(n), "signature": "stand-in"})
+        self.answer(200, {"fiscalDocumentNumber": str(n)})
 
 
 ThreadingHTTPServer(("127.0.0.1", args.port), Handler).serve_forever()

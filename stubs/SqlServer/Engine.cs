@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: runs T-SQL statements on one SQLite file per database name, keeps
 // stored procedures in a table of that file, types result columns for the TDS layer and makes
-// BACKUP DATABASE copy the file (RESTORE DATABASE copies it back).
+// BACKUP DATABASE copy the file.
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -15,7 +15,7 @@ sealed class SqlError : Exception
     public SqlError(int number, string message, byte cls = 16) : base(message) { Number = number; Class = cls; }
 }
 
-enum CT { Int, BigInt, Bit, Decimal, Float, DateTime, NVarChar, Binary }
+enum CT { Int, Bit, Decimal, Float, DateTime, NVarChar }
 
 sealed class Col { public string Name; public CT Type; public int Scale; }
 
@@ -31,11 +31,9 @@ sealed class Db : IDisposable
     public const int CmdSelect = 0xC1, CmdInsert = 0xC3, CmdDelete = 0xC4, CmdUpdate = 0xC5, CmdOther = 0x00;
     const string ProcTable = "__tsql_procedures";
 
-    public readonly string Name, FilePath, DataDir;
+    readonly string FilePath;
     readonly SqliteConnection conn;
     readonly sqlite3 h;
-    public bool NoCount;
-    public static bool Verbose;
 
     public static string FileFor(string dataDir, string name)
     {
@@ -48,13 +46,12 @@ sealed class Db : IDisposable
 
     public Db(string dataDir, string name)
     {
-        DataDir = dataDir; Name = name; FilePath = FileFor(dataDir, name);
+        FilePath = FileFor(dataDir, name);
         conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FilePath, Pooling = false }.ToString());
         conn.Open();
         // SQL Server's usual collation ignores case (also for non-ASCII letters) and trailing blanks.
         conn.CreateCollation("NOCASE", (a, b) => string.Compare(Fold(a.TrimEnd(' ')), Fold(b.TrimEnd(' ')), CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
-        conn.CreateFunction("like", (object p, object s) => Like(p, s, null), true);
-        conn.CreateFunction("like", (object p, object s, object e) => Like(p, s, e), true);
+        conn.CreateFunction("like", (object p, object s) => Like(p, s), true);
         h = conn.Handle;
         raw.sqlite3_busy_timeout(h, 10000);   // another process may hold the file briefly
     }
@@ -65,33 +62,22 @@ sealed class Db : IDisposable
     static string Fold(string s) => s.Replace('İ', 'I').Replace('ı', 'i');
 
     static readonly Dictionary<string, Regex> likeCache = new();
-    static object Like(object pattern, object value, object escape)
+    static object Like(object pattern, object value)
     {
         if (pattern is not string p || value is DBNull || value == null) return DBNull.Value;
         p = Fold(p);
-        string esc = escape as string;
-        string key = p + "\0" + esc;
         lock (likeCache)
         {
-            if (!likeCache.TryGetValue(key, out var rx))
+            if (!likeCache.TryGetValue(p, out var rx))
             {
                 var sb = new System.Text.StringBuilder("^");
-                for (int i = 0; i < p.Length; i++)
+                foreach (char c in p)
                 {
-                    char c = p[i];
-                    if (esc != null && esc.Length == 1 && c == esc[0] && i + 1 < p.Length) { sb.Append(Regex.Escape(p[++i].ToString())); continue; }
                     if (c == '%') sb.Append(".*");
                     else if (c == '_') sb.Append('.');
-                    else if (c == '[' && p.IndexOf(']', i + 1) is int close && close > i)
-                    {
-                        string set = p.Substring(i + 1, close - i - 1);
-                        bool neg = set.StartsWith('^');
-                        sb.Append(neg ? "[^" : "[").Append(Regex.Escape(neg ? set[1..] : set).Replace("\\-", "-")).Append(']');
-                        i = close;
-                    }
                     else sb.Append(Regex.Escape(c.ToString()));
                 }
-                rx = likeCache[key] = new Regex(sb.Append(@"\s*$").ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+                rx = likeCache[p] = new Regex(sb.Append(@"\s*$").ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
             }
             return rx.IsMatch(Fold(Convert.ToString(value, CultureInfo.InvariantCulture))) ? 1L : 0L;
         }
@@ -109,47 +95,12 @@ sealed class Db : IDisposable
 
     void RunStatement(string src, List<Tok> t, IReadOnlyDictionary<string, object> prms, ISink sink)
     {
-        int k = 1;
-        if (t[0].Kw("CREATE", "ALTER"))
-        {
-            bool replace = t[0].Kw("ALTER");
-            if (k + 1 < t.Count && t[k].Kw("OR") && t[k + 1].Kw("ALTER")) { k += 2; replace = true; }
-            if (t.Count > k && t[k].Kw("PROC", "PROCEDURE")) { CreateProc(src, t, k + 1, replace); sink.Done(CmdOther, 0, false); return; }
-            if (t.Count > k && t[k].Kw("VIEW"))
-            {
-                if (replace) Run("DROP VIEW IF EXISTS [" + LastName(t, k + 1, out _) + "]");
-                var v = new List<Tok> { new(K.Word, "CREATE") };
-                v.AddRange(t.Skip(k));
-                Exec(TSql.ToSqlite(v, n => IsText(prms, n)), prms, sink, CmdOther);
-                return;
-            }
-            if (t.Count > k && t[k].Kw("TABLE") && !replace) { Exec(TSql.ToSqlite(TSql.CreateTable(t), n => false), prms, sink, CmdOther); return; }
-            if (t.Count > k && t[k].Kw("DATABASE")) { sink.Done(CmdOther, 0, false); return; }
-            Exec(TSql.ToSqlite(TSql.Noise(t), n => IsText(prms, n)), prms, sink, CmdOther);   // CREATE INDEX, ALTER TABLE ...
-            return;
-        }
-        if (t[0].Kw("DROP") && t.Count > 1 && t[1].Kw("PROC", "PROCEDURE"))
-        {
-            if (TableExists(ProcTable)) Run($"DELETE FROM {ProcTable} WHERE name = @n", ("n", LastName(t, 2, out _)));
-        }
-        else if (t[0].Kw("BACKUP", "RESTORE")) Backup(t, prms);
-        else if (t[0].Kw("EXEC", "EXECUTE")) { ExecProcStatement(t, prms, sink); return; }
-        else if (t[0].Kw("SET") && t.Count > 1 && t[1].Kind == K.Var) throw new SqlError(102, "SET @variable is not supported by the SQL Server stand-in.");
-        else if (t[0].Kw("SET")) NoCount = t.Count > 2 && t[1].Kw("NOCOUNT") ? t[2].Kw("ON") : NoCount;
-        else if (t[0].Kw("TRUNCATE") && t.Count > 2)
-        {
-            string table = LastName(t, 2, out _);
-            Run($"DELETE FROM [{table}]");
-            if (TableExists("sqlite_sequence")) Run("DELETE FROM sqlite_sequence WHERE name = @n COLLATE NOCASE", ("n", table));
-        }
-        else if (!t[0].Kw("USE", "PRINT"))
-        {
-            int cmd = t[0].Kw("SELECT", "WITH") ? CmdSelect : t[0].Kw("INSERT") ? CmdInsert
-                : t[0].Kw("UPDATE") ? CmdUpdate : t[0].Kw("DELETE") ? CmdDelete : CmdOther;
-            Exec(TSql.ToSqlite(t, n => IsText(prms, n)), prms, sink, cmd);
-            return;
-        }
-        sink.Done(CmdOther, 0, false);
+        if (t[0].Kw("CREATE") && t.Count > 1 && t[1].Kw("PROC", "PROCEDURE")) { CreateProc(src, t, 2); sink.Done(CmdOther, 0, false); return; }
+        if (t[0].Kw("CREATE") && t.Count > 1 && t[1].Kw("TABLE")) { Exec(TSql.ToSqlite(TSql.CreateTable(t), n => false), prms, sink, CmdOther); return; }
+        if (t[0].Kw("BACKUP")) { Backup(t, prms); sink.Done(CmdOther, 0, false); return; }
+        int cmd = t[0].Kw("SELECT") ? CmdSelect : t[0].Kw("INSERT") ? CmdInsert
+            : t[0].Kw("UPDATE") ? CmdUpdate : t[0].Kw("DELETE") ? CmdDelete : CmdOther;
+        Exec(TSql.ToSqlite(t, n => IsText(prms, n)), prms, sink, cmd);   // also CREATE VIEW
     }
 
     static bool IsText(IReadOnlyDictionary<string, object> prms, string name) =>
@@ -158,7 +109,6 @@ sealed class Db : IDisposable
     /// <summary>Name at t[i] (schema parts dropped): dbo.x, [dbo].[x] → x.</summary>
     static string LastName(List<Tok> t, int i, out int next)
     {
-        if (i + 1 < t.Count && t[i].Kw("IF") && t[i + 1].Kw("EXISTS")) i += 2;
         string name = i < t.Count ? t[i].Name : "";
         while (i + 2 < t.Count && t[i + 1].Is(".")) { i += 2; name = t[i].Name; }
         next = i + 1;
@@ -178,7 +128,6 @@ sealed class Db : IDisposable
     /// <summary>Runs one SQLite statement and hands its result to the sink.</summary>
     void Exec(string sql, IReadOnlyDictionary<string, object> prms, ISink sink, int cmd)
     {
-        if (Verbose) Console.Error.WriteLine($"[{Name}] {sql}");
         int rc = raw.sqlite3_prepare_v2(h, sql, out sqlite3_stmt stmt, out string tail);
         if (rc != raw.SQLITE_OK) throw Fail(sql);
         if (stmt == null || stmt.IsInvalid) { stmt?.Dispose(); return; }
@@ -197,7 +146,7 @@ sealed class Db : IDisposable
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW) { }
                 if (rc != raw.SQLITE_DONE) throw Fail(sql);
                 bool dml = cmd is CmdInsert or CmdUpdate or CmdDelete;
-                sink.Done(cmd, dml ? raw.sqlite3_changes(h) : 0, dml && !NoCount);
+                sink.Done(cmd, dml ? raw.sqlite3_changes(h) : 0, dml);
             }
             else
             {
@@ -218,7 +167,6 @@ sealed class Db : IDisposable
                             raw.SQLITE_INTEGER => raw.sqlite3_column_int64(stmt, i),
                             raw.SQLITE_FLOAT => raw.sqlite3_column_double(stmt, i),
                             raw.SQLITE_TEXT => raw.sqlite3_column_text(stmt, i).utf8_to_string(),
-                            raw.SQLITE_BLOB => raw.sqlite3_column_blob(stmt, i).ToArray(),
                             _ => null,
                         };
                     rows.Add(row);
@@ -236,12 +184,7 @@ sealed class Db : IDisposable
         {
             case null: case DBNull: raw.sqlite3_bind_null(s, i); break;
             case long l: raw.sqlite3_bind_int64(s, i, l); break;
-            case int n: raw.sqlite3_bind_int64(s, i, n); break;
-            case bool b: raw.sqlite3_bind_int64(s, i, b ? 1 : 0); break;
             case double d: raw.sqlite3_bind_double(s, i, d); break;
-            case decimal m: raw.sqlite3_bind_double(s, i, (double)m); break;
-            case DateTime dt: raw.sqlite3_bind_text(s, i, TSql.Canon(dt)); break;
-            case byte[] b: raw.sqlite3_bind_blob(s, i, b); break;
             default: raw.sqlite3_bind_text(s, i, Convert.ToString(v, CultureInfo.InvariantCulture)); break;
         }
     }
@@ -249,7 +192,6 @@ sealed class Db : IDisposable
     Exception Fail(string sql)
     {
         string msg = raw.sqlite3_errmsg(h).utf8_to_string();
-        if (Verbose) Console.Error.WriteLine($"[{Name}] error: {msg}");
         var m = Regex.Match(msg, @"^no such table: (?:main\.)?(.+)$");
         if (m.Success) return new SqlError(208, $"Invalid object name '{m.Groups[1].Value}'.");
         m = Regex.Match(msg, @"^(?:no such column: |table \S+ has no column named )(.+)$");
@@ -289,28 +231,22 @@ sealed class Db : IDisposable
         if (m.Groups[2].Success) scale = int.Parse(m.Groups[2].Value);
         switch (b)
         {
-            case "int": case "integer": case "smallint": case "tinyint": type = CT.Int; return true;
-            case "bigint": type = CT.BigInt; return true;
+            case "int": case "integer": type = CT.Int; return true;
             case "bit": type = CT.Bit; return true;
-            case "decimal": case "numeric": type = CT.Decimal; scale = Math.Min(scale, 28); return true;
-            case "money": case "smallmoney": type = CT.Decimal; scale = 4; return true;
-            case "float": case "real": case "double": type = CT.Float; return true;
-            case "datetime": case "datetime2": case "smalldatetime": case "date": type = CT.DateTime; return true;
-            case "char": case "varchar": case "nchar": case "nvarchar": case "text": case "ntext":
-            case "sysname": case "uniqueidentifier": case "xml": case "time": type = CT.NVarChar; return true;
-            case "varbinary": case "binary": case "image": case "blob": type = CT.Binary; return true;
+            case "decimal": type = CT.Decimal; scale = Math.Min(scale, 28); return true;
+            case "datetime": type = CT.DateTime; return true;
+            case "nvarchar": case "text": type = CT.NVarChar; return true;
         }
         return false;
     }
 
-    /// <summary>Types a computed column from its values: integers → int (bigint when too big),
-    /// reals → decimal, canonical date text → datetime, other text → nvarchar, all NULL → int.</summary>
+    /// <summary>Types a computed column from its values: integers → int, reals → decimal,
+    /// canonical date text → datetime, other text → nvarchar, all NULL → int.</summary>
     static void Infer(List<object[]> rows, int c, Col col)
     {
         var vals = rows.Select(r => r[c]).Where(v => v != null).ToList();
         col.Scale = 0;
         if (vals.Count == 0) col.Type = CT.Int;
-        else if (vals.Any(v => v is byte[])) col.Type = CT.Binary;
         else if (vals.Any(v => v is string))
             col.Type = vals.All(v => v is string s && TSql.CanonRx.IsMatch(s)) ? CT.DateTime : CT.NVarChar;
         else if (vals.Any(v => v is double))
@@ -323,7 +259,7 @@ sealed class Db : IDisposable
             }
             col.Scale = Math.Min(col.Scale, 18);
         }
-        else col.Type = vals.All(v => v is long l && l is >= int.MinValue and <= int.MaxValue) ? CT.Int : CT.BigInt;
+        else col.Type = CT.Int;
     }
 
     /// <summary>Converts a SQLite value to the C# value of a TDS type; false when it can't.</summary>
@@ -341,7 +277,6 @@ sealed class Db : IDisposable
                     long l = v is double dd ? (long)Math.Truncate(dd) : (long)v;
                     if (l is < int.MinValue or > int.MaxValue) return false;
                     r = (int)l; return true;
-                case CT.BigInt: r = v is double d2 ? (long)Math.Truncate(d2) : v is string s2 ? long.Parse(s2, inv) : (long)v; return true;
                 case CT.Bit: r = v is string s3 ? (s3 == "1" || s3.Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v, inv) != 0; return true;
                 case CT.Float: r = v is string s4 ? double.Parse(s4, inv) : Convert.ToDouble(v, inv); return true;
                 case CT.Decimal:
@@ -351,8 +286,7 @@ sealed class Db : IDisposable
                     if (v is string s6 && TSql.TryDate(s6, out var dt) && dt.Year >= 1753) { r = dt; return true; }
                     return false;
                 case CT.NVarChar:
-                    r = v is byte[] ? null : v is double d7 ? d7.ToString("R", inv) : Convert.ToString(v, inv); return v is not byte[];
-                case CT.Binary: r = v as byte[] ?? System.Text.Encoding.UTF8.GetBytes(Convert.ToString(v, inv)); return true;
+                    r = v is double d7 ? d7.ToString("R", inv) : Convert.ToString(v, inv); return true;
             }
         }
         catch (Exception e) when (e is FormatException or OverflowException or InvalidCastException) { }
@@ -361,140 +295,68 @@ sealed class Db : IDisposable
 
     // ---------------- stored procedures ----------------
 
-    sealed record Param(string Name, string Type, bool HasDefault, object Default);
-
-    void CreateProc(string src, List<Tok> t, int i, bool replace)
+    // CREATE PROCEDURE name @p type [= default], ... AS body: the names and types are kept
+    // (every caller passes every parameter).
+    void CreateProc(string src, List<Tok> t, int i)
     {
         string name = LastName(t, i, out i);
         var ps = new List<string>();
-        if (i < t.Count && t[i].Is("(")) i++;
         while (i < t.Count && !t[i].Kw("AS"))
         {
-            if (t[i].Kind != K.Var) { i++; continue; }   // also skips ',', ')', OUTPUT, WITH RECOMPILE
+            if (t[i].Kind != K.Var) { i++; continue; }   // also skips ',' and defaults
             string pn = t[i++].Text.TrimStart('@');
-            string type = "";
-            if (i < t.Count && t[i].Kw("AS")) i++;
-            if (i < t.Count && t[i].Kind == K.Word) type = t[i++].Name;
+            string type = t[i++].Name;
             if (i < t.Count && t[i].Is("(")) { while (i < t.Count && !t[i].Is(")")) type += t[i++].Text; type += ")"; i++; }
-            string def = "";
-            if (i < t.Count && t[i].Is("="))
-            {
-                i++;
-                bool neg = i < t.Count && t[i].Is("-");
-                if (neg) i++;
-                if (i < t.Count) def = t[i].Kind switch { K.Str => "s:" + t[i].Text, K.Num => "n:" + (neg ? "-" : "") + t[i].Text, _ => "null" };
-                i++;
-            }
-            ps.Add(pn + "\t" + type + "\t" + def);
+            ps.Add(pn + "\t" + type);
         }
         if (i >= t.Count) throw new SqlError(102, $"Incorrect syntax near '{name}': CREATE PROCEDURE needs AS.", 15);
-        int b0 = i + 1, b1 = t.Count - 1;
-        if (b0 < b1 && t[b0].Kw("BEGIN") && t[b1].Kw("END")) { b0++; b1--; }   // AS BEGIN ... END
-        string body = b0 <= b1 ? src.Substring(t[b0].Pos, t[b1].End - t[b0].Pos) : "";
+        string body = src.Substring(t[i + 1].Pos, t[^1].End - t[i + 1].Pos);
         Run($"CREATE TABLE IF NOT EXISTS {ProcTable} (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT NOT NULL, body TEXT NOT NULL)");
-        if (!replace && Run($"SELECT 1 FROM {ProcTable} WHERE name = @n", ("n", name)).Count > 0)
-            throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
-        Run($"INSERT OR REPLACE INTO {ProcTable} (name, params, body) VALUES (@n, @p, @b)", ("n", name), ("p", string.Join("\n", ps)), ("b", body));
+        Run($"INSERT INTO {ProcTable} (name, params, body) VALUES (@n, @p, @b)", ("n", name), ("p", string.Join("\n", ps)), ("b", body));
     }
 
-    /// <summary>Runs a stored procedure: arguments bound by name (or by position when unnamed),
-    /// converted to the declared types, defaults for those not given.</summary>
-    public void CallProc(string procName, List<(string name, object value)> args, ISink sink)
+    /// <summary>Runs a stored procedure: arguments bound by name, converted to the declared types.</summary>
+    public void CallProc(string name, List<(string name, object value)> args, ISink sink)
     {
-        string name = procName.Split('.').Last().Trim('[', ']');
         var found = TableExists(ProcTable) ? Run($"SELECT params, body FROM {ProcTable} WHERE name = @n", ("n", name)) : new();
         if (found.Count == 0) throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
-        var decl = ((string)found[0][0]).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line =>
-        {
-            var f = line.Split('\t');
-            object d = f[2].StartsWith("s:") ? f[2][2..] : f[2].StartsWith("n:") ? (f[2].Contains('.') ? double.Parse(f[2][2..], CultureInfo.InvariantCulture) : long.Parse(f[2][2..])) : null;
-            return new Param(f[0], f[1], f[2] != "", d);
-        }).ToList();
+        var decl = ((string)found[0][0]).Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line => line.Split('\t')).ToList();
         var bound = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        for (int i = 0; i < args.Count; i++)
+        foreach (var (an, av) in args)
         {
-            var (an, av) = args[i];
-            var p = string.IsNullOrEmpty(an) ? (i < decl.Count ? decl[i] : null)
-                : decl.FirstOrDefault(x => x.Name.Equals(an.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
-            if (p == null) throw new SqlError(8145, $"{(string.IsNullOrEmpty(an) ? "Too many arguments" : "@" + an.TrimStart('@') + " is not a parameter")} for procedure {name}.");
-            bound[p.Name] = ToDeclared(av, p.Type);
+            var p = decl.FirstOrDefault(x => x[0].Equals(an, StringComparison.OrdinalIgnoreCase))
+                ?? throw new SqlError(8145, $"@{an} is not a parameter for procedure {name}.");
+            bound[p[0]] = ToDeclared(av, p[1]);
         }
-        foreach (var p in decl.Where(p => !bound.ContainsKey(p.Name)))
-        {
-            if (!p.HasDefault) throw new SqlError(201, $"Procedure or function '{name}' expects parameter '@{p.Name}', which was not supplied.");
-            bound[p.Name] = ToDeclared(p.Default, p.Type);
-        }
-        bool noCount = NoCount;
-        try { RunBatch((string)found[0][1], bound, sink); }
-        finally { NoCount = noCount; }
+        foreach (var p in decl.Where(p => !bound.ContainsKey(p[0])))
+            throw new SqlError(201, $"Procedure or function '{name}' expects parameter '@{p[0]}', which was not supplied.");
+        RunBatch((string)found[0][1], bound, sink);
     }
 
     static object ToDeclared(object v, string type)
     {
-        if (v == null || v is DBNull || !FromDecl(type, out var ct, out _)) return v is DBNull ? null : v;
-        if (To(v is bool b ? (b ? 1L : 0L) : v, ct, 28, out var r))
+        if (v == null || !FromDecl(type, out var ct, out _)) return v;
+        if (To(v, ct, 28, out var r))
             return r switch { int i => (long)i, bool bb => bb ? 1L : 0L, decimal d => (double)d, DateTime d2 => TSql.Canon(d2), _ => r };
         throw new SqlError(8114, $"Error converting data type to {type}.");
     }
 
-    // EXEC name @a = 1, @b = 'x'  |  EXEC name 1, 'x'
-    void ExecProcStatement(List<Tok> t, IReadOnlyDictionary<string, object> prms, ISink sink)
-    {
-        string name = LastName(t, 1, out int i);
-        var args = new List<(string, object)>();
-        while (i < t.Count)
-        {
-            string an = null;
-            if (t[i].Kind == K.Var && i + 1 < t.Count && t[i + 1].Is("=")) { an = t[i].Text; i += 2; }
-            bool neg = i < t.Count && t[i].Is("-");
-            if (neg) i++;
-            if (i >= t.Count) break;
-            var v = t[i];
-            object val = v.Kind switch
-            {
-                K.Str => v.Text,
-                K.Num => v.Text.Contains('.') ? (neg ? -1 : 1) * double.Parse(v.Text, CultureInfo.InvariantCulture) : (neg ? -1 : 1) * long.Parse(v.Text),
-                K.Var => prms.TryGetValue(v.Text.TrimStart('@'), out var pv) ? pv : throw new SqlError(137, $"Must declare the scalar variable \"{v.Text}\".", 15),
-                _ => v.Kw("NULL") ? null : v.Text,
-            };
-            args.Add((an, val));
-            i++;
-            while (i < t.Count && !t[i].Is(",")) i++;   // OUTPUT etc.
-            i++;
-        }
-        CallProc(name, args, sink);
-    }
-
-    // ---------------- BACKUP DATABASE name TO DISK = 'path', RESTORE DATABASE name FROM DISK = 'path' ----------------
+    // ---------------- BACKUP DATABASE name TO DISK = 'path' (the connection's own database) ----------------
 
     void Backup(List<Tok> t, IReadOnlyDictionary<string, object> prms)
     {
         string Val(Tok x) => x.Kind == K.Var ? Convert.ToString(prms.TryGetValue(x.Text.TrimStart('@'), out var v) ? v : null) : x.Kind == K.Str ? x.Text : x.Name;
-        bool restore = t[0].Kw("RESTORE");
-        int to = t.FindIndex(x => x.Kw(restore ? "FROM" : "TO"));
         int eq = t.FindIndex(x => x.Is("="));
-        if (t.Count < 3 || !t[1].Kw("DATABASE") || to < 0 || eq < 0 || eq + 1 >= t.Count)
-            throw new SqlError(102, "Only BACKUP DATABASE name TO DISK = 'path' and RESTORE DATABASE name FROM DISK = 'path' are supported by the SQL Server stand-in.", 15);
-        string db = Val(t[2]), disk = Val(t[eq + 1]) ?? "";
-        string file = FileFor(DataDir, db);
-        if (restore)
-        {
-            // The backup (a copy of the SQLite file) becomes database name.
-            if (!File.Exists(DiskPath(disk))) throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error 2(The system cannot find the file specified.).");
-            File.Copy(DiskPath(disk), file, true);
-            return;
-        }
-        if (!File.Exists(file)) throw new SqlError(911, $"Database '{db}' does not exist. Make sure that the name is entered correctly.");
+        if (t.Count < 3 || !t[1].Kw("DATABASE") || eq < 0 || eq + 1 >= t.Count)
+            throw new SqlError(102, "Only BACKUP DATABASE name TO DISK = 'path' is supported by the SQL Server stand-in.", 15);
+        string disk = Val(t[eq + 1]) ?? "";
         string target = DiskPath(disk);
         try
         {
-            if (Directory.Exists(target)) throw new IOException("is a directory");
             if (File.Exists(target)) File.Delete(target);
-            using var src = file == FilePath ? null : new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false }.ToString());
-            src?.Open();
             using var dest = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = target, Pooling = false }.ToString());
             dest.Open();
-            (src ?? conn).BackupDatabase(dest);
+            conn.BackupDatabase(dest);
         }
         catch (Exception e) when (e is SqliteException or IOException or UnauthorizedAccessException)
         {

@@ -3,15 +3,14 @@
 // one file per database name (Initial Catalog, created when first used) in the data folder.
 //
 //   dotnet SqlServerStandIn.dll --password PW [--port 14330] [--data DIR] [--user sa]
-//                               [--init NAME=script.sql]... [--verbose]
+//                               [--init NAME=script.sql]...
 //
 // --init runs the GO-separated batches of a schema script when database NAME's file does not exist
 // yet (before the port opens); a failing batch removes the half-made file and stops the start.
 //
 // What it takes: SQL batches, sp_executesql (Dapper's parameters), stored procedures by name (the
-// body that CREATE PROCEDURE stored in the table __tsql_procedures of that file), EXEC, BACKUP
-// DATABASE (a copy of the file), RESTORE DATABASE (the copy back). T-SQL spellings rewritten for
-// SQLite: see TSql.ToSqlite.
+// body that CREATE PROCEDURE stored in the table __tsql_procedures of that file), BACKUP
+// DATABASE (a copy of the file). T-SQL spellings rewritten for SQLite: see TSql.ToSqlite.
 // Datetimes are stored as text 'yyyy-MM-dd HH:mm:ss.fff' (parameters, literals such as the
 // program's 'yyyy.MM.dd HH:mm:ss', GETDATE()), so they compare as text. Result column types come
 // from the declared column types of CREATE TABLE (kept in the SQLite schema), else from the values.
@@ -40,7 +39,6 @@ static class Program
                     int eq = v?.IndexOf('=') ?? -1;
                     if (eq <= 0) return Usage($"--init needs NAME=path, got '{v}'");
                     inits.Add((v[..eq], v[(eq + 1)..])); i++; break;
-                case "--verbose": Db.Verbose = true; break;
                 default: return Usage($"unknown option '{a}'");
             }
         }
@@ -63,7 +61,7 @@ static class Program
 
     static int Usage(string why)
     {
-        Console.Error.WriteLine($"sqlserver stand-in: {why}\nusage: SqlServerStandIn --password PW [--port 14330] [--data DIR] [--user sa] [--init NAME=script.sql]... [--verbose]");
+        Console.Error.WriteLine($"sqlserver stand-in: {why}\nusage: SqlServerStandIn --password PW [--port 14330] [--data DIR] [--user sa] [--init NAME=script.sql]...");
         return 2;
     }
 

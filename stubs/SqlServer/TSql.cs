@@ -12,11 +12,11 @@ sealed class Tok
 {
     public K Kind;
     public string Text;      // Str: the value without quotes; Word: as written, with [..] if quoted
-    public bool Quoted;      // [name] or "name"
+    public bool Quoted;      // [name]
     public int Pos, End;     // place in the source text
     public Tok(K kind, string text, int pos = 0, int end = 0, bool quoted = false)
     { Kind = kind; Text = text; Pos = pos; End = end; Quoted = quoted; }
-    public string Name => Quoted ? Text.Substring(1, Text.Length - 2).Replace("]]", "]") : Text;
+    public string Name => Quoted ? Text.Substring(1, Text.Length - 2) : Text;
     public bool Kw(params string[] words) => Kind == K.Word && !Quoted && words.Any(w => w.Equals(Text, StringComparison.OrdinalIgnoreCase));
     public bool Is(string op) => Kind == K.Op && Text == op;
     public override string ToString() => Text;
@@ -57,17 +57,6 @@ static class TSql
             int start = i;
             if (char.IsWhiteSpace(c)) { i++; continue; }
             if (c == '-' && At(s, i + 1) == '-') { while (i < s.Length && s[i] != '\n') i++; continue; }
-            if (c == '/' && At(s, i + 1) == '*')
-            {
-                int depth = 0;
-                do
-                {
-                    if (s[i] == '/' && At(s, i + 1) == '*') { depth++; i += 2; }
-                    else if (s[i] == '*' && At(s, i + 1) == '/') { depth--; i += 2; }
-                    else i++;
-                } while (depth > 0 && i < s.Length);
-                continue;
-            }
             if ((c == 'N' || c == 'n') && At(s, i + 1) == '\'') { i++; c = '\''; }
             if (c == '\'')
             {
@@ -81,15 +70,11 @@ static class TSql
                 list.Add(new Tok(K.Str, sb.ToString(), start, i));
                 continue;
             }
-            if (c == '[' || c == '"')
+            if (c == '[')
             {
-                char close = c == '[' ? ']' : '"';
-                i++;
-                while (i < s.Length && !(s[i] == close && At(s, i + 1) != close)) i += s[i] == close ? 2 : 1;
+                while (i < s.Length && s[i] != ']') i++;
                 i = Math.Min(i + 1, s.Length);
-                string text = s[start..i];
-                if (c == '"') text = "[" + text[1..^1].Replace("\"\"", "\"").Replace("]", "]]") + "]";
-                list.Add(new Tok(K.Word, text, start, i, true));
+                list.Add(new Tok(K.Word, s[start..i], start, i, true));
                 continue;
             }
             if (c == '@')
@@ -101,14 +86,8 @@ static class TSql
             }
             if (char.IsDigit(c) || (c == '.' && char.IsDigit(At(s, i + 1))))
             {
-                if (c == '0' && (At(s, i + 1) is 'x' or 'X')) { i += 2; while (i < s.Length && Uri.IsHexDigit(s[i])) i++; }
-                else
-                {
-                    while (i < s.Length && char.IsDigit(s[i])) i++;
-                    if (At(s, i) == '.') { i++; while (i < s.Length && char.IsDigit(s[i])) i++; }
-                    if (At(s, i) is 'e' or 'E' && (char.IsDigit(At(s, i + 1)) || (At(s, i + 1) is '+' or '-' && char.IsDigit(At(s, i + 2)))))
-                    { i += 2; while (i < s.Length && char.IsDigit(s[i])) i++; }
-                }
+                while (i < s.Length && char.IsDigit(s[i])) i++;
+                if (At(s, i) == '.') { i++; while (i < s.Length && char.IsDigit(s[i])) i++; }
                 list.Add(new Tok(K.Num, s[start..i], start, i));   // "0and" lexes as 0 and "and"
                 continue;
             }
@@ -119,7 +98,7 @@ static class TSql
                 continue;
             }
             string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
-            if (two is "<=" or ">=" or "<>" or "!=" or "||" or "!<" or "!>") { i += 2; list.Add(new Tok(K.Op, two, start, i)); continue; }
+            if (two is "<=" or ">=" or "<>" or "!=") { i += 2; list.Add(new Tok(K.Op, two, start, i)); continue; }
             i++;
             list.Add(new Tok(K.Op, c.ToString(), start, i));
         }
@@ -129,7 +108,7 @@ static class TSql
     static char At(string s, int i) => i < s.Length ? s[i] : '\0';
 
     // ---- statements: split on ';' and where T-SQL starts a new statement without one ----
-    static readonly string[] WholeBatch = { "PROC", "PROCEDURE", "VIEW", "FUNCTION", "TRIGGER" };
+    static readonly string[] WholeBatch = { "PROC", "PROCEDURE", "VIEW" };
 
     public static List<List<Tok>> Split(List<Tok> toks)
     {
@@ -143,12 +122,7 @@ static class TSql
             var t = toks[i];
             if (t.Is(";") && depth == 0) { Flush(); continue; }
             if (depth == 0 && cur.Count > 0 && StartsStatement(cur, t, sawValues, sawSelect)) Flush();
-            if (cur.Count == 0 && t.Kw("CREATE", "ALTER"))
-            {
-                int j = i + 1;
-                if (j + 1 < toks.Count && toks[j].Kw("OR") && toks[j + 1].Kw("ALTER")) j += 2;
-                if (j < toks.Count && toks[j].Kw(WholeBatch)) { cur.AddRange(toks.Skip(i)); break; }
-            }
+            if (cur.Count == 0 && t.Kw("CREATE") && i + 1 < toks.Count && toks[i + 1].Kw(WholeBatch)) { cur.AddRange(toks.Skip(i)); break; }
             if (t.Is("(")) depth++;
             else if (t.Is(")")) depth = Math.Max(0, depth - 1);
             else if (depth == 0 && t.Kw("VALUES")) sawValues = true;
@@ -162,31 +136,11 @@ static class TSql
     static bool StartsStatement(List<Tok> cur, Tok t, bool sawValues, bool sawSelect)
     {
         if (t.Kind != K.Word || t.Quoted) return false;
-        var first = cur[0];
-        var prev = cur[^1];
-        switch (t.Text.ToUpperInvariant())
-        {
-            case "SELECT":
-                if (prev.Kw("UNION", "ALL", "EXCEPT", "INTERSECT", "AS")) return false;
-                if (first.Kw("INSERT")) return sawValues || sawSelect;
-                if (first.Kw("WITH")) return sawSelect;
-                return true;
-            case "INSERT": case "UPDATE": case "DELETE":
-                if (prev.Kw("ON", "FOR", "AFTER", "INSTEAD") || prev.Is(",")) return false;
-                return !(first.Kw("WITH") && !sawSelect);
-            case "SET":
-                return !first.Kw("UPDATE") && !prev.Kw("DELETE", "UPDATE");
-            case "DROP": return !first.Kw("ALTER");
-            case "CREATE": case "ALTER": case "BACKUP": case "EXEC": case "EXECUTE":
-            case "USE": case "PRINT": case "TRUNCATE": case "DECLARE":
-                return true;
-        }
-        return false;
+        if (t.Kw("SELECT")) return !cur[0].Kw("INSERT") || sawValues || sawSelect;
+        return t.Kw("INSERT", "UPDATE", "DELETE");
     }
 
     // ---- rewriting one statement into SQLite's spelling ----
-    static readonly string[] TextTypes = { "CHAR", "VARCHAR", "NCHAR", "NVARCHAR", "TEXT", "NTEXT", "SYSNAME" };
-    static readonly string[] DateTypes = { "DATETIME", "DATE", "DATETIME2", "SMALLDATETIME", "DATETIMEOFFSET", "TIME" };
 
     /// <summary>Joins the tokens into SQLite text. isText tells whether a @parameter holds text
     /// (so that '+' next to it concatenates).</summary>
@@ -194,9 +148,6 @@ static class TSql
     {
         t = QualifyOrderBy(t);
         var o = new List<string>();
-        // one entry per open parenthesis: is it a CAST( , and a LIMIT to close it with (TOP n)
-        var stack = new Stack<(bool cast, string limit)>();
-        string topLimit = null;
         for (int i = 0; i < t.Count; i++)
         {
             var k = t[i];
@@ -209,23 +160,9 @@ static class TSql
                     o.Add("'" + v.Replace("'", "''") + "'");
                     break;
                 case K.Num: o.Add(k.Text); break;
-                case K.Var:
-                    if (k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) o.Add("last_insert_rowid()");
-                    else if (k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase)) o.Add("changes()");
-                    else o.Add(k.Text);
-                    break;
+                case K.Var: o.Add(k.Text); break;
                 case K.Op:
-                    if (k.Is("("))
-                    {
-                        stack.Push((Prev()?.Kw("CAST", "TRY_CAST") == true, null));
-                        o.Add("(");
-                    }
-                    else if (k.Is(")"))
-                    {
-                        if (stack.Count > 0 && stack.Pop().limit is string lim) o.Add("LIMIT " + lim);
-                        o.Add(")");
-                    }
-                    else if (k.Is("+") && (IsTextOperand(Prev(), isText) || IsTextOperand(Next(), isText))) o.Add("||");
+                    if (k.Is("+") && (IsTextOperand(Prev(), isText) || IsTextOperand(Next(), isText))) o.Add("||");
                     else o.Add(k.Text);
                     break;
                 case K.Word:
@@ -235,28 +172,13 @@ static class TSql
                     bool call = Next()?.Is("(") == true;
                     string up = k.Text.ToUpperInvariant();
                     if (call && up == "ISNULL") o.Add("ifnull");
-                    else if (call && up == "LEN") o.Add("length");
                     else if (call && up == "SCOPE_IDENTITY") o.Add("last_insert_rowid");
-                    else if (call && up is "GETDATE" or "SYSDATETIME" && Next(2)?.Is(")") == true) { o.Add(NowExpr); i += 2; }
-                    else if (up == "CURRENT_TIMESTAMP") o.Add(NowExpr);
-                    else if (up == "MAX" && Prev()?.Is("(") == true && Next()?.Is(")") == true) o.Add("2147483647");
-                    else if (up == "TOP" && (Prev()?.Kw("SELECT", "DISTINCT", "ALL") == true))
-                    {
-                        // TOP n / TOP (n) [PERCENT] → LIMIT n at the end of this SELECT
-                        string n; int skip;
-                        if (Next()?.Is("(") == true && Next(3)?.Is(")") == true) { n = Next(2).Text; skip = 3; }
-                        else { n = Next()?.Text ?? "1"; skip = 1; }
-                        i += skip;
-                        if (Next()?.Kw("PERCENT") == true) { i++; break; }
-                        if (stack.Count == 0) topLimit = n;
-                        else { var top = stack.Pop(); stack.Push((top.cast, n)); }
-                    }
-                    else if (k.Kw(DateTypes) && Prev()?.Kw("AS") == true && stack.Count > 0 && stack.Peek().cast) o.Add("TEXT");
+                    else if (call && up == "GETDATE" && Next(2)?.Is(")") == true) { o.Add(NowExpr); i += 2; }
+                    else if (up == "MAX" && Prev()?.Is("(") == true && Next()?.Is(")") == true) o.Add("2147483647");   // nvarchar(max)
                     else o.Add(k.Text);
                     break;
             }
         }
-        if (topLimit != null) o.Add("LIMIT " + topLimit);
         return Join(o);
     }
 
@@ -319,102 +241,26 @@ static class TSql
         return sb.ToString();
     }
 
-    /// <summary>CREATE TABLE: IDENTITY column → INTEGER PRIMARY KEY AUTOINCREMENT, (max) sizes,
-    /// case-insensitive text columns, no SQL Server storage clauses. Declared types are kept so
-    /// that results can be typed from them.</summary>
+    /// <summary>CREATE TABLE: the IDENTITY column → INTEGER PRIMARY KEY AUTOINCREMENT, nvarchar
+    /// columns case-insensitive. Declared types are kept so that results can be typed from them.</summary>
     public static List<Tok> CreateTable(List<Tok> t)
     {
         int open = t.FindIndex(x => x.Is("("));
-        if (open < 0) return t;
         var res = t.Take(open + 1).ToList();
-        var defs = new List<List<Tok>>();
-        var cur = new List<Tok>();
-        int depth = 1, i = open + 1;
-        for (; i < t.Count; i++)
+        var col = new List<Tok>();
+        int depth = 1;
+        foreach (var x in t.Skip(open + 1))
         {
-            if (t[i].Is("(")) depth++;
-            if (t[i].Is(")") && --depth == 0) break;
-            if (depth == 1 && t[i].Is(",")) { defs.Add(cur); cur = new List<Tok>(); continue; }
-            cur.Add(t[i]);
+            if (x.Is("(")) depth++;
+            if (x.Is(")")) depth--;
+            if (depth > 1 || (depth == 1 && !x.Is(","))) { col.Add(x); continue; }
+            if (col.Any(c => c.Kw("IDENTITY"))) col = new[] { col[0].Text, "INTEGER", "PRIMARY", "KEY", "AUTOINCREMENT" }.Select(w => new Tok(K.Word, w)).ToList();
+            else if (col[1].Kw("NVARCHAR")) col.AddRange(new[] { new Tok(K.Word, "COLLATE"), new Tok(K.Word, "NOCASE") });
+            res.AddRange(col);
+            res.Add(x);
+            col = new List<Tok>();
+            if (depth == 0) break;
         }
-        if (i >= t.Count) return t;   // unbalanced: let SQLite report it
-        if (cur.Count > 0) defs.Add(cur);
-        string identity = null;
-        var outDefs = new List<List<Tok>>();
-        foreach (var def0 in defs)
-        {
-            var def = Noise(def0);
-            if (def.Count == 0) continue;
-            if (def[0].Kw("CONSTRAINT", "PRIMARY", "UNIQUE", "FOREIGN", "CHECK", "INDEX"))
-            {
-                if (identity != null && def.Any(x => x.Kw("PRIMARY")))
-                {
-                    var cols = def.SkipWhile(x => !x.Is("(")).TakeWhile(x => !x.Is(")")).Where(x => x.Kind == K.Word && !x.Kw("ASC", "DESC")).Select(x => x.Name).ToList();
-                    if (cols.Count == 1 && cols[0].Equals(identity, StringComparison.OrdinalIgnoreCase)) continue;
-                }
-                outDefs.Add(def);
-                continue;
-            }
-            // column: name type[(n[,m])] constraints...
-            var col = new List<Tok> { def[0] };
-            int j = 1;
-            var type = new List<Tok>();
-            if (j < def.Count && def[j].Kind == K.Word && !def[j].Kw("IDENTITY", "NOT", "NULL", "DEFAULT", "CONSTRAINT", "PRIMARY", "COLLATE"))
-            {
-                type.Add(new Tok(K.Word, def[j++].Name));   // [int] → int: the declared type is read back later
-                if (j < def.Count && def[j].Is("(")) { do type.Add(def[j]); while (!def[j++].Is(")")); }
-            }
-            var rest = def.Skip(j).ToList();
-            int id = rest.FindIndex(x => x.Kw("IDENTITY"));
-            if (id >= 0)
-            {
-                identity = def[0].Name;
-                int end = id + 1;
-                if (end < rest.Count && rest[end].Is("(")) while (!rest[end++].Is(")")) { }
-                rest.RemoveRange(id, end - id);
-                for (int p = 0; p < rest.Count; p++)
-                {
-                    int n = rest[p].Kw("PRIMARY") ? 2 : rest[p].Kw("NOT") ? 2 : rest[p].Kw("NULL") ? 1 : 0;
-                    if (n == 2 && rest[p].Kw("PRIMARY") && p >= 2 && rest[p - 2].Kw("CONSTRAINT")) { p -= 2; n += 2; }
-                    if (n > 0) { rest.RemoveRange(p, Math.Min(n, rest.Count - p)); p--; }
-                }
-                col.AddRange(new[] { "INTEGER", "PRIMARY", "KEY", "AUTOINCREMENT" }.Select(w => new Tok(K.Word, w)));
-            }
-            else
-            {
-                col.AddRange(type);
-                if (type.Count > 0 && type[0].Kw(TextTypes))
-                {
-                    int c = rest.FindIndex(x => x.Kw("COLLATE"));
-                    if (c < 0) rest.AddRange(new[] { new Tok(K.Word, "COLLATE"), new Tok(K.Word, "NOCASE") });
-                    else if (c + 1 < rest.Count)
-                        rest[c + 1] = new Tok(K.Word, rest[c + 1].Name.Contains("_CS", StringComparison.OrdinalIgnoreCase) ? "BINARY" : "NOCASE");
-                }
-            }
-            col.AddRange(rest);
-            outDefs.Add(col);
-        }
-        for (int n = 0; n < outDefs.Count; n++)
-        {
-            if (n > 0) res.Add(new Tok(K.Op, ","));
-            res.AddRange(outDefs[n]);
-        }
-        res.Add(new Tok(K.Op, ")"));   // storage clauses after the closing parenthesis are dropped
         return res;
-    }
-
-    // CLUSTERED / NONCLUSTERED, WITH (...) index options and ON [PRIMARY] mean nothing to SQLite.
-    public static List<Tok> Noise(List<Tok> def)
-    {
-        var r = new List<Tok>();
-        for (int i = 0; i < def.Count; i++)
-        {
-            if (def[i].Kw("CLUSTERED", "NONCLUSTERED")) continue;
-            if (def[i].Kw("WITH") && i + 1 < def.Count && def[i + 1].Is("("))
-            { int d = 0; i++; do { if (def[i].Is("(")) d++; if (def[i].Is(")")) d--; i++; } while (i < def.Count && d > 0); i--; continue; }
-            if (def[i].Kw("ON", "TEXTIMAGE_ON") && i + 1 < def.Count && def[i + 1].Name.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase)) { i++; continue; }
-            r.Add(def[i]);
-        }
-        return r;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: the TDS 7.x side of one client connection (MS-TDS): PRELOGIN without
 // encryption, LOGIN7 checked against the one user/password given at start, SQL batches, RPC
-// (sp_executesql and stored procedures by name), attention, and the result tokens.
+// (sp_executesql and stored procedures by name), and the result tokens.
 using System.Buffers.Binary;
 using System.Net.Sockets;
 using System.Numerics;
@@ -19,7 +19,7 @@ sealed class TdsSession : ISink
     static int nextSpid = 51;
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // SQL_Latin1_General_CP1_CI_AS
     const byte DONE = 0xFD, DONEPROC = 0xFE, DONEINPROC = 0xFF;
-    const ushort MORE = 0x01, ERROR = 0x02, COUNT = 0x10, ATTN = 0x20;
+    const ushort MORE = 0x01, ERROR = 0x02, COUNT = 0x10;
 
     readonly TcpClient client;
     readonly NetworkStream ns;
@@ -50,8 +50,6 @@ sealed class TdsSession : ISink
                     case 0x10: if (!Login(msg)) return; break;
                     case 0x01 when db != null: Request(() => db.RunBatch(Encoding.Unicode.GetString(msg, SkipHeaders(msg), msg.Length - SkipHeaders(msg)), null, this)); break;
                     case 0x03 when db != null: inRpc = true; Request(() => Rpc(msg)); break;
-                    case 0x06: WriteDone(DONE, ATTN, 0, 0); Send(); break;   // attention: acknowledge
-                    case 0x0E when db != null: Request(() => throw new SqlError(40000, "Transactions are not supported by the SQL Server stand-in.")); break;
                     default: return;
                 }
             }
@@ -72,7 +70,6 @@ sealed class TdsSession : ISink
         {
             if (!ReadFull(head)) return null;
             type = head[0];
-            if ((head[1] & 0x18) != 0 && db != null) db.NoCount = false;   // pooled connection reset
             int len = BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(2));
             var body = new byte[Math.Max(0, len - 8)];
             if (!ReadFull(body)) return null;
@@ -148,7 +145,6 @@ sealed class TdsSession : ISink
         }
         uint tdsVersion = BinaryPrimitives.ReadUInt32LittleEndian(m.AsSpan(4));
         int size = (int)BinaryPrimitives.ReadUInt32LittleEndian(m.AsSpan(8));
-        bool sspi = (m[25] & 0x80) != 0;
         string user = Str(40), database = Str(68);
         int poff = BinaryPrimitives.ReadUInt16LittleEndian(m.AsSpan(44)), pcch = BinaryPrimitives.ReadUInt16LittleEndian(m.AsSpan(46));
         var pw = new byte[pcch * 2];
@@ -157,7 +153,7 @@ sealed class TdsSession : ISink
             int b = m[poff + i] ^ 0xA5;
             pw[i] = (byte)(((b << 4) & 0xF0) | (b >> 4));
         }
-        if (sspi || !user.Equals(cfg.User, StringComparison.OrdinalIgnoreCase) || Encoding.Unicode.GetString(pw) != cfg.Password)
+        if (!user.Equals(cfg.User, StringComparison.OrdinalIgnoreCase) || Encoding.Unicode.GetString(pw) != cfg.Password)
         {
             WriteError(new SqlError(18456, $"Login failed for user '{user}'.", 14));
             WriteDone(DONE, ERROR, 0, 0);
@@ -253,7 +249,7 @@ sealed class TdsSession : ISink
     public void Rows(Col[] cols, List<object[]> rows)
     {
         Flush(true);
-        bool[] plp = cols.Select((c, i) => c.Type == CT.Binary || (c.Type == CT.NVarChar && rows.Any(r => r[i] is string s && s.Length > 4000))).ToArray();
+        bool[] plp = cols.Select((c, i) => c.Type == CT.NVarChar && rows.Any(r => r[i] is string s && s.Length > 4000)).ToArray();
         w.Write((byte)0x81);
         w.Write((ushort)cols.Length);
         for (int i = 0; i < cols.Length; i++)
@@ -263,12 +259,10 @@ sealed class TdsSession : ISink
             switch (c.Type)
             {
                 case CT.Int: w.Write((byte)0x26); w.Write((byte)4); break;
-                case CT.BigInt: w.Write((byte)0x26); w.Write((byte)8); break;
                 case CT.Bit: w.Write((byte)0x68); w.Write((byte)1); break;
                 case CT.Float: w.Write((byte)0x6D); w.Write((byte)8); break;
                 case CT.DateTime: w.Write((byte)0x6F); w.Write((byte)8); break;
                 case CT.Decimal: w.Write((byte)0x6A); w.Write((byte)17); w.Write((byte)38); w.Write((byte)c.Scale); break;
-                case CT.Binary: w.Write((byte)0xA5); w.Write((ushort)0xFFFF); break;
                 default: w.Write((byte)0xE7); w.Write(plp[i] ? (ushort)0xFFFF : (ushort)8000); w.Write(Collation); break;
             }
             string name = c.Name.Length > 128 ? c.Name[..128] : c.Name;
@@ -279,7 +273,7 @@ sealed class TdsSession : ISink
             w.Write((byte)0xD1);
             for (int i = 0; i < cols.Length; i++) WriteValue(cols[i], row[i], plp[i]);
         }
-        pending = (inRpc ? DONEINPROC : DONE, db.NoCount ? (ushort)0 : COUNT, (ushort)Db.CmdSelect, rows.Count);
+        pending = (inRpc ? DONEINPROC : DONE, COUNT, (ushort)Db.CmdSelect, rows.Count);
     }
 
     void WriteValue(Col c, object v, bool plp)
@@ -294,7 +288,6 @@ sealed class TdsSession : ISink
         switch (c.Type)
         {
             case CT.Int: w.Write((byte)4); w.Write((int)v); break;
-            case CT.BigInt: w.Write((byte)8); w.Write((long)v); break;
             case CT.Bit: w.Write((byte)1); w.Write((bool)v ? (byte)1 : (byte)0); break;
             case CT.Float: w.Write((byte)8); w.Write((double)v); break;
             case CT.DateTime:
@@ -314,7 +307,7 @@ sealed class TdsSession : ISink
                 w.Write((byte)17); w.Write(d < 0 ? (byte)0 : (byte)1); w.Write(mb);
                 break;
             default:
-                byte[] data = v as byte[] ?? Encoding.Unicode.GetBytes((string)v);
+                byte[] data = Encoding.Unicode.GetBytes((string)v);
                 if (!plp) { w.Write((ushort)data.Length); w.Write(data); break; }
                 w.Write((ulong)data.Length);
                 if (data.Length > 0) { w.Write(data.Length); w.Write(data); }
@@ -344,7 +337,6 @@ sealed class TdsSession : ISink
         w.Write(e.Number); w.Write((byte)1); w.Write(e.Class);
         w.Write((ushort)(msg.Length / 2)); w.Write(msg);
         w.Write(server); w.Write((byte)0); w.Write(1);
-        if (Db.Verbose) Console.Error.WriteLine($"error {e.Number}: {e.Message}");
     }
 }
 
@@ -364,42 +356,24 @@ sealed class Reader
     public object Value()
     {
         byte type = U8();
-        int max = 0, scale = 0;
+        int scale = 0;
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: max = U8(); break;   // INTN BITN FLTN MONEYN DATETIMN GUID
-            case 0x6A: case 0x6C: max = U8(); U8(); scale = U8(); break;                       // DECIMALN NUMERICN
-            case 0x2A: case 0x29: case 0x2B: scale = U8(); break;                              // DATETIME2N TIMEN DATETIMEOFFSETN
-            case 0x28: break;                                                                // DATEN
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: max = U16(); p += 5; break;          // (N)VARCHAR (N)CHAR + collation
-            case 0xA5: case 0xAD: max = U16(); break;                                        // VARBINARY BINARY
-            case 0x1F: return null;
-            case 0x30: return (long)U8();
-            case 0x32: return (long)U8();
-            case 0x34: return (long)(short)U16();
-            case 0x38: return (long)(int)U32();
-            case 0x7F: return BinaryPrimitives.ReadInt64LittleEndian(Bytes(8));
-            case 0x3E: return BitConverter.ToDouble(Bytes(8));
-            default: throw new SqlError(8016, $"Parameter type 0x{type:X2} is not supported by the SQL Server stand-in.");
-        }
-        if (type is 0xE7 or 0xEF or 0xA7 or 0xAF or 0xA5 or 0xAD)
-        {
-            byte[] data;
-            if (max == 0xFFFF)   // PLP: total length, then chunks
-            {
-                ulong total = BinaryPrimitives.ReadUInt64LittleEndian(Bytes(8));
-                if (total == ulong.MaxValue) return null;
+            case 0x26: case 0x68: case 0x6F: U8(); break;                  // INTN BITN DATETIMN
+            case 0x6A: case 0x6C: U8(); U8(); scale = U8(); break;          // DECIMALN NUMERICN
+            case 0xE7:                                                      // NVARCHAR + collation
+                int max = U16(); p += 5;
+                if (max != 0xFFFF)
+                {
+                    int len = U16();
+                    return len == 0xFFFF ? null : Encoding.Unicode.GetString(Bytes(len));
+                }
+                // nvarchar(max), PLP: total length, then chunks
+                if (BinaryPrimitives.ReadUInt64LittleEndian(Bytes(8)) == ulong.MaxValue) return null;
                 var ms = new MemoryStream();
                 for (uint n; (n = U32()) != 0;) ms.Write(Bytes((int)n));
-                data = ms.ToArray();
-            }
-            else
-            {
-                int len = U16();
-                if (len == 0xFFFF) return null;
-                data = Bytes(len);
-            }
-            return type switch { 0xE7 or 0xEF => Encoding.Unicode.GetString(data), 0xA7 or 0xAF => Encoding.Latin1.GetString(data), _ => data };
+                return Encoding.Unicode.GetString(ms.ToArray());
+            default: throw new SqlError(8016, $"Parameter type 0x{type:X2} is not supported by the SQL Server stand-in.");
         }
         int l = U8();
         if (l == 0) return null;
@@ -408,24 +382,10 @@ sealed class Reader
         {
             case 0x26: return l switch { 1 => (long)b[0], 2 => (long)BitConverter.ToInt16(b), 4 => (long)BitConverter.ToInt32(b), _ => BitConverter.ToInt64(b) };
             case 0x68: return b[0] != 0 ? 1L : 0L;
-            case 0x6D: return l == 4 ? (double)BitConverter.ToSingle(b) : BitConverter.ToDouble(b);
-            case 0x6E: return (l == 4 ? BitConverter.ToInt32(b) : ((long)BitConverter.ToInt32(b) << 32) | BitConverter.ToUInt32(b, 4)) / 10000.0;
-            case 0x24: return new Guid(b).ToString();
-            case 0x6A: case 0x6C:
+            case 0x6F: return TSql.Canon(new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) * (TimeSpan.TicksPerSecond / 300.0))));
+            default:
                 var mag = new BigInteger(b.AsSpan(1), isUnsigned: true);
                 return (b[0] == 1 ? 1 : -1) * (double)mag / Math.Pow(10, scale);
-            case 0x6F:
-                if (l == 4) return TSql.Canon(new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2)));
-                return TSql.Canon(new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) * (TimeSpan.TicksPerSecond / 300.0))));
-            case 0x28: return TSql.Canon(new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16));
-            case 0x2A: case 0x29: case 0x2B:
-                int tl = scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-                long t = 0;
-                for (int i = tl - 1; i >= 0; i--) t = (t << 8) | b[i];
-                var time = TimeSpan.FromTicks(t * (long)Math.Pow(10, 7 - scale));
-                if (type == 0x29) return time.ToString(@"hh\:mm\:ss\.fff");
-                return TSql.Canon(new DateTime(1, 1, 1).AddDays(b[tl] | b[tl + 1] << 8 | b[tl + 2] << 16).Add(time));
         }
-        return null;
     }
 }

@@ -4,7 +4,7 @@
 # file and waits until the port takes connections.
 #
 # usage: start.sh --password PW [--port 14330] [--data DIR] [--user sa]
-#                 [--init NAME=schema.sql]... [--pidfile FILE] [--log FILE] [--verbose]
+#                 [--init NAME=schema.sql]... [--pidfile FILE] [--log FILE]
 # Defaults: data in $TMPDIR/sqlserver-standin-PORT/data, pid file and log beside it.
 # BACKUP DATABASE paths that are relative (also C:\...) are taken from the current directory.
 set -euo pipefail
@@ -17,7 +17,6 @@ while [ $# -gt 0 ]; do
         --pidfile) pidfile=$2; shift 2 ;;
         --log) log=$2; shift 2 ;;
         --init) name=${2%%=*}; args+=("$1" "$name=$(realpath -m "${2#*=}")"); shift 2 ;;
-        --verbose) args+=("$1"); shift ;;
         *) args+=("$1" "$2"); shift 2 ;;
     esac
 done

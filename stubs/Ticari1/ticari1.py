@@ -13,7 +13,7 @@
 #   getInvPDF(username, password, customer_id, customer_vkn, doc_response, doc_type,
 #       software_name, integ_code, doc_number)   username/password/customer_id are the API key,
 #       secret key and customer id. Returns EinvGetInvPdf: eDoc_Pdf, a one-page PDF written from
-#       the kept invoice found by doc_number or doc_response, with resp_status true; resp_status
+#       the kept invoice found by doc_number, with resp_status true; resp_status
 #       false with resp_code/resp_msg for wrong keys or an unknown invoice.
 #   any other operation: a SOAP fault (the program calls none).
 #
@@ -67,13 +67,12 @@ def post_invoice_json(data):
     return {"RESP_INVOICES": results, "USER_MSG": "İşlem tamamlandı.", "ERROR_DETAIL": None, "IS_SUCCESS": True, "ERROR_CODE": None}
 
 
-def kept(number, response_id):
-    for path in glob.glob(os.path.join(opt.dir, "*.json")):
-        with open(path, encoding="utf-8") as f:
-            k = json.load(f)
-        if (number and k["INVOICE_NUMBER"] == number) or (response_id and k["RESPONSE_ID"] == response_id):
-            return k
-    return None
+def kept(number):
+    path = os.path.join(opt.dir, os.path.basename(number or "") + ".json")
+    if not number or not os.path.exists(path):
+        return None
+    with open(path, encoding="utf-8") as f:
+        return json.load(f)
 
 
 def pdf_text(s):
@@ -115,7 +114,7 @@ def make_pdf(k):
 def get_inv_pdf(a):
     if not keys_ok(a.get("username"), a.get("password"), a.get("customer_id")):
         return {"resp_status": False, "resp_code": "401", "resp_msg": "Kullanıcı doğrulanamadı."}
-    k = kept(a.get("doc_number"), a.get("doc_response"))
+    k = kept(a.get("doc_number"))
     if k is None:
         return {"resp_status": False, "resp_code": "404", "resp_msg": "Fatura bulunamadı."}
     return {"eDoc_Pdf": make_pdf(k), "resp_status": True, "resp_code": "200", "resp_msg": "Başarılı"}

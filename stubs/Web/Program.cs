@@ -10,7 +10,8 @@
 //   anything else: 404.
 //
 //   dotnet WebStandIn.dll --cert server.crt --key server.key --sql 127.0.0.1,PORT
-//       --user U --password P [--catalog pos_veritabani] [--zip-dir DIR] [--port 443]
+//       --user U --password P --zip-dir DIR
+// (central database pos_veritabani, port 443)
 //
 // Each request is logged on standard output.
 using System.Data.SqlClient;
@@ -18,14 +19,14 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.AspNetCore.Http;
 
-var opt = new Dictionary<string, string> { ["--port"] = "443", ["--catalog"] = "pos_veritabani", ["--zip-dir"] = "." };
+var opt = new Dictionary<string, string>();
 for (int i = 0; i + 1 < args.Length; i += 2) opt[args[i]] = args[i + 1];
-foreach (var need in new[] { "--cert", "--key", "--sql", "--user", "--password" })
+foreach (var need in new[] { "--cert", "--key", "--sql", "--user", "--password", "--zip-dir" })
     if (!opt.ContainsKey(need)) { Console.Error.WriteLine($"web stand-in: {need} is required"); return 2; }
 
 string central = new SqlConnectionStringBuilder
 {
-    DataSource = opt["--sql"], InitialCatalog = opt["--catalog"],
+    DataSource = opt["--sql"], InitialCatalog = "pos_veritabani",
     UserID = opt["--user"], Password = opt["--password"], Encrypt = false, Pooling = false
 }.ToString();
 string zipDir = Path.GetFullPath(opt["--zip-dir"]);
@@ -33,7 +34,7 @@ var cert = X509Certificate2.CreateFromPemFile(opt["--cert"], opt["--key"]);
 
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = Array.Empty<string>() });
 builder.Logging.SetMinimumLevel(LogLevel.Warning);
-builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, int.Parse(opt["--port"]), l => l.UseHttps(cert)));
+builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, 443, l => l.UseHttps(cert)));
 var app = builder.Build();
 
 app.Run(async ctx =>
@@ -84,7 +85,7 @@ app.Run(async ctx =>
     Console.WriteLine($"{DateTime.Now:HH:mm:ss} {ctx.Request.Method} https://{host}{path}{Uri.UnescapeDataString(ctx.Request.QueryString.Value ?? "")} -> {status}");
 });
 
-Console.WriteLine($"web stand-in: https on 127.0.0.1:{opt["--port"]}, central database {opt["--sql"]}, zip folder {zipDir}");
+Console.WriteLine($"web stand-in: https on 127.0.0.1:443, central database {opt["--sql"]}, zip folder {zipDir}");
 app.Run();
 return 0;
 

@@ -6,8 +6,8 @@
 # server in the background; writes a pid file and waits until the port takes connections.
 # Needs root (port 443, /etc/hosts, the trust stores). Every step is idempotent.
 #
-# usage: start.sh --sql 127.0.0.1,PORT --user U --password P [--catalog pos_veritabani]
-#                 [--zip-dir DIR] [--port 443] [--ca DIR] [--pidfile FILE] [--log FILE]
+# usage: start.sh --sql 127.0.0.1,PORT --user U --password P
+#                 [--zip-dir DIR] [--ca DIR] [--pidfile FILE] [--log FILE]
 # --sql, --user, --password: the central database (the SQL Server stand-in) that Api/Sorgu runs on.
 # --zip-dir: the folder whose VersiyonBs.zip the update server serves.
 set -euo pipefail
@@ -16,7 +16,6 @@ HOSTS="api.posvendor.example api.vendor.example www.updates.example api.pos-lisa
 port=443 ca="" pidfile="" log="" zipdir="" args=()
 while [ $# -gt 0 ]; do
     case "$1" in
-        --port) port=$2; args+=("$1" "$2"); shift 2 ;;
         --ca) ca=$2; shift 2 ;;
         --pidfile) pidfile=$2; shift 2 ;;
         --log) log=$2; shift 2 ;;
