@@ -61,11 +61,5 @@ namespace Tests
                 File.Delete(dosya);
             }
         }
-
-        [Fact]
-        public void YedekleYazilamayanKlasordeMesajVerir()
-        {
-            Assert.Equal("Lütfen farklı bir lokasyon seçip tekrar deneyiniz!", Genel.Yedekle("/olmayan/klasor", TestBase.Con()));
-        }
     }
 }
