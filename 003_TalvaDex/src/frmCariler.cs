@@ -11,7 +11,7 @@ namespace TalvaDex
 {
     /// <summary>
     /// The accounts, searched by name; the chosen one becomes the account of the sale on the
-    /// open sales screen. A new account is added through frmBackYeniCari.
+    /// open sales screen.
     /// </summary>
     public class frmCariler : Form
     {
@@ -19,7 +19,6 @@ namespace TalvaDex
         private Label lblAra;
         public TextEdit txtAra;
         public SimpleButton btnAra;
-        public SimpleButton btnYeni;
         public SimpleButton btnSec;
         public GridControl gridControl1;
         public GridView gridView1;
@@ -45,13 +44,6 @@ namespace TalvaDex
 
         private void btnAra_Click(object sender, EventArgs e)
         {
-            Listele();
-        }
-
-        private void btnYeni_Click(object sender, EventArgs e)
-        {
-            frmBackYeniCari f = new frmBackYeniCari(0);
-            f.ShowDialog();
             Listele();
         }
 
@@ -86,7 +78,6 @@ namespace TalvaDex
             lblAra = new Label();
             txtAra = new TextEdit();
             btnAra = new SimpleButton();
-            btnYeni = new SimpleButton();
             btnSec = new SimpleButton();
             gridControl1 = new GridControl();
             gridView1 = new GridView();
@@ -102,7 +93,6 @@ namespace TalvaDex
             panelControl1.Controls.Add(lblAra);
             panelControl1.Controls.Add(txtAra);
             panelControl1.Controls.Add(btnAra);
-            panelControl1.Controls.Add(btnYeni);
             panelControl1.Controls.Add(btnSec);
             panelControl1.Dock = DockStyle.Top;
             panelControl1.Name = "panelControl1";
@@ -131,15 +121,6 @@ namespace TalvaDex
             btnAra.TabIndex = 1;
             btnAra.Text = "Ara";
             btnAra.Click += new EventHandler(btnAra_Click);
-            // 
-            // btnYeni
-            // 
-            btnYeni.Location = new Point(455, 8);
-            btnYeni.Name = "btnYeni";
-            btnYeni.Size = new Size(110, 32);
-            btnYeni.TabIndex = 2;
-            btnYeni.Text = "Yeni Cari";
-            btnYeni.Click += new EventHandler(btnYeni_Click);
             // 
             // btnSec
             // 
