@@ -57,19 +57,22 @@ namespace Tests
             using (var ana = TestBase.AnaEkran())
             {
                 var f = Sekme<frmUrunStok>(ana, "barStokKalanlari");
-                // The loader the main window left open is closed by the screen.
+                // The loader the main window left open is closed by the screen, also when a second
+                // click only brings the open tab forward.
+                Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
+                TestBase.Tikla(ana, "barStokKalanlari");
                 Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
 
                 int satir = TestBase.Satir(f.gridView1, "Id", urunId);
-                Assert.Equal(8m, f.gridView1.GetRowCellValue(satir, "Stok"));
-                Assert.Equal(32m, f.gridView1.GetRowCellValue(satir, "AlisToplam"));
-                Assert.Equal(80m, f.gridView1.GetRowCellValue(satir, "SatisToplam"));
+                Assert.Equal(8m, f.gridView1.GetRowCellValue(satir, f.gridView1.Columns["Stok"]));
+                Assert.Equal(32m, f.gridView1.GetRowCellValue(satir, f.gridView1.Columns["AlisToplam"]));
+                Assert.Equal(80m, f.gridView1.GetRowCellValue(satir, f.gridView1.Columns["SatisToplam"]));
                 Assert.NotEqual(-1, TestBase.Satir(f.gridView1, "Id", bosId));
 
                 f.gridView1.FocusedRowHandle = satir;
                 f.btnHareket.PerformClick();
                 Assert.Equal(4, f.gridView2.RowCount);
-                Assert.Equal(8m, f.gridView2.GetRowCellValue(3, "Stok"));
+                Assert.Equal(8m, f.gridView2.GetRowCellValue(3, f.gridView2.Columns["Stok"]));
                 Assert.Equal("Stok : " + 8m.ToString("n2"), f.lblStok.Text);
 
                 // Only products in stock: the one without movements leaves the list.
@@ -92,7 +95,7 @@ namespace Tests
             {
                 var f = Sekme<frmRprUrunMinimal>(ana, "barMinimalRapor");
                 int satir = TestBase.Satir(f.gridView1, "Id", altId);
-                Assert.Equal(3m, f.gridView1.GetRowCellValue(satir, "Siparis"));
+                Assert.Equal(3m, f.gridView1.GetRowCellValue(satir, f.gridView1.Columns["Siparis"]));
                 Assert.Equal(-1, TestBase.Satir(f.gridView1, "Id", sinirId));
             }
         }
@@ -109,12 +112,12 @@ namespace Tests
             using (var ana = TestBase.AnaEkran())
             {
                 var f = Sekme<frmCariyeSiparis>(ana, "barCariyeSiparis");
-                Assert.Equal(4m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", altId), "Siparis"));
+                Assert.Equal(4m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", altId), f.gridView1.Columns["Siparis"]));
 
                 f.txtUrun.Text = secilen;
                 f.txtMiktar.Text = "7";
                 Assert.Empty(TestBase.Cevapla(() => f.btnEkle.PerformClick()));
-                Assert.Equal(7m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", secilenId), "Siparis"));
+                Assert.Equal(7m, f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Id", secilenId), f.gridView1.Columns["Siparis"]));
                 Assert.Equal(7m, f.Siparisler.Single(u => u.Id == secilenId).Siparis);
 
                 // An unknown product adds nothing.
@@ -127,7 +130,7 @@ namespace Tests
 
         static decimal ZDeger(frmRprZRapor f, string baslik)
         {
-            return (decimal)f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Key", baslik), "Value");
+            return (decimal)f.gridView1.GetRowCellValue(TestBase.Satir(f.gridView1, "Key", baslik), f.gridView1.Columns["Value"]);
         }
 
         [Fact]
@@ -187,8 +190,8 @@ namespace Tests
                 f.btnListele.PerformClick();
                 f.gridView1.FocusedRowHandle = TestBase.Satir(f.gridView1, "Id", fisId);
                 f.btnDetay.PerformClick();
-                Assert.Equal(20m, f.gridView2.GetRowCellValue(0, "Tutar"));
-                Assert.Equal("Kredi Kartı", f.gridView3.GetRowCellValue(0, "OdemeTipiStr"));
+                Assert.Equal(20m, f.gridView2.GetRowCellValue(0, f.gridView2.Columns["Tutar"]));
+                Assert.Equal("Kredi Kartı", f.gridView3.GetRowCellValue(0, f.gridView3.Columns["OdemeTipiStr"]));
                 Assert.Equal("Ödeme : Kredi Kartı", f.lblOdemeTipi.Text);
 
                 Assert.Contains(TestBase.Cevapla(() => f.btnSil.PerformClick(), DialogResult.Yes), m => m.Contains("Silinecektir"));
@@ -196,7 +199,7 @@ namespace Tests
 
                 f.chkSilinen.Checked = true;
                 int satir = TestBase.Satir(f.gridView1, "Id", fisId);
-                Assert.Contains("_Kullanici : " + Global.AktifKullanici + "_KullaniciId : " + Global.AktifKullaniciId, (string)f.gridView1.GetRowCellValue(satir, "SilinmeAciklama"));
+                Assert.Contains("_Kullanici : " + Global.AktifKullanici + "_KullaniciId : " + Global.AktifKullaniciId, (string)f.gridView1.GetRowCellValue(satir, f.gridView1.Columns["SilinmeAciklama"]));
                 // The deleted receipt's lines are shown with it.
                 f.gridView1.FocusedRowHandle = satir;
                 f.btnDetay.PerformClick();
@@ -246,11 +249,11 @@ namespace Tests
                 f.dtBit.Value = gun;
                 f.btnListele.PerformClick();
                 Assert.Equal(1, f.gridView1.RowCount);
-                Assert.Equal(urunId, f.gridView1.GetRowCellValue(0, "UrunId"));
-                Assert.Equal(5m, f.gridView1.GetRowCellValue(0, "Miktar"));
-                Assert.Equal(50m, f.gridView1.GetRowCellValue(0, "ToplamTutar"));
-                Assert.Equal(30m, f.gridView1.GetRowCellValue(0, "Kar"));
-                Assert.Equal(150m, f.gridView1.GetRowCellValue(0, "KarYuzde"));
+                Assert.Equal(urunId, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["UrunId"]));
+                Assert.Equal(5m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Miktar"]));
+                Assert.Equal(50m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["ToplamTutar"]));
+                Assert.Equal(30m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Kar"]));
+                Assert.Equal(150m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["KarYuzde"]));
             }
         }
     }

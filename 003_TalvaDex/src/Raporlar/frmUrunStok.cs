@@ -35,6 +35,9 @@ namespace TalvaDex.Raporlar
         public frmUrunStok(string _Nereden)
         {
             InitializeComponent();
+            // The main window leaves its loader open with the product count; it closes here, also
+            // when the main window only brings an open tab forward.
+            Loader.Kapat();
         }
 
         public void ListeGetir()
@@ -49,9 +52,6 @@ namespace TalvaDex.Raporlar
         private void frmUrunStok_Load(object sender, EventArgs e)
         {
             ListeGetir();
-            // The main window leaves its loader open with the product count; it closes here, once
-            // the list is in.
-            Loader.Kapat();
         }
 
         private void chkStoklular_CheckedChanged(object sender, EventArgs e)
