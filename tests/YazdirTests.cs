@@ -113,6 +113,8 @@ namespace Tests
                 Assert.Contains(mesajlar, m => m.Contains("Tanımlı Yazıcı Bulunamadı"));
             }
             Assert.False(Directory.Exists(klasor));
+            // The wait box does not stay up after the refusal.
+            Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
         }
     }
 }

@@ -620,7 +620,7 @@ namespace TalvaDex
                 string sYazdirmadanOnceOnizle = Reg.Oku("YazdirmadanOnceOnizle");
 
                 // As with receipts, a missing printer only matters when preview is off.
-                if (sYazdirmadanOnceOnizle != "1" && adYaz == "") { Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
+                if (sYazdirmadanOnceOnizle != "1" && adYaz == "") { Loader.Kapat(); Msj.UyariGoster("Tanımlı Yazıcı Bulunamadı"); return false; }
 
                 XtraReport rapor = new XtraReport();
                 rapor.LoadLayout(@"C:\BsDizayn\ZRapor\rprZRapor.repx");
