@@ -45,9 +45,15 @@ namespace Tests
 
         static decimal Stok(int urunId) => Bilgi.Stok(TestBase.Con(), urunId).Stok;
 
-        // Runs the action while the numeric pad, once it opens, gets the text and its Tamam.
+        // Runs the action while the numeric pad, once it opens with all twelve keys in sight, gets the text and its Tamam.
         static void Pad(string metin, Action action) =>
-            TestBase.Dialogda<frmNumerik>(action, p => { p.txtSayi.Text = metin; p.btnTamam.PerformClick(); });
+            TestBase.Dialogda<frmNumerik>(action, p =>
+            {
+                var tuslar = TestBase.Alan<FlowLayoutPanel>(p, "pnlTuslar");
+                Assert.All(tuslar.Controls.Cast<Control>(), k => Assert.True(tuslar.ClientRectangle.Contains(k.Bounds), k.Text));
+                p.txtSayi.Text = metin;
+                p.btnTamam.PerformClick();
+            });
 
         [Fact]
         public void BarkodVeAdlaGirilenUcUrunNakitSatilir()
@@ -64,7 +70,7 @@ namespace Tests
                 Gir(f, b2);
                 Gir(f, ad);
                 Assert.Equal(3, f.gridView1.RowCount);
-                Assert.Equal(2m, f.gridView1.GetRowCellValue(1, "Miktar"));
+                Assert.Equal(2m, f.gridView1.GetRowCellValue(1, f.gridView1.Columns["Miktar"]));
                 f.btnNakit.PerformClick();
                 Assert.Equal(0, f.gridView1.RowCount);
                 // The next sale starts on the emptied grid.
@@ -94,7 +100,7 @@ namespace Tests
                 Ayar.Dokunmatik = false;
                 f.pnlKategori.Controls.Cast<Button>().Single(b => b.Text == kategori).PerformClick();
                 f.pnlUrunler.Controls.Cast<Button>().Single(b => b.Text.StartsWith(urun)).PerformClick();
-                Assert.Equal(urun, f.gridView1.GetRowCellValue(0, "UrunAd"));
+                Assert.Equal(urun, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["UrunAd"]));
                 Assert.Equal(3m.ToString("n2"), f.lblToplam.Text);
             }
         }
@@ -150,7 +156,7 @@ namespace Tests
                 f.btnBekletGeriAl.PerformClick();
 
                 Assert.Equal(2, f.gridView1.RowCount);
-                Assert.Equal(2m, f.gridView1.GetRowCellValue(0, "Miktar"));
+                Assert.Equal(2m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Miktar"]));
                 Assert.Equal(14m.ToString("n2"), f.lblToplam.Text);
                 Assert.Equal(0, TestBase.Con().ExecuteScalar<int>("select count(*) from frFis where Id = @bekleyen", new { bekleyen }));
             }
@@ -217,7 +223,7 @@ namespace Tests
                 Gir(f, b);
                 Pad("10", () => f.btnYuzdeIskonto.PerformClick());
                 Assert.Equal(90m.ToString("n2"), f.lblToplam.Text);
-                Assert.Equal(-1, f.gridView1.GetRowCellValue(1, "Id"));
+                Assert.Equal(-1, f.gridView1.GetRowCellValue(1, f.gridView1.Columns["Id"]));
             }
         }
 

@@ -115,7 +115,7 @@ namespace TalvaDex
             // 
             pnlTuslar.Location = new Point(10, 76);
             pnlTuslar.Name = "pnlTuslar";
-            pnlTuslar.Size = new Size(252, 236);
+            pnlTuslar.Size = new Size(264, 248);
             foreach (string tus in new[] { "7", "8", "9", "4", "5", "6", "1", "2", "3", "0", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, "C" })
             {
                 SimpleButton b = new SimpleButton { Text = tus, Size = new Size(78, 53), TabStop = false };
@@ -125,7 +125,7 @@ namespace TalvaDex
             // 
             // btnTamam
             // 
-            btnTamam.Location = new Point(140, 318);
+            btnTamam.Location = new Point(140, 330);
             btnTamam.Name = "btnTamam";
             btnTamam.Size = new Size(120, 40);
             btnTamam.TabIndex = 1;
@@ -135,7 +135,7 @@ namespace TalvaDex
             // btnIptal
             // 
             btnIptal.DialogResult = DialogResult.Cancel;
-            btnIptal.Location = new Point(10, 318);
+            btnIptal.Location = new Point(10, 330);
             btnIptal.Name = "btnIptal";
             btnIptal.Size = new Size(120, 40);
             btnIptal.TabIndex = 2;
@@ -147,7 +147,7 @@ namespace TalvaDex
             AutoScaleDimensions = new SizeF(8F, 16F);
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = btnIptal;
-            ClientSize = new Size(272, 368);
+            ClientSize = new Size(284, 380);
             Controls.Add(lblBilgi);
             Controls.Add(txtSayi);
             Controls.Add(pnlTuslar);
