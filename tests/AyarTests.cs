@@ -64,7 +64,6 @@ namespace Tests
                 Assert.Equal(bolge, Lib.Ayar.Bolge);
                 Assert.Equal(yazici, Reg.OkuYazici("Fis"));
                 Assert.Equal("58MM", Reg.Oku("YaziciTipi"));
-                Assert.True(Reg.OkuAyar("AyarlarYapildi"));
             }
             finally
             {
@@ -122,22 +121,36 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A first install opens the dialog before any login (the start does so while
+        /// AyarlarYapildi is missing); once saved, it asks for the right.
+        /// </summary>
         [Fact]
-        public void YetkisizAcilmaz()
+        public void IlkKurulumdaGirissizAcilirSonraYetkiIster()
         {
-            TestBase.Giris();
+            var yedek = RegAl();
+            Registry.CurrentUser.CreateSubKey(@"Software\Bs").DeleteValue("AyarlarYapildi", false);
             Lib.Yetki.Ayarlar = false;
             try
             {
-                var f = new frmAyarlar(1);
-                var mesajlar = TestBase.Cevapla(() => { f.Show(); Application.DoEvents(); });
+                using (var f = new frmAyarlar(1))
+                {
+                    Assert.Empty(TestBase.Cevapla(() => { f.Show(); Application.DoEvents(); }));
+                    Assert.True(f.Visible);
+                    Assert.Contains(TestBase.Cevapla(() => f.btnKaydet.PerformClick()), m => m.Contains("Ayarlar Kaydedildi"));
+                }
+                Assert.True(Reg.OkuAyar("AyarlarYapildi"));
+
+                var g = new frmAyarlar(1);
+                var mesajlar = TestBase.Cevapla(() => { g.Show(); Application.DoEvents(); });
                 Assert.Contains(mesajlar, m => m.Contains("Bu İşlem İçin Yetkiniz Yoktur!"));
-                Assert.False(f.Visible);
-                f.Dispose();
+                Assert.False(g.Visible);
+                g.Dispose();
             }
             finally
             {
                 Lib.Yetki.Ayarlar = true;
+                RegGeriKoy(yedek);
             }
         }
 

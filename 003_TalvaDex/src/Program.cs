@@ -13,13 +13,16 @@ namespace TalvaDex
             Application.SetCompatibleTextRenderingDefault(false);
 
             Reg.TopluOku();
+            int FirmaId;
+            int.TryParse(Reg.Oku("FirmaId"), out FirmaId);
+            // A first install saves its settings (the shop database among them) before the login.
+            if (!Reg.ayarSor)
+                new frmAyarlar(FirmaId).ShowDialog();
             Global.DataConnection = new LibdbHelper().con().ConnectionString;
 
             if (new frmGiris().ShowDialog() != DialogResult.OK)
                 return;
 
-            int FirmaId;
-            int.TryParse(Reg.Oku("FirmaId"), out FirmaId);
             // The user's opening screen, saved in Kayitlar.frmKullanici.
             switch (Login.Kullanicim.AcilisEkran)
             {

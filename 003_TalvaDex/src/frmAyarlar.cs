@@ -79,7 +79,8 @@ namespace TalvaDex
 
         private void frmAyarlar_Load(object sender, EventArgs e)
         {
-            if (Lib.Yetki.Ayarlar != true)
+            // Before the first settings are saved there is no login yet to ask the right of.
+            if (Reg.OkuAyar("AyarlarYapildi") && Lib.Yetki.Ayarlar != true)
             {
                 Msj.UyariGoster("Bu İşlem İçin Yetkiniz Yoktur!");
                 Close();
