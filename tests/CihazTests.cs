@@ -118,7 +118,9 @@ namespace Tests
             Ayarlar();
             string port = Ayar.SatirLedPort;
             int led = Kayit(port).Length;
+            // As the class builds its port when the setting names none that exists.
             Ayar.SatirLedPort = "YOK";
+            Led.ledPort.PortName = "YOK";
             using (var f = Ac())
             {
                 Gir(f, b);
@@ -159,8 +161,8 @@ namespace Tests
                 {
                     TeraziGonder("+  0.750kg");
                     Gir(f, b);
-                    Assert.Equal(0.75m, f.gridView1.GetRowCellValue(0, "Miktar"));
-                    Assert.Equal(15m, f.gridView1.GetRowCellValue(0, "Tutar"));
+                    Assert.Equal(0.75m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Miktar"]));
+                    Assert.Equal(15m, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Tutar"]));
                 }
             }
             finally { Tem.Oku = null; }

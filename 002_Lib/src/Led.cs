@@ -13,15 +13,13 @@ namespace Lib
         public static SerialPort ledPort = new System.IO.Ports.SerialPort(Ayar.SatirLedPort);
 
         /// <summary>
-        /// Sends the same ESC Q A header as Yaz, then blank padding and a CR. Like Yaz it skips
-        /// names that do not start with "COM"; it opens the port at 2400 baud when it is closed and
-        /// leaves it open (the next Yaz closes it).
+        /// Sends the same ESC Q A header as Yaz, then blank padding and a CR. It opens the port at
+        /// 2400 baud when it is closed and leaves it open (the next Yaz closes it).
         /// </summary>
         public static bool Temizle()
         {
             try
             {
-                if (!Ayar.SatirLedPort.StartsWith("COM")) { return false; }
                 if (!ledPort.IsOpen) { ledPort.BaudRate = 2400; ledPort.Open(); }
                 ledPort.Write(new byte[1] { 27 }, 0, 1);
                 ledPort.Write(new byte[1] { 81 }, 0, 1);
@@ -115,7 +113,6 @@ namespace Lib
         {
             try
             {
-                if (!Ayar.SatirLedPort.StartsWith("COM")) { return false; }
                 if (!ledPort.IsOpen) { ledPort.BaudRate = 2400; ledPort.Open(); }
                 ledPort.Write(new byte[1] { 12 }, 0, 1);
                 ledPort.Write(new byte[1] { 27 }, 0, 1);

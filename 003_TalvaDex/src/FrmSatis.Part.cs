@@ -58,10 +58,7 @@ namespace TalvaDex
             Led.Temizle();
             Tem.Dinle();
             // What the backup runs is decided by the worker itself (the licence's flags).
-            if (Global.Firma != null)
-            {
-                backYedekAl.RunWorkerAsync();
-            }
+            backYedekAl.RunWorkerAsync();
         }
 
         /// <summary>The account the sale is written on; frmCariler sets it.</summary>
