@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using Dapper;
 using Lib;
 using System;
@@ -42,7 +43,7 @@ namespace Tests
             using (var f = Ac())
             {
                 string ad = TestBase.Yeni("Cari");
-                Dialogta(f.btnYeni, d => { d.txtCariAd.Text = ad; d.txtAcilisBorc.Text = "150"; d.btnEkle.PerformClick(); });
+                Dialogta(f.btnYeni, d => { TestBase.Alan<TextEdit>(d, "txtCariAd").Text = ad; TestBase.Alan<TextEdit>(d, "txtAcilisBorc").Text = "150"; TestBase.Alan<SimpleButton>(d, "btnEkle").PerformClick(); });
                 Assert.True(Sec(f, ad));
 
                 // A later collection (Tip 6) lowers the running balance.
@@ -52,10 +53,10 @@ namespace Tests
                 f.btnEkstre.PerformClick();
 
                 Assert.Equal(2, f.gridView2.RowCount);
-                Assert.Equal(150m, f.gridView2.GetRowCellValue(0, "Borc"));
-                Assert.Equal(150m, f.gridView2.GetRowCellValue(0, "Hesap"));
-                Assert.Equal(40m, f.gridView2.GetRowCellValue(1, "Alacak"));
-                Assert.Equal(110m, f.gridView2.GetRowCellValue(1, "Hesap"));
+                Assert.Equal(150m, f.gridView2.GetRowCellValue(0, f.gridView2.Columns["Borc"]));
+                Assert.Equal(150m, f.gridView2.GetRowCellValue(0, f.gridView2.Columns["Hesap"]));
+                Assert.Equal(40m, f.gridView2.GetRowCellValue(1, f.gridView2.Columns["Alacak"]));
+                Assert.Equal(110m, f.gridView2.GetRowCellValue(1, f.gridView2.Columns["Hesap"]));
             }
         }
 
@@ -67,7 +68,7 @@ namespace Tests
                 int cari = Say("frCari"), fis = Say("frFis");
                 string hata = null;
                 var sonuc = DialogResult.Cancel;
-                Dialogta(f.btnYeni, d => { d.txtAcilisBorc.Text = "50"; d.btnEkle.PerformClick(); hata = d.errorProvider1.GetError(d.txtCariAd); sonuc = d.DialogResult; });
+                Dialogta(f.btnYeni, d => { TestBase.Alan<TextEdit>(d, "txtAcilisBorc").Text = "50"; TestBase.Alan<SimpleButton>(d, "btnEkle").PerformClick(); hata = TestBase.Alan<ErrorProvider>(d, "errorProvider1").GetError(TestBase.Alan<TextEdit>(d, "txtCariAd")); sonuc = d.DialogResult; });
                 Assert.Equal("Lütfen Cari Adı Giriniz", hata);
                 // The dialog stays open for the name to be typed.
                 Assert.Equal(DialogResult.None, sonuc);
@@ -88,10 +89,10 @@ namespace Tests
                 string gelen = null;
                 Dialogta(f.btnDuzenle, d =>
                 {
-                    acik = d.txtAcilisBorc.Enabled;
-                    gelen = d.txtCariAd.Text;
-                    d.txtCariAd.Text = ad + "X";
-                    d.btnEkle.PerformClick();
+                    acik = TestBase.Alan<TextEdit>(d, "txtAcilisBorc").Enabled;
+                    gelen = TestBase.Alan<TextEdit>(d, "txtCariAd").Text;
+                    TestBase.Alan<TextEdit>(d, "txtCariAd").Text = ad + "X";
+                    TestBase.Alan<SimpleButton>(d, "btnEkle").PerformClick();
                 });
                 Assert.False(acik);
                 Assert.Equal(ad, gelen);

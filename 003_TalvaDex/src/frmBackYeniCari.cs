@@ -22,7 +22,7 @@ namespace TalvaDex
         private PanelControl panelControl3;
         private Label label5;
         private RichTextBox txtAdres;
-        public TextEdit txtAcilisBorc;
+        private TextEdit txtAcilisBorc;
         private Label label2;
         private PanelControl panelControl2;
         private TextEdit txtTel1;
@@ -30,11 +30,11 @@ namespace TalvaDex
         private TextEdit txtTel2;
         private Label label7;
         private PanelControl panelControl1;
-        public TextEdit txtCariAd;
+        private TextEdit txtCariAd;
         private Label label1;
-        public ErrorProvider errorProvider1;
+        private ErrorProvider errorProvider1;
         private SimpleButton btnVazgec;
-        public SimpleButton btnEkle;
+        private SimpleButton btnEkle;
         private PanelControl panelControl5;
         private Label label9;
         private PanelControl pnlIlce;
