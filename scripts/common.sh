@@ -31,17 +31,20 @@ build() {
     dotnet build "$ROOT/TalvaDex.sln" -nologo -v q -clp:ErrorsOnly
 }
 
-# reg_set KEY NAME VALUE: writes a value to Mono's file registry under HKCU (key like software/bs/sql).
+# reg_set KEY NAME VALUE: writes a value to Mono's file registry under HKCU (key like software/bs/sql);
+# a value already there is kept while REG_KEEP is set.
 reg_set() {
     local dir="$HOME/.mono/registry/CurrentUser/$1"
     mkdir -p "$dir"
-    python3 - "$dir/values.xml" "$2" "$3" <<'PY'
+    python3 - "$dir/values.xml" "$2" "$3" "$REG_KEEP" <<'PY'
 import sys, os
 import xml.etree.ElementTree as ET
-f, name, value = sys.argv[1:4]
+f, name, value, keep = sys.argv[1:5]
 root = ET.parse(f).getroot() if os.path.exists(f) else ET.Element("values")
 for v in root.findall("value"):
     if v.get("name") == name:
+        if keep:
+            sys.exit(0)
         root.remove(v)
 e = ET.SubElement(root, "value", name=name, type="string")
 e.text = value
@@ -52,9 +55,9 @@ PY
 # The values the settings screen writes: the shop database, and the central server's address
 # in place of the fixed one in the code.
 seed_registry() {
-    if [ "$1" = "--if-unset" ] && grep -qs 'name="SQLServer"' "$HOME/.mono/registry/CurrentUser/software/bs/sql/values.xml"; then
-        return
-    fi
+    # With --if-unset, a value already there (saved in the settings) is kept; missing ones are written.
+    local REG_KEEP=""
+    [ "$1" = "--if-unset" ] && REG_KEEP=1
     reg_set software/bs/sql SQLServer "127.0.0.1,$SQL_PORT"
     reg_set software/bs/sql SQLData "$SQL_DATA"
     reg_set software/bs/sql SQLUser "$SQL_USER"
