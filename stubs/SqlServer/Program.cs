@@ -1,6 +1,6 @@
 // Stand-in for SQL Server (stubs/SqlServer). SQL Server cannot run on these machines, so this small
 // TDS server on 127.0.0.1 takes what Mono's System.Data.SqlClient sends and runs it on SQLite,
-// one file per database name (Initial Catalog, created when first used) in the data folder.
+// one file per --init database in the data folder; a login naming another database is refused (4060).
 //
 //   dotnet SqlServerStandIn.dll --password PW [--port 14330] [--data DIR] [--user sa]
 //                               [--init NAME=script.sql]...
@@ -38,7 +38,7 @@ static class Program
                 case "--init":
                     int eq = v?.IndexOf('=') ?? -1;
                     if (eq <= 0) return Usage($"--init needs NAME=path, got '{v}'");
-                    inits.Add((v[..eq], v[(eq + 1)..])); i++; break;
+                    inits.Add((v[..eq], v[(eq + 1)..])); cfg.Databases.Add(v[..eq]); i++; break;
                 default: return Usage($"unknown option '{a}'");
             }
         }

@@ -12,6 +12,7 @@ sealed class Config
 {
     public int Port = 14330;
     public string DataDir = "data", User = "sa", Password;
+    public HashSet<string> Databases = new(StringComparer.OrdinalIgnoreCase);   // the --init ones
 }
 
 sealed class TdsSession : ISink
@@ -161,7 +162,12 @@ sealed class TdsSession : ISink
             return false;
         }
         if (database == "") database = "master";
-        try { lock (Db.Gate) db = new Db(cfg.DataDir, database); }
+        try
+        {
+            if (!cfg.Databases.Contains(database))
+                throw new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11);
+            lock (Db.Gate) db = new Db(cfg.DataDir, database);
+        }
         catch (Exception e)
         {
             WriteError(e as SqlError ?? new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed. {e.Message}", 11));
