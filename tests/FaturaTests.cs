@@ -92,7 +92,7 @@ namespace Tests
             using (var f = Ac("Teklif"))
             {
                 Kaydet(f, cari, urun);
-                Assert.Equal(cari, f.gridViewFatura.GetRowCellValue(0, "CariId"));
+                Assert.Equal(cari, f.gridViewFatura.GetRowCellValue(0, f.gridViewFatura.Columns["CariId"]));
             }
             Assert.Equal(0m, Stok(urun));
             Assert.Empty(Liste.EkstreCariFis(TestBase.Con(), cari));

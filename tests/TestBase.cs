@@ -59,7 +59,7 @@ namespace Tests
         public static int Satir(DevExpress.XtraGrid.Views.Grid.GridView view, string alan, object deger)
         {
             for (int i = 0; i < view.RowCount; i++)
-                if (Equals(view.GetRowCellValue(i, alan), deger)) return i;
+                if (Equals(view.GetRowCellValue(i, view.Columns[alan]), deger)) return i;
             return -1;
         }
 

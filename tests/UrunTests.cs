@@ -36,14 +36,14 @@ namespace Tests
                 f.txtSatisFiyat.Text = "12";
                 f.btnBarkod.PerformClick();
                 string barkod = f.txtBarkod.Text;
-                Assert.Equal(13, barkod.Length);
-                Assert.Equal(Genel.BarkodOlustur(barkod), barkod);
+                // The range's first code, 200000000011, with its EAN-13 check digit.
+                Assert.Equal("2000000000114", barkod);
                 Assert.Empty(TestBase.Cevapla(() => f.btnKaydet.PerformClick()));
 
                 f.txtAra.Text = barkod;
                 f.btnAra.PerformClick();
                 Assert.Equal(1, f.gridView1.RowCount);
-                Assert.Equal(ad, f.gridView1.GetRowCellValue(0, "Ad"));
+                Assert.Equal(ad, f.gridView1.GetRowCellValue(0, f.gridView1.Columns["Ad"]));
                 // The next code generated follows the saved one.
                 f.btnBarkod.PerformClick();
                 Assert.NotEqual(barkod, f.txtBarkod.Text);

@@ -64,20 +64,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             return -1;
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
+        public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             IList rows = Rows;
-            if (rows == null || fieldName == null || rowHandle < 0 || rowHandle >= rows.Count) return null;
+            if (rows == null || column == null || rowHandle < 0 || rowHandle >= rows.Count) return null;
             object row = rows[rowHandle];
-            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, true);
             return property?.GetValue(row);
         }
 
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, Columns[fieldName]);
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
