@@ -47,7 +47,7 @@ namespace Tests
                 Assert.True(Sec(f, ad));
 
                 // A later collection (Tip 6) lowers the running balance.
-                int id = Convert.ToInt32(f.gridView1.GetFocusedRowCellValue("Id"));
+                int id = Convert.ToInt32(f.gridView1.GetFocusedRowCellValue(f.gridView1.Columns["Id"]));
                 int fisId = Ekle.Fis(TestBase.Con(), new frFis { Aktif = true, CariId = id, Tip = 6, Tarih = DateTime.Now.AddMinutes(1), KullaniciId = Global.AktifKullaniciId });
                 Ekle.FisDetay(TestBase.Con(), new frFisDetay { Aktif = true, FisId = fisId, CariId = id, Miktar = 1, Fiyat = 40 });
                 f.btnEkstre.PerformClick();

@@ -57,7 +57,7 @@ namespace TalvaDex
             frmSatis frm = Application.OpenForms["frmSatis"] as frmSatis;
             if (frm != null)
             {
-                frm.CariSec(Convert.ToInt32(gridView1.GetFocusedRowCellValue("Id")), Convert.ToString(gridView1.GetFocusedRowCellValue("Ad")));
+                frm.CariSec(Convert.ToInt32(gridView1.GetFocusedRowCellValue(gridView1.Columns["Id"])), Convert.ToString(gridView1.GetFocusedRowCellValue(gridView1.Columns["Ad"])));
             }
             Close();
         }

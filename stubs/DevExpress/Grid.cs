@@ -75,8 +75,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, Columns[fieldName]);
-
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

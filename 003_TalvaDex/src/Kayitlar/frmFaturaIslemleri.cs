@@ -278,7 +278,7 @@ namespace TalvaDex.Kayitlar
 
         private void gridFatura_DoubleClick(object sender, EventArgs e)
         {
-            object Id = gridViewFatura.GetFocusedRowCellValue("Id");
+            object Id = gridViewFatura.GetFocusedRowCellValue(gridViewFatura.Columns["Id"]);
             if (Id != null)
             {
                 FaturaAc(Convert.ToInt32(Id));
