@@ -96,6 +96,25 @@ namespace Tests
         }
 
         [Fact]
+        public void BosSqlKullaniciVeParolaSabitDegereDusmez()
+        {
+            var yedek = RegAl();
+            try
+            {
+                Reg.SqlKaydet("SQLUser", "");
+                Reg.SqlKaydet("SQLPass", "");
+                Lib.Global.DataSource = null;
+                var b = new System.Data.SqlClient.SqlConnectionStringBuilder(new Lib.LibdbHelper().con().ConnectionString);
+                Assert.Equal(("", ""), (b.UserID, b.Password));
+            }
+            finally
+            {
+                RegGeriKoy(yedek);
+                Lib.Global.DataSource = null;
+            }
+        }
+
+        [Fact]
         public void YedekSecilenKlasore()
         {
             string klasor = Path.Combine(Path.GetTempPath(), TestBase.Yeni("yedek"));

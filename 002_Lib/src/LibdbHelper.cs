@@ -48,10 +48,8 @@ namespace Lib
                 Global.UserID = LibReg.OkuSQL("SQLUser");
                 Global.Password = LibReg.OkuSQL("SQLPass");
 
-                // Empty registry values fall back to built-in defaults; the catalog has no
-                // fallback.
-                if (Global.UserID == "") Global.UserID = "sa"; 
-                if (Global.Password == "") Global.Password = "<sa-password>"; 
+                // An empty server value falls back to the built-in default; the catalog, user and
+                // password have no fallback.
                 if (Global.DataSource == "") Global.DataSource = ".\\SQL2008R2"; ;
 
                 builder.InitialCatalog = Global.InitialCatalog;
