@@ -305,7 +305,7 @@ namespace Lib
             try
             {
                 string responseFromServer = string.Empty;
-                string url = "https://api.pos-lisans.example/Api/LoginOnay?u=" + username + "&p=" + password;
+                string url = "https://api.pos-lisans.example/Api/LoginOnay?u=" + Uri.EscapeDataString(username) + "&p=" + Uri.EscapeDataString(password);
                 var request = (HttpWebRequest)WebRequest.Create(url);
                 request.AutomaticDecompression = DecompressionMethods.GZip;
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
@@ -374,7 +374,7 @@ namespace Lib
             try
             {
                 string responseFromServer = string.Empty;
-                string url = "https://api.pos-lisans.example/Api/GetCariEkstre?FirmaId=" + FirmaId;
+                string url = "https://api.pos-lisans.example/Api/GetCariEkstre?FirmaId=" + FirmaId + "&CariId=" + CariId + "&Bas=" + Bas.ToString("yyyy-MM-dd") + "&Bit=" + Bit.ToString("yyyy-MM-dd");
                 var request = (HttpWebRequest)WebRequest.Create(url);
                 request.AutomaticDecompression = DecompressionMethods.GZip;
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
