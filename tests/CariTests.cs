@@ -122,6 +122,7 @@ namespace Tests
                 Assert.False(Sec(f, ad));
                 Assert.Null(Bilgi.Cari(TestBase.Con(), id));
             }
+            Assert.Equal(1, Sil.Cari(TestBase.Con(), YeniCari(TestBase.Yeni("Cari"))));
         }
 
         [Fact]

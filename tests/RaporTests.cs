@@ -205,6 +205,8 @@ namespace Tests
                 f.btnDetay.PerformClick();
                 Assert.Equal(1, f.gridView2.RowCount);
             }
+            // The receipt, its line and its payment.
+            Assert.Equal(3, Sil.FisPasif(TestBase.Con(), FisYaz(1, gun.AddHours(10), urunId, 1, 4, 2)));
         }
 
         [Fact]

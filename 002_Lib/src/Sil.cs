@@ -52,7 +52,7 @@ namespace Lib
                               Update frFisDetay Set Aktif=0 Where FisId={2}
                               Update frOdeme Set Aktif=0 Where FisId={3}"
                                 , Format.Trh(DateTime.Now, true), FisId, FisId, FisId);
-                int i = con.Query<int>(sql, new { IptalNeden }).FirstOrDefault();
+                int i = con.Execute(sql, new { IptalNeden });
                 return i;
             }
             catch (Exception ex)
@@ -68,7 +68,7 @@ namespace Lib
             try
             {
                 string sql = string.Format(@"Delete from frKategori where Id = {0}", KategoriId);
-                int i = con.Query<int>(sql).FirstOrDefault();
+                int i = con.Execute(sql);
                 return i;
             }
             catch (Exception ex)
@@ -84,7 +84,7 @@ namespace Lib
             try
             {
                 string sql = string.Format(@"Delete from frCari where Id = {0}", CariId);
-                int i = con.Query<int>(sql).FirstOrDefault();
+                int i = con.Execute(sql);
                 return i;
             }
             catch (Exception ex)

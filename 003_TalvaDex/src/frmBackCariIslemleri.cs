@@ -141,7 +141,7 @@ namespace TalvaDex
             {
                 return;
             }
-            // Sil.Cari returns 0 either way, so the account's absence tells success.
+            // The account's absence tells success.
             Lib.Sil.Cari(db.con(), CariId);
             if (Lib.Bilgi.Cari(db.con(), CariId) != null)
             {

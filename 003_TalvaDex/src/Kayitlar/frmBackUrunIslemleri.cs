@@ -425,7 +425,7 @@ namespace TalvaDex.Kayitlar
             {
                 return;
             }
-            // Sil.Kategori returns 0 either way, so the category's absence tells success.
+            // The category's absence tells success.
             Lib.Sil.Kategori(db.con(), Id);
             if (Lib.Bilgi.Kategori(db.con(), Id) != null)
             {

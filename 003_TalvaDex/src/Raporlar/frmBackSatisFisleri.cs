@@ -134,7 +134,7 @@ namespace TalvaDex.Raporlar
             {
                 Lib.Sil.FisPasif(db.con(), FisId);
             }
-            // Neither call tells success, so the receipt's state does.
+            // The receipt's state tells success.
             Lib.frFis Fis = Lib.Bilgi.Fis(db.con(), FisId);
             if (Fis != null && Fis.Aktif)
             {
