@@ -98,6 +98,22 @@ namespace Tests
         }
 
         [Fact]
+        public void PasifKategoriVePasifUrunAyrilirSilmeSayiDoner()
+        {
+            using (var con = TestBase.Con())
+            {
+                int katId = Ekle.Kategori(con, 0, TestBase.Yeni("PasifKat"), 0);
+                Ekle.KategoriPasif(con, katId);
+                Assert.Contains(Liste.Kategori(con, false), k => k.Id == katId);
+                Assert.Equal(1, Sil.Kategori(con, katId));
+
+                string ad = TestBase.Yeni("PasifUrun");
+                Sil.Urun(con, UrunEkle(ad, 5));
+                Assert.Empty(Liste.UrunAra(con, ad));
+            }
+        }
+
+        [Fact]
         public void YetkisizKullaniciReddedilir()
         {
             string parola = TestBase.Yeni("p");

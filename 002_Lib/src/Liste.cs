@@ -255,7 +255,6 @@ namespace Lib
         {
             try
             {
-                aktif = true;
                 string strSQL = String.Format(@"select * from frKategori where Aktif = {0}", Format.Bit(aktif));
 
                 var data = con.Query<frKategori>(strSQL).ToList();
@@ -518,7 +517,7 @@ namespace Lib
             {
                 string sql = @"select u.*, isnull((k.Ad),'') as Kategori from frUrun u
                               left join frKategori k on k.Id = u.KategoriId
-                                where u.Ad like '%' + @kelime + '%' or u.Barkod like '%' + @kelime + '%' and u.Aktif = 1";
+                                where (u.Ad like '%' + @kelime + '%' or u.Barkod like '%' + @kelime + '%') and u.Aktif = 1";
 
                 // A null search word is replaced with an empty string. Combined with the
                 // surrounding % wildcards, that pattern matches any non-null name.
