@@ -131,6 +131,30 @@ namespace Tests
             Assert.Equal(led, Kayit(port).Length);
         }
 
+        [Fact]
+        public void EkranIkonuKapaliPortaYazilir()
+        {
+            Ayarlar();
+            int led = Kayit(Ayar.SatirLedPort).Length;
+            Assert.True(Led.ikonTemile());
+            Led.Kapat();
+            Assert.Equal(new byte[] { 27, 115, 48 }, Yeni(Ayar.SatirLedPort, led, 3));
+        }
+
+        [Fact]
+        public void TeraziPortuAcilamazsaDinlemez()
+        {
+            Ayarlar();
+            string port = Ayar.TeraziPort;
+            try
+            {
+                Ayar.TeraziPort = Tem.mySerialPort.PortName = "COM99";
+                Assert.False(Tem.Dinle());
+                Assert.False(Tem.devam);
+            }
+            finally { Ayar.TeraziPort = Tem.mySerialPort.PortName = port; }
+        }
+
         [Theory]
         [InlineData("TEM TNT015", "ST,GS,+  01.250kg", "01.250")]
         [InlineData("WINTEC", "WGT: 01.234 P", "01.234")]

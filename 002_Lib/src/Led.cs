@@ -100,6 +100,7 @@ namespace Lib
             catch (Exception ex)
             {
                 Log.YazTxt("led - " + ex.Message.ToString());
+                Kapat();
                 return false;
             }
 
@@ -131,6 +132,7 @@ namespace Lib
         {
             try
             {
+                if (!ledPort.IsOpen) { ledPort.BaudRate = 2400; ledPort.Open(); }
                 ledPort.Write(new byte[1] { 27 }, 0, 1);
                 ledPort.Write(new byte[1] { 115 }, 0, 1);
                 ledPort.Write(new byte[1] { 48 }, 0, 1);

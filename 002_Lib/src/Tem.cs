@@ -27,14 +27,14 @@ namespace Lib
         {
             try
             {
-                // Only names starting with "COM" are opened. The flags are set even when
-                // teraziDinle fails, though teraziDinle itself clears devam on error.
+                // Only names starting with "COM" are opened. When teraziDinle fails, devam stays
+                // cleared and false is returned.
                 if (Ayar.TeraziPort.StartsWith("COM"))
                 {
                     bool sonuc = teraziDinle();
                     okuyalim = true;
-                    devam = true;
-                    return true;
+                    devam = sonuc;
+                    return sonuc;
                 }
                 else
                 {
