@@ -13,6 +13,8 @@ namespace Tests
             // A 13th digit given is replaced by the computed one.
             Assert.Equal("4006381333931", Genel.BarkodOlustur("4006381333939"));
             Assert.Equal("", Genel.BarkodOlustur("12345"));
+            // Leading zeros keep their digit positions.
+            Assert.Equal("0012345678905", Genel.BarkodOlustur("001234567890"));
         }
 
         [Fact]

@@ -475,6 +475,7 @@ namespace Lib
             HttpWebRequest req = (HttpWebRequest)System.Net.WebRequest.Create("http://www.microsoft.com");
             WebResponse res = req.GetResponse();
             string dt = res.Headers["date"];
+            res.Close();
             // The format is parsed with the invariant culture so that English day and month names
             // parse on Turkish systems.
             DateTime serverTime = DateTime.ParseExact(dt, "ddd, dd MMM yyyy HH:mm:ss 'GMT'", CultureInfo.InvariantCulture.DateTimeFormat, DateTimeStyles.AssumeUniversal);
@@ -582,9 +583,9 @@ namespace Lib
             try
             {
                
-                // Parsing to Int64 drops leading zeros, which shifts every digit position. Fewer
-                // than 12 digits throws and returns an empty string.
-                Int64 Bno = Convert.ToInt64(BarkodNo);
+                // The number is written back at the length given, so leading zeros keep their
+                // digit positions. Fewer than 12 digits throws and returns an empty string.
+                string Bno = Convert.ToInt64(BarkodNo).ToString(new string('0', BarkodNo.Length));
 
                 string A1 = Bno.ToString().Substring(0, 1);
                 string A2 = Bno.ToString().Substring(2, 1);
