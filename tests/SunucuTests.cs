@@ -109,6 +109,13 @@ namespace Tests
         }
 
         [Fact]
+        public void SorguHatasindaYanlisDoner()
+        {
+            Assert.True(SunucuGenel.Sorgu("Update frFirma Set AktarimGun=2 Where Id=" + YeniFirma()));
+            Assert.False(SunucuGenel.Sorgu("Update frFirmaYok Set AktarimGun=2 Where Id=0"));
+        }
+
+        [Fact]
         public void LisansSunucusuReddedinceMerkezeDokunulmaz()
         {
             int firma = YeniFirma();

@@ -6,8 +6,8 @@ namespace Lib
     public class SunucuGenel
     {
         /// <summary>
-        /// Returns true whenever no exception escapes, even if the service answered with an error,
-        /// because GonderServis swallows its own failures and returns an empty string.
+        /// Returns false when the service is unreachable or answers with an error, for which
+        /// GonderServis logs the failure and returns an empty string.
         /// </summary>
         public static bool Sorgu(string Kod)
         {
@@ -16,8 +16,7 @@ namespace Lib
                 // Kod goes into the query string without URL encoding, so spaces, ampersands or
                 // quotes in the SQL text reach the service as they are.
                 string url = "https://api.posvendor.example/Api/Sorgu?Kod=" + Kod + "";
-                GonderServis(url);
-                return true;
+                return GonderServis(url) != "";
             }
             catch (Exception)
             {
@@ -112,9 +111,10 @@ namespace Lib
                 }
                 return result;
             }
-            catch (Exception)
+            catch (Exception xexc)
             {
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), xexc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return "";
             }
         }
