@@ -45,6 +45,20 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(zip), FtpIndir(zip.Substring(zip.LastIndexOf('\\') + 1)));
         }
 
+        // A backup the server cannot take (here: a database it does not have) gives no zip.
+        [Fact]
+        public void YedekAlinamazsaBosDoner()
+        {
+            TestBase.Con();
+            string katalog = Global.InitialCatalog;
+            try
+            {
+                Global.InitialCatalog = "YokVeritabani";
+                Assert.Equal("", AutoYedek.Baslat());
+            }
+            finally { Global.InitialCatalog = katalog; }
+        }
+
         [Fact]
         public void FtpBasYanlisSifredeHataMetniDoner()
         {

@@ -27,8 +27,12 @@ namespace Lib
                     return "";
                 }
 
-                // The backup result is not checked, so a failed backup still gets zipped.
+                // A failed backup is not zipped; Yedekle has logged why.
                 var Yedek = Yedekle(KlasorYol, Dp.con());
+                if (Yedek != "Yedek Alındı")
+                {
+                    return "";
+                }
 
                 string Zip = Ziple(KlasorYol);
                 if (Zip == "")
