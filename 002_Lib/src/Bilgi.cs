@@ -62,8 +62,10 @@ namespace Lib
 
                 return obj;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, "");
                 return null;
             }
         }

@@ -23,7 +23,7 @@ namespace Lib
                         Log.YazTxt("Cekmece : " + path);                        
                         // Process.Start throws if the file is missing, and the catch then logs the
                         // error and returns false.
-                        Process.Start(path + "\\kasaac.exe");
+                        Process.Start(path + "\\kasaac.exe")?.Dispose();
 
                         return true;
                     }

@@ -513,6 +513,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
@@ -1146,7 +1147,8 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    var ss = ex.ToString();
+                    LibdbHelper db = new LibdbHelper();
+                    Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                     return 0;
                 }
             }
@@ -1186,7 +1188,8 @@ namespace Lib
             }
             catch (Exception ex)
             {
-                var ss = ex.ToString();
+                LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }

@@ -20,10 +20,13 @@ namespace Lib
 
             try
             {
-                // A missing subkey throws on the next OpenSubKey. A missing value yields null,
-                // which Convert turns into an empty string.
-                string getirilen = Convert.ToString(Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Bs").OpenSubKey("SQL").GetValue(anahtar));
-                return getirilen;
+                // A missing key throws on GetValue. A missing value yields null, which Convert
+                // turns into an empty string. The key's handle is closed on return.
+                using (RegistryKey anahtarSQL = Registry.CurrentUser.OpenSubKey(@"Software\Bs\SQL"))
+                {
+                    string getirilen = Convert.ToString(anahtarSQL.GetValue(anahtar));
+                    return getirilen;
+                }
             }
             catch (Exception exc)
             {

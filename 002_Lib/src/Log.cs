@@ -112,8 +112,7 @@ namespace Lib
                     Kullanici = Global.AktifKullaniciId,
                     Detay = detay.Replace("'","")
                 };
-                LogYazDb(con, Log);
-                return true;
+                return LogYazDb(con, Log);
             }
             catch (Exception)
             {

@@ -294,8 +294,8 @@ namespace TalvaDex
                         foreach (var FD in ListeFD)
                         {
                             var XX = Ekle.SunucuFisDetay(Dp.Sunucu(), FirmaId, Fis.Aktif, FD.FisId, FD.UrunId, FD.UrunAd, FD.Fiyat, FD.Miktar, FD.CariId, FD.KdvYuzde, FD.Tarih);
-                            // This counts every detail line attempted, not only the ones inserted.
-                            A2++;
+                            if (XX > 0)
+                                A2++;
                         }
                         var ListeOD = Liste.Odeme(Dp.con(), Fis.Id, false);
                         foreach (var OD in ListeOD)
