@@ -95,6 +95,8 @@ namespace Tests
         {
             int firma = YeniFirma();
             var satis = CariSatisi();
+            // An inactive receipt from before the window: it is not the window's to send.
+            int eski = Ekle.Fis(TestBase.Con(), new frFis { Aktif = false, KullaniciId = 1, CariId = 1, Tip = 1, Tarih = DateTime.Today.AddDays(-Gun - 3) });
             var bas = DateTime.Today.AddDays(-Gun);
             var son = Tarih.GunSonu(DateTime.Today);
 
@@ -106,6 +108,7 @@ namespace Tests
             Assert.Single(SunucuListe.FisDetay(Merkez(), firma, satis.FisId));
             Assert.Equal(Gun, SunucuListe.ZRapor(Merkez(), firma, Tarih.GunBasi(bas), son).Count);
             Assert.Equal(2m, SunucuListe.UrunSatis(Merkez(), "tr", firma, bas, son).Single(u => u.UrunAd == satis.UrunAd).Miktar);
+            Assert.DoesNotContain(SunucuListe.FisSilinen(Merkez(), firma), f => f.LocalId == eski);
         }
 
         [Fact]

@@ -939,7 +939,7 @@ namespace Lib
         {
             try
             {
-                var sql = string.Format(@"select * from frFis Where Aktif=0 or CariId>0 and Tarih >={0}" ,Format.Trh(bas, true));
+                var sql = string.Format(@"select * from frFis Where (Aktif=0 or CariId>0) and Tarih >={0}" ,Format.Trh(bas, true));
 
                 var data = con.Query<frFis>(sql).ToList();
                 return data;
