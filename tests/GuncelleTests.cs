@@ -3,6 +3,7 @@ using Lib;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -93,6 +94,21 @@ namespace Tests
             Assert.True(Bekle(() => Reg("Versiyon") == "1.5"), "Versiyon yazılmadı");
             Assert.Equal("yeni", File.ReadAllText(Path.Combine(Klasor, "surum.txt")));
             Assert.True(Bekle(() => new LibdbHelper().Sunucu().Query<decimal>("select LocalVersiyon from frFirma where Id = @firma", new { firma }).Single() == 1.5m));
+        }
+
+        [Fact]
+        public void KlasorGirdisiVeYeniAltKlasordekiDosyaCikarilir()
+        {
+            using (var arsiv = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                arsiv.CreateEntry("alt/");
+                using (var yaz = new StreamWriter(arsiv.CreateEntry("alt/surum.txt").Open())) yaz.Write("yeni");
+            }
+
+            Baslat("1.5", 1);
+
+            Assert.True(Bekle(() => Reg("Versiyon") == "1.5"), "Versiyon yazılmadı");
+            Assert.Equal("yeni", File.ReadAllText(Path.Combine(Klasor, "alt", "surum.txt")));
         }
 
         [Fact]

@@ -125,7 +125,9 @@ namespace LanlaLin
                         string hedefDosya = Path.GetFullPath(Path.Combine(hedefKlasor, entry.FullName));
                         if (!hedefDosya.StartsWith(hedefKlasor, StringComparison.OrdinalIgnoreCase))
                             throw new IOException("Arşiv girdisi program klasörünün dışında: " + entry.FullName);
-                        entry.ExtractToFile(hedefDosya, true);
+                        Directory.CreateDirectory(Path.GetDirectoryName(hedefDosya));
+                        if (entry.Name != "")
+                            entry.ExtractToFile(hedefDosya, true);
                     }
                 }
                 Loader.Ac("Lütfen Bekleyin", "Yükleme Tamamlandı");
