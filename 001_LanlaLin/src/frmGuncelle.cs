@@ -86,8 +86,11 @@ namespace LanlaLin
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogYazTxt("Oto Guncelle Baslat Hata : " + ex.Message.ToString());
+                Loader.Kapat();
+                Application.Exit();
             }
         }
 
