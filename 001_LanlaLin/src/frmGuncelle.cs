@@ -114,8 +114,8 @@ namespace LanlaLin
 
                 Loader.Kapat();
                 Loader.Ac("Lütfen Bekleyin", "Güncelleme İndiriliyor");
-                WebClient indir = new WebClient();
-                indir.DownloadFile(new Uri("https://www.updates.example/VersiyonBs.zip"), Application.StartupPath + @"\VersiyonBs.zip");
+                using (WebClient indir = new WebClient())
+                    indir.DownloadFile(new Uri("https://www.updates.example/VersiyonBs.zip"), Application.StartupPath + @"\VersiyonBs.zip");
                 Loader.Kapat();
                 Loader.Ac("Lütfen Bekleyin", "Güncelleme Yükleniyor");
                 using (ZipArchive archive = ZipFile.OpenRead(Application.StartupPath + @"\VersiyonBs.zip"))
