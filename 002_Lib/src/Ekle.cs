@@ -142,12 +142,14 @@ namespace Lib
                 {
                     string sorgu = string.Format(@"INSERT INTO [frKategori]
                                    ([Ad]
-                                   ,[Aktif])
+                                   ,[Aktif]
+                                   ,[SiraNo])
                              VALUES
                                    ({0}
                                    ,{1}
-                                   ) select SCOPE_IDENTITY()", "@Ad", 1);
-                    var sonuc = con.Query<int>(sorgu, new { Ad }).FirstOrDefault();
+                                   ,{2}
+                                   ) select SCOPE_IDENTITY()", "@Ad", 1, "@SiraNo");
+                    var sonuc = con.Query<int>(sorgu, new { Ad, SiraNo }).FirstOrDefault();
                     return sonuc;
                 }
 
