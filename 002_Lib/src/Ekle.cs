@@ -663,6 +663,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
@@ -772,6 +773,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
@@ -876,6 +878,7 @@ namespace Lib
             {
                 var ss = ex.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
