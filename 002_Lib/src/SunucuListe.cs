@@ -136,8 +136,8 @@ namespace Lib
                 List<frFis> sonuc = con.Query<frFis>(sql).ToList();
                 foreach (frFis item in sonuc)
                 {
-                    // Minutes are not zero-padded, so 9:05 becomes "9:5".
-                    item.Saat = item.Tarih.Hour + ":" + item.Tarih.Minute;
+                    // Hour and minutes are zero-padded, so 9:05 shows as "09:05".
+                    item.Saat = item.Tarih.ToString("HH:mm");
                 }
                 return sonuc;
 
@@ -158,7 +158,7 @@ namespace Lib
                 List<frFis> sonuc = con.Query<frFis>(sql).ToList();
                 foreach (frFis item in sonuc)
                 {
-                    item.Saat = item.Tarih.Hour + ":" + item.Tarih.Minute;
+                    item.Saat = item.Tarih.ToString("HH:mm");
                 }
                 return sonuc;
 
