@@ -24,6 +24,7 @@ namespace Lib
             {
                 string ssonuc = vExc.ToString();
                 LibdbHelper d = new LibdbHelper();
+                Log.Yzdb(d.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frCari>();
             }
         }
@@ -82,6 +83,7 @@ namespace Lib
             {
                 string hata = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFisDetay>();
             }
         }
@@ -99,6 +101,7 @@ namespace Lib
             {
                 string sonu = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frUrun>();
             }
         }
@@ -146,6 +149,7 @@ namespace Lib
             {
                 string ssonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFis>();
             }
         }
@@ -209,6 +213,7 @@ namespace Lib
             {
                 string ssonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFisDetay>();
             }
         }
@@ -241,6 +246,7 @@ namespace Lib
 
                 string sonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frOdeme>();
             }
         }
@@ -263,6 +269,7 @@ namespace Lib
 
                 string sonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<SunucuKasa>();
             }
         }
@@ -331,6 +338,7 @@ namespace Lib
             {
                 string ssonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFisDetay>();
             }
         }
@@ -352,6 +360,7 @@ namespace Lib
 
                 string ssonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFisDetay>();
             }
         }
@@ -382,6 +391,8 @@ namespace Lib
             catch (Exception vExc)
             {
                 string hata = vExc.ToString();
+                LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<SunucuUrunSatisToplamModel>();
             }
         }
