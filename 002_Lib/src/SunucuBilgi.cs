@@ -50,6 +50,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, "");
                 return null;
             }
         }
