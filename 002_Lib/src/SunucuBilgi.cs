@@ -352,7 +352,7 @@ namespace Lib
             try
             {
                 string responseFromServer = string.Empty;
-                string url = "https://api.pos-lisans.example/Api/GetUrunSatis?Dil=tr&FirmaId=" + FirmaId + "&Bas=" + Bas + "&Bit=" + Bit;
+                string url = "https://api.pos-lisans.example/Api/GetUrunSatis?Dil=" + dil + "&FirmaId=" + FirmaId + "&Bas=" + Bas + "&Bit=" + Bit;
                 var request = (HttpWebRequest)WebRequest.Create(url);
                 request.AutomaticDecompression = DecompressionMethods.GZip;
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
