@@ -86,8 +86,11 @@ namespace LanlaLin
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogYazTxt("Oto Guncelle Baslat Hata : " + ex.Message.ToString());
+                Loader.Kapat();
+                Application.Exit();
             }
         }
 
@@ -111,8 +114,8 @@ namespace LanlaLin
 
                 Loader.Kapat();
                 Loader.Ac("Lütfen Bekleyin", "Güncelleme İndiriliyor");
-                WebClient indir = new WebClient();
-                indir.DownloadFile(new Uri("https://www.updates.example/VersiyonBs.zip"), Application.StartupPath + @"\VersiyonBs.zip");
+                using (WebClient indir = new WebClient())
+                    indir.DownloadFile(new Uri("https://www.updates.example/VersiyonBs.zip"), Application.StartupPath + @"\VersiyonBs.zip");
                 Loader.Kapat();
                 Loader.Ac("Lütfen Bekleyin", "Güncelleme Yükleniyor");
                 using (ZipArchive archive = ZipFile.OpenRead(Application.StartupPath + @"\VersiyonBs.zip"))
@@ -125,7 +128,9 @@ namespace LanlaLin
                         string hedefDosya = Path.GetFullPath(Path.Combine(hedefKlasor, entry.FullName));
                         if (!hedefDosya.StartsWith(hedefKlasor, StringComparison.OrdinalIgnoreCase))
                             throw new IOException("Arşiv girdisi program klasörünün dışında: " + entry.FullName);
-                        entry.ExtractToFile(hedefDosya, true);
+                        Directory.CreateDirectory(Path.GetDirectoryName(hedefDosya));
+                        if (entry.Name != "")
+                            entry.ExtractToFile(hedefDosya, true);
                     }
                 }
                 Loader.Ac("Lütfen Bekleyin", "Yükleme Tamamlandı");

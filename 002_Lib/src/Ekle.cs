@@ -142,12 +142,14 @@ namespace Lib
                 {
                     string sorgu = string.Format(@"INSERT INTO [frKategori]
                                    ([Ad]
-                                   ,[Aktif])
+                                   ,[Aktif]
+                                   ,[SiraNo])
                              VALUES
                                    ({0}
                                    ,{1}
-                                   ) select SCOPE_IDENTITY()", "@Ad", 1);
-                    var sonuc = con.Query<int>(sorgu, new { Ad }).FirstOrDefault();
+                                   ,{2}
+                                   ) select SCOPE_IDENTITY()", "@Ad", 1, "@SiraNo");
+                    var sonuc = con.Query<int>(sorgu, new { Ad, SiraNo }).FirstOrDefault();
                     return sonuc;
                 }
 
@@ -662,6 +664,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
@@ -771,6 +774,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }
@@ -875,6 +879,7 @@ namespace Lib
             {
                 var ss = ex.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }

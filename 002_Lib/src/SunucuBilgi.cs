@@ -50,6 +50,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, "");
                 return null;
             }
         }
@@ -351,7 +352,7 @@ namespace Lib
             try
             {
                 string responseFromServer = string.Empty;
-                string url = "https://api.pos-lisans.example/Api/GetUrunSatis?Dil=tr&FirmaId=" + FirmaId + "&Bas=" + Bas + "&Bit=" + Bit;
+                string url = "https://api.pos-lisans.example/Api/GetUrunSatis?Dil=" + dil + "&FirmaId=" + FirmaId + "&Bas=" + Bas + "&Bit=" + Bit;
                 var request = (HttpWebRequest)WebRequest.Create(url);
                 request.AutomaticDecompression = DecompressionMethods.GZip;
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
