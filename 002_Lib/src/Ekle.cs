@@ -726,6 +726,7 @@ namespace Lib
             catch (Exception ex)
             {
                 LibdbHelper db = new LibdbHelper();
+                Lib.Log.Yzdb(db.con(), ex, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
         }

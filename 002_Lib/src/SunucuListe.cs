@@ -171,6 +171,7 @@ namespace Lib
             {
                 string ssonuc = vExc.ToString();
                 LibdbHelper db = new LibdbHelper();
+                Log.Yzdb(db.con(), vExc, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return new List<frFis>();
             }
         }
