@@ -112,6 +112,51 @@ namespace Tests
         }
 
         [Fact]
+        public void TirnakliUrunAdiTseBelgesindeOkunur()
+        {
+            string ad = "Ali'nin \"Özel\" " + TestBase.Yeni("Cay"), barkod = TestBase.Yeni("C");
+            Ekle.Urun(TestBase.Con(), new frUrun { Ad = ad, Barkod = barkod, SatisFiyat = 3, Aktif = true });
+            Ayarlar();
+            int belge = Belgeler();
+            using (var f = Ac())
+            {
+                Gir(f, barkod);
+                f.btnNakit.PerformClick();
+            }
+            Assert.Equal(belge + 1, Belgeler());
+            JObject doc = JObject.Parse(File.ReadAllText(Path.Combine(dir, "tse", Belgeler() + ".json")));
+            Assert.Equal(ad, (string)doc["Positions"].Single()["itemCaption"]);
+        }
+
+        [Fact]
+        public void TseCagiraninPortunuVeKimliginiKullanirHatayiBildirir()
+        {
+            var satirlar = new System.Collections.Generic.List<Global.Doldur> { new Global.Doldur { Id = 1, UrunAd = "Urun", Miktar = 1, Fiyat = 5, Tutar = 5 } };
+            // Nothing listens on the port: createDocument fails.
+            Assert.NotEqual("", TSE.CreateDocument("127.0.0.1:1", "kasa7", satirlar));
+            // A service that opens the document but does not store it.
+            var servis = new System.Net.HttpListener();
+            servis.Prefixes.Add("http://127.0.0.1:17679/");
+            servis.Start();
+            string adres = null;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var c = servis.GetContext();
+                    adres = adres ?? c.Request.Url.Query;
+                    c.Response.StatusCode = c.Request.HttpMethod == "POST" ? 200 : 500;
+                    byte[] yanit = Encoding.UTF8.GetBytes("{\"fiscalDocumentNumber\":\"1\",\"fiscalDocumentStartTime\":1}");
+                    c.Response.OutputStream.Write(yanit, 0, yanit.Length);
+                    c.Response.Close();
+                }
+            });
+            try { Assert.NotEqual("", TSE.CreateDocument("127.0.0.1:17679", "kasa7", satirlar)); }
+            finally { servis.Stop(); }
+            Assert.Contains("uniqueClientId=kasa7", adres);
+        }
+
+        [Fact]
         public void EkranPortuYokkenEkranaYazilmaz()
         {
             string b = Urun(4);

@@ -57,17 +57,18 @@ namespace TalvaDex
         #region TSE İşlemi
         /// <summary>
         /// Opens a receipt with createDocument, then stores it with storeDocument. Returns an empty
-        /// string on success or the exception message on failure, so callers must check for a
-        /// non-empty result. A null or empty satirlar list ends up as a returned message rather
-        /// than a thrown exception.
+        /// string on success or, on failure, the exception message or the failed call's reason, so
+        /// callers must check for a non-empty result. A null or empty satirlar list ends up as a
+        /// returned message rather than a thrown exception.
         /// </summary>
         public static string CreateDocument(string port="",string clientId="",List<Lib.Global.Doldur> satirlar=null)
         { 
             try
             {
-                // These assignments replace whatever port and clientId the caller passed.
-                port = "localhost:7678";
-                clientId = "YOUR_CLIENT_ID";
+                // A caller that passes no port or clientId gets the local service and the
+                // placeholder client id.
+                if (String.IsNullOrEmpty(port)) port = "localhost:7678";
+                if (String.IsNullOrEmpty(clientId)) clientId = "YOUR_CLIENT_ID";
                #region  siparis kaydı yapılıyor (TSE STARTTRANSACTION)
                 var tseclient = new RestClient("http://" + port + "/api/v1/transactions/createDocument?uniqueClientId=" + clientId + "&documentType=Receipt");
                var tserequest = new RestRequest(Method.POST);
@@ -79,7 +80,7 @@ namespace TalvaDex
                 #endregion 
                 #region SİPARİŞ KAYIT (TSE STORE TRANSACTION)
                 // The store step runs only when the createDocument reply deserializes to an
-                // object. If it is skipped, the method still returns an empty string.
+                // object. If it is skipped, the method returns the reason instead of an empty string.
                 if (jOdenmedisAlinis != null)
                 {
                     String tsestr = "";
@@ -113,7 +114,7 @@ namespace TalvaDex
                                          'taxValue': " + vat.ToString().Replace(",", ".") + @",
                                          'quantity': " + str.Miktar.ToString().Replace(",", ".") + @",
                                          'itemId': '" + str.Id + @"',
-                                         'itemCaption': '" + str.UrunAd + @"',
+                                         'itemCaption': " + JsonConvert.ToString(str.UrunAd, '\'') + @",
                                          'cancellationPosition': 'false',
                                          'type': '0',
                                          'businessTransactionType': 0,
@@ -169,9 +170,14 @@ namespace TalvaDex
                     tsepaymentrequest.AddParameter("application/json;charset=UTF-8", jsonbody, ParameterType.RequestBody);
                     var tsepaymentresponse = tsepaymentclient.Execute(tsepaymentrequest);
                     var tsepaymentcontent = tsepaymentresponse.Content;
-                    // The storeDocument reply is parsed but not examined, so the empty return does
-                    // not depend on what the service answered.
+                    // A storeDocument reply that is not a success status returns its reason, so
+                    // the caller does not take an unstored document as stored.
                     var jTsePayment = Newtonsoft.Json.JsonConvert.DeserializeObject<CreateDocumentRoot>(tsepaymentcontent);
+                    if (!tsepaymentresponse.IsSuccessful) return "storeDocument : " + (tsepaymentresponse.ErrorMessage ?? tsepaymentresponse.StatusCode.ToString());
+                }
+                else
+                {
+                    return "createDocument : " + (tseresponse.ErrorMessage ?? tseresponse.StatusCode.ToString());
                 }
                 #endregion SİPARİŞ KAYIT (TSE STORE TRANSACTION)
                 return "";
