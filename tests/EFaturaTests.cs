@@ -130,8 +130,39 @@ namespace Tests
             Assert.Equal("1234567890", fatura.cacAccountingSupplierParty.cacParty.cacPartyIdentification[0].cbcID.text);
             Assert.Equal("Talva Ticaret", fatura.cacAccountingSupplierParty.cacParty.cacPartyName.cbcName);
             Assert.Equal("24.00", fatura.cacLegalMonetaryTotal.cbcPayableAmount.text);
-            Assert.Equal("2", fatura.cacInvoiceLine.cbcInvoicedQuantity.text);
-            Assert.Equal("Kalem", fatura.cacInvoiceLine.cacItem.cbcName);
+            Assert.Equal("2", fatura.cacInvoiceLine.Single().cbcInvoicedQuantity.text);
+            Assert.Equal("Kalem", fatura.cacInvoiceLine.Single().cacItem.cbcName);
+        }
+
+        [Fact]
+        public void XmlCevirTekVeCokluOgeleriOkur()
+        {
+            string xml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<sh:StandardBusinessDocument xmlns:sh=""http://www.unece.org/cefact/namespaces/StandardBusinessDocumentHeader"" xmlns:ef=""http://www.efatura.gov.tr/package-namespace"">
+  <ef:Package><Elements><ElementList>
+    <Invoice xmlns=""urn:oasis:names:specification:ubl:schema:xsd:Invoice-2"" xmlns:cac=""urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2"" xmlns:cbc=""urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2"">
+      <cbc:ID>TLV2026000000008</cbc:ID>
+      <cbc:Note>Yalnız otuz iki lira</cbc:Note>
+      <cac:AdditionalDocumentReference><cbc:ID>IRS-1</cbc:ID><cbc:IssueDate>2026-01-02</cbc:IssueDate></cac:AdditionalDocumentReference>
+      <cac:AccountingCustomerParty><cac:Party>
+        <cac:PartyIdentification><cbc:ID schemeID=""VKN"">9876543210</cbc:ID></cac:PartyIdentification>
+      </cac:Party></cac:AccountingCustomerParty>
+      <cac:TaxTotal>
+        <cbc:TaxAmount currencyID=""TRY"">4.20</cbc:TaxAmount>
+        <cac:TaxSubtotal><cbc:TaxAmount currencyID=""TRY"">0.20</cbc:TaxAmount><cbc:Percent>10</cbc:Percent></cac:TaxSubtotal>
+        <cac:TaxSubtotal><cbc:TaxAmount currencyID=""TRY"">4.00</cbc:TaxAmount><cbc:Percent>20</cbc:Percent></cac:TaxSubtotal>
+      </cac:TaxTotal>
+      <cac:InvoiceLine><cbc:ID>1</cbc:ID><cac:Item><cbc:Name>Kalem</cbc:Name></cac:Item></cac:InvoiceLine>
+      <cac:InvoiceLine><cbc:ID>2</cbc:ID><cac:Item><cbc:Name>Simit</cbc:Name></cac:Item></cac:InvoiceLine>
+    </Invoice>
+  </ElementList></Elements></ef:Package>
+</sh:StandardBusinessDocument>";
+            var fatura = XmlCevir.Cevir(xml).shStandardBusinessDocument.efPackage.Elements.ElementList.Invoice;
+            Assert.Equal(new[] { "Kalem", "Simit" }, fatura.cacInvoiceLine.Select(s => s.cacItem.cbcName));
+            Assert.Equal("Yalnız otuz iki lira", fatura.cbcNote.Single());
+            Assert.Equal("IRS-1", fatura.cacAdditionalDocumentReference.Single().cbcID);
+            Assert.Equal(new[] { "10", "20" }, fatura.cacTaxTotal.cacTaxSubtotal.Select(t => t.cbcPercent));
+            Assert.Equal("9876543210", fatura.cacAccountingCustomerParty.cacParty.cacPartyIdentification.Single().cbcID.text);
         }
 
         [Fact]

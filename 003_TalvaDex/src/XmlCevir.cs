@@ -35,7 +35,8 @@ namespace TalvaDex
                 // Elements and attributes with no matching property are ignored, and absent ones
                 // leave the property null or at its default. A type mismatch throws and is caught
                 // below. For example, a JSON array meeting a single-object property is a mismatch.
-                var response = JsonConvert.DeserializeObject<TicariGelenFaturaDetay>(jsonText);
+                // List properties take one element as well as several (TekVeyaDizi).
+                var response = JsonConvert.DeserializeObject<TicariGelenFaturaDetay>(jsonText, new TekVeyaDizi());
                 return response;
             }
             catch (Exception)
@@ -43,6 +44,35 @@ namespace TalvaDex
                 // Swallowing every exception means a parse error and a valid but unexpected
                 // invoice look the same to the caller.
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Reads a List property from an array (a repeated element) or from a lone value (an
+        /// element that occurs once), since the XML conversion makes an array only of repeats.
+        /// </summary>
+        class TekVeyaDizi : JsonConverter
+        {
+            public override bool CanConvert(Type tip)
+            {
+                return tip.IsGenericType && tip.GetGenericTypeDefinition() == typeof(List<>);
+            }
+
+            public override object ReadJson(JsonReader okuyucu, Type tip, object mevcut, JsonSerializer serializer)
+            {
+                var deger = Newtonsoft.Json.Linq.JToken.Load(okuyucu);
+                if (deger.Type == Newtonsoft.Json.Linq.JTokenType.Null) return null;
+                var liste = (System.Collections.IList)Activator.CreateInstance(tip);
+                foreach (var oge in deger as Newtonsoft.Json.Linq.JArray ?? new Newtonsoft.Json.Linq.JArray(deger))
+                    liste.Add(oge.ToObject(tip.GetGenericArguments()[0], serializer));
+                return liste;
+            }
+
+            public override bool CanWrite { get { return false; } }
+
+            public override void WriteJson(JsonWriter yazici, object deger, JsonSerializer serializer)
+            {
+                throw new NotSupportedException();
             }
         }
 
@@ -242,8 +272,7 @@ namespace TalvaDex
         public string cbcWebsiteURI { get; set; }
 
         /// <summary>
-        /// Same list rule: the party must carry two or more PartyIdentification elements for this
-        /// to bind. With just one, the whole conversion returns null.
+        /// A list: one PartyIdentification element binds as well as several (TekVeyaDizi).
         /// </summary>
         [JsonProperty("cac:PartyIdentification")]
         public List<CacPartyIdentification> cacPartyIdentification { get; set; }
@@ -424,11 +453,10 @@ namespace TalvaDex
         public CbcTaxAmount cbcTaxAmount { get; set; }
 
         /// <summary>
-        /// Single object: a tax total with more than one TaxSubtotal arrives as an array and does
-        /// not bind.
+        /// A list: a tax total carries one TaxSubtotal per tax rate.
         /// </summary>
         [JsonProperty("cac:TaxSubtotal")]
-        public CacTaxSubtotal cacTaxSubtotal { get; set; }
+        public List<CacTaxSubtotal> cacTaxSubtotal { get; set; }
     }
 
     /// <summary>
@@ -675,7 +703,7 @@ namespace TalvaDex
         public DsSignatureMethod dsSignatureMethod { get; set; }
 
         /// <summary>
-        /// Same list rule: the signed info must contain at least two ds:Reference elements.
+        /// Same list rule: one ds:Reference element binds as well as several.
         /// </summary>
         [JsonProperty("ds:Reference")]
         public List<DsReference> dsReference { get; set; }
@@ -828,8 +856,8 @@ namespace TalvaDex
         public string cbcInvoiceTypeCode { get; set; }
 
         /// <summary>
-        /// Declared as a list. A lone cbc:Note arrives as a JSON object or string rather than an
-        /// array. Json.NET does not wrap it, so this binds only when the note element is repeated.
+        /// Declared as a list. A lone cbc:Note arrives as a string rather than an array, which
+        /// TekVeyaDizi wraps in a list.
         /// </summary>
         [JsonProperty("cbc:Note")]
         public List<string> cbcNote { get; set; }
@@ -845,7 +873,7 @@ namespace TalvaDex
 
         /// <summary>
         /// Same list rule as cbcNote: one AdditionalDocumentReference element gives an object, not
-        /// an array, and deserialization fails.
+        /// an array, which TekVeyaDizi wraps in a list.
         /// </summary>
         [JsonProperty("cac:AdditionalDocumentReference")]
         public List<CacAdditionalDocumentReference> cacAdditionalDocumentReference { get; set; }
@@ -879,12 +907,11 @@ namespace TalvaDex
         public CacLegalMonetaryTotal cacLegalMonetaryTotal { get; set; }
 
         /// <summary>
-        /// Declared as a single object. With two or more invoice lines the converter yields an
-        /// array, which cannot bind here. Deserialization then throws and Cevir returns null, so
-        /// only single-line invoices come through as things stand.
+        /// A list: an invoice with two or more lines gives an array, one with a single line an
+        /// object, and TekVeyaDizi binds both.
         /// </summary>
         [JsonProperty("cac:InvoiceLine")]
-        public CacInvoiceLine cacInvoiceLine { get; set; }
+        public List<CacInvoiceLine> cacInvoiceLine { get; set; }
     }
 
     public class ShContactInformation
