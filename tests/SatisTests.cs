@@ -185,6 +185,21 @@ namespace Tests
         }
 
         [Fact]
+        public void IadeFisiYazilamazsaSatisKalirBasariSoylenmez()
+        {
+            string b = TestBase.Yeni("B");
+            Urun(b, 5);
+            using (var f = Ac())
+            {
+                Gir(f, b);
+                var mesajlar = new List<string>();
+                TestBase.VeritabaniYokken(() => mesajlar = TestBase.Cevapla(() => f.btnIade.PerformClick(), DialogResult.Yes));
+                Assert.Contains(mesajlar, m => m.Contains("İşlem Başarısız"));
+                Assert.Equal(1, f.gridView1.RowCount);
+            }
+        }
+
+        [Fact]
         public void YetkisizIadeYalnizYetkilininParolasiylaYapilir()
         {
             string b = TestBase.Yeni("B");

@@ -87,6 +87,14 @@ namespace Tests
             if (hata != null) throw hata;
         }
 
+        /// <summary>Runs the action while the shop database cannot be reached (a name the SQL stand-in refuses).</summary>
+        public static void VeritabaniYokken(Action action)
+        {
+            string katalog = Global.InitialCatalog;
+            Global.InitialCatalog = Yeni("Yok");
+            try { action(); } finally { Global.InitialCatalog = katalog; }
+        }
+
         /// <summary>A text unique to this test run, for names and barcodes.</summary>
         public static string Yeni(string onEk)
         {

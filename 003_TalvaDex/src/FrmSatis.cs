@@ -14,7 +14,8 @@ namespace TalvaDex
         /// <summary>
         /// Takes the grid contents back as a return. It asks for confirmation, writes a type 7
         /// receipt with one detail per product row, records a payment of kalanTutar, then clears
-        /// the sale state. An empty grid skips everything except refocusing.
+        /// the sale state. An empty grid skips everything except refocusing; a failed receipt
+        /// insert writes nothing more and keeps the grid.
         /// </summary>
         private void btnIade_Click(object sender, EventArgs e)
         {
@@ -65,6 +66,13 @@ namespace TalvaDex
                                 int fisdId = Lib.Ekle.FisDetay(db.con(), fisDetay);
                             }
                         }
+                    }
+                    else
+                    {
+                        // No receipt, no payment: the grid stays for another try.
+                        Msj.UyariGoster("İşlem Başarısız");
+                        Focusla();
+                        return;
                     }
                     
                     var odeme = new Lib.frOdeme
