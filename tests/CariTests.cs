@@ -78,6 +78,17 @@ namespace Tests
         }
 
         [Fact]
+        public void KaydedilemeyenCariSoylenir()
+        {
+            using (var f = Ac())
+            {
+                var mesajlar = new System.Collections.Generic.List<string>();
+                Dialogta(f.btnYeni, d => { TestBase.Alan<TextEdit>(d, "txtCariAd").Text = TestBase.Yeni("Cari"); TestBase.VeritabaniYokken(() => mesajlar = TestBase.Cevapla(TestBase.Alan<SimpleButton>(d, "btnEkle").PerformClick)); });
+                Assert.Contains("İşlem Başarısız", string.Join("|", mesajlar));
+            }
+        }
+
+        [Fact]
         public void DuzenlemeAcilisBorcunuKilitler()
         {
             string ad = TestBase.Yeni("Cari");

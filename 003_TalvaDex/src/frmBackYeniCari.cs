@@ -62,7 +62,8 @@ namespace TalvaDex
                 return;
             }
 
-            CariEkle();
+            if (!CariEkle())
+                Msj.UyariGoster("İşlem Başarısız");
         }
 
 
@@ -108,9 +109,9 @@ namespace TalvaDex
                 bool DecimalKontrol = Lib.Genel.DecimalKontrol(txtAcilisBorc.Text.Trim());
                 if (DecimalKontrol)
                 {
-                    // Zero or negative amounts book nothing; a positive amount becomes a one-line
-                    // voucher with quantity 1.
-                    if (Convert.ToDecimal(txtAcilisBorc.Text) > 0)
+                    // Zero or negative amounts, or an account that was not saved, book nothing; a
+                    // positive amount becomes a one-line voucher with quantity 1.
+                    if (Sonuc > 0 && Convert.ToDecimal(txtAcilisBorc.Text) > 0)
                     {
                         Lib.frFis FisMdl = new Lib.frFis()
                         {
@@ -142,8 +143,8 @@ namespace TalvaDex
                 }
 
 
-                // A non-positive Sonuc leaves the dialog open and the list unrefreshed, yet still
-                // returns true.
+                // A non-positive Sonuc (the account was not saved) leaves the dialog open and the
+                // list unrefreshed, and returns false.
                 if (Sonuc > 0)
                 {
 
@@ -153,7 +154,7 @@ namespace TalvaDex
                     frm.ListeGetirCari(true, false, 0);
                     Close();
                 }
-                return true;
+                return Sonuc > 0;
             }
             catch (Exception)
             {
