@@ -43,10 +43,11 @@ namespace TalvaDex
             try
             {
                 // The 64-bit registry view is tried first, so a 32-bit process still sees the
-                // 64-bit SQL Server instance list instead of the redirected WOW64 one.
+                // 64-bit SQL Server instance list instead of the redirected WOW64 one. A missing
+                // key there leaves instances null and falls through to the WOW64 view below.
                 RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                 RegistryKey instanceKey = key.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server");
-                var instances = (string[])instanceKey.GetValue("InstalledInstances");
+                var instances = (string[])instanceKey?.GetValue("InstalledInstances");
                 if (instances != null)
                 {
                     // Only the first installed instance name is returned, even if there are
