@@ -102,6 +102,24 @@ namespace Tests
         }
 
         [Fact]
+        public void FisYaziciYokkenCariEkstresiYazdirilmaz()
+        {
+            Reg.KaydetYazici("Fis", "");
+            string ad = TestBase.Yeni("Cari");
+            Ekle.Cari(TestBase.Con(), 0, ad, 1, "", "", "", "", "", "", "", "", "Back");
+            using (var f = new frmBackCariIslemleri())
+            {
+                f.Show();
+                f.txtAra.Text = ad;
+                f.btnAra.PerformClick();
+                var mesajlar = TestBase.Cevapla(() => f.btnEkstreYazdir.PerformClick());
+                Assert.Contains(mesajlar, m => m.Contains("Tanımlı Yazıcı Bulunamadı"));
+            }
+            // The wait box does not stay up after the refusal.
+            Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
+        }
+
+        [Fact]
         public void FisYaziciYokkenOnizlemesizZRaporuYazdirilmaz()
         {
             Reg.KaydetYazici("Fis", "");
