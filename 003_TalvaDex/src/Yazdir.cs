@@ -159,7 +159,7 @@ namespace TalvaDex
             {
                 SatisFisi fis = new SatisFisi();
                 fis.Tarih = DateTime.Now;
-                fis.Saat = fis.Tarih.Hour + " : " + fis.Tarih.Minute;
+                fis.Saat = fis.Tarih.Hour + " : " + fis.Tarih.Minute.ToString("00");
 
                 fis.CariId = 0;
                 fis.UrunId = urun.Id;
@@ -297,12 +297,13 @@ namespace TalvaDex
             {
                 Loader.Kapat();
                 // Only a missing layout file gets a message to the user. This depends on the
-                // exception text being exactly "File not found.", and any other error just returns
-                // false.
+                // exception text being exactly "File not found."; any other error is only logged
+                // and returns false.
                 if (ex.Message == "File not found.")
                 {
                     System.Windows.Forms.MessageBox.Show("Lütfen C Klasöründeki Dizayn Dosyasını Kontrol Edin");
                 }
+                Log.YazTxt("Teklif Yazdır Hata :" + ex.Message.ToString());
                 return false;
             }
         }
@@ -529,7 +530,7 @@ namespace TalvaDex
                     row.Tip = fis.Tip;
                     row.IslemTipi = IslemTipi;
                     row.Tarih = fis.Tarih.ToString("dd-MM-yyyy");
-                    row.Saat = fis.Tarih.Hour.ToString() + ":" + fis.Tarih.Minute;
+                    row.Saat = fis.Tarih.Hour.ToString() + ":" + fis.Tarih.Minute.ToString("00");
                     row.Durum = CariPara;
                     row.Telefon = cariGetir.Telefon;
                     row.Aciklama = fis.Aciklama;

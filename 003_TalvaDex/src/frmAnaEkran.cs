@@ -243,8 +243,8 @@ namespace TalvaDex
         }
 
         /// <summary>
-        /// Runs on a worker thread. Any exception from AktarimBaslat is discarded, so the worker
-        /// always ends without an error result.
+        /// Runs on a worker thread. Any exception from AktarimBaslat is logged, and the worker
+        /// ends without an error result.
         /// </summary>
         private void backWorkerSunucuGonder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -253,9 +253,9 @@ namespace TalvaDex
                 Log.YazTxt("Sunucu Gonder İçin Background Başladı");
                 TalvaDex.Sunucu.AktarimBaslat(this.FirmaId);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                Log.YazTxt("Sunucu Gonder Hata : " + ex.Message);
             }
         }
 
