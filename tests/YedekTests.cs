@@ -50,13 +50,7 @@ namespace Tests
         public void YedekAlinamazsaBosDoner()
         {
             TestBase.Con();
-            string katalog = Global.InitialCatalog;
-            try
-            {
-                Global.InitialCatalog = "YokVeritabani";
-                Assert.Equal("", AutoYedek.Baslat());
-            }
-            finally { Global.InitialCatalog = katalog; }
+            TestBase.VeritabaniYokken(() => Assert.Equal("", AutoYedek.Baslat()));
         }
 
         [Fact]
