@@ -51,10 +51,10 @@ namespace Tests
             f.btnUrunEkle.PerformClick();
         }
 
-        static string Urun(decimal fiyat, bool tartim = false)
+        static string Urun(decimal fiyat, bool tartim = false, string ad = null)
         {
             string barkod = TestBase.Yeni("C");
-            Ekle.Urun(TestBase.Con(), new frUrun { Ad = TestBase.Yeni("Urun"), Barkod = barkod, SatisFiyat = fiyat, Aktif = true, Tartim = tartim });
+            Ekle.Urun(TestBase.Con(), new frUrun { Ad = ad ?? TestBase.Yeni("Urun"), Barkod = barkod, SatisFiyat = fiyat, Aktif = true, Tartim = tartim });
             return barkod;
         }
 
@@ -88,7 +88,8 @@ namespace Tests
         [Fact]
         public void SatisBitinceCekmeceAcilirEkranToplamiGosterirTseBelgesiSaklanir()
         {
-            string b1 = Urun(10), b2 = Urun(2.5m);
+            // A name with quotes still makes a valid TSE document.
+            string ad = "Ali'nin \"Özel\" " + TestBase.Yeni("Cay"), b1 = Urun(10, ad: ad), b2 = Urun(2.5m);
             Ayarlar();
             int cekmece = Kayit(Ayar.CekmecePort).Length, led = Kayit(Ayar.SatirLedPort).Length, belge = Belgeler();
             using (var f = Ac())
@@ -107,25 +108,9 @@ namespace Tests
             Assert.Equal(belge + 1, Belgeler());
             JObject doc = JObject.Parse(File.ReadAllText(Path.Combine(dir, "tse", Belgeler() + ".json")));
             Assert.Equal(new[] { 10m, 5m }, doc["Positions"].Select(p => (decimal)p["grossvalue"]));
+            Assert.Equal(ad, (string)doc["Positions"][0]["itemCaption"]);
             Assert.Equal(new[] { 1m, 2m }, doc["Positions"].Select(p => (decimal)p["quantity"]));
             Assert.Equal(15m, (decimal)doc["Payments"].Single()["Amount"]);
-        }
-
-        [Fact]
-        public void TirnakliUrunAdiTseBelgesindeOkunur()
-        {
-            string ad = "Ali'nin \"Özel\" " + TestBase.Yeni("Cay"), barkod = TestBase.Yeni("C");
-            Ekle.Urun(TestBase.Con(), new frUrun { Ad = ad, Barkod = barkod, SatisFiyat = 3, Aktif = true });
-            Ayarlar();
-            int belge = Belgeler();
-            using (var f = Ac())
-            {
-                Gir(f, barkod);
-                f.btnNakit.PerformClick();
-            }
-            Assert.Equal(belge + 1, Belgeler());
-            JObject doc = JObject.Parse(File.ReadAllText(Path.Combine(dir, "tse", Belgeler() + ".json")));
-            Assert.Equal(ad, (string)doc["Positions"].Single()["itemCaption"]);
         }
 
         [Fact]

@@ -68,8 +68,6 @@ namespace TalvaDex
                 return liste;
             }
 
-            public override bool CanWrite { get { return false; } }
-
             public override void WriteJson(JsonWriter yazici, object deger, JsonSerializer serializer)
             {
                 throw new NotSupportedException();
