@@ -10,8 +10,7 @@ namespace LanlaLin
         {
             try
             {
-                String XML = Convert.ToString(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Bs").GetValue(anahtar));
-                return XML;
+                return Convert.ToString(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Bs").GetValue(anahtar));
             }
             catch (Exception ex)
             {
