@@ -214,8 +214,7 @@ namespace LanlaLin
         {
             try
             {
-                decimal D = Convert.ToDecimal(Dec);
-                return D;
+                return Convert.ToDecimal(Dec);
             }
             catch (Exception)
             {
@@ -227,8 +226,7 @@ namespace LanlaLin
         {
             try
             {
-                string f = Reg.Oku("FirmaId");
-                return Convert.ToInt32(f).ToString();
+                return Convert.ToInt32(Reg.Oku("FirmaId")).ToString();
             }
             catch (Exception)
             {
