@@ -11,7 +11,7 @@ namespace TalvaDex
     /// <summary>
     /// The sales screen's state and the sale itself: product entry into the grid of lines
     /// (doldur), the line changes, the payments and the receipt they make, the held sales and the
-    /// touch buttons. FrmSatis.cs holds the other handlers.
+    /// touch buttons. frmSatis.cs holds the other handlers.
     /// </summary>
     public partial class frmSatis : Form
     {
