@@ -337,7 +337,7 @@ namespace TalvaDex
         void SatisYap()
         {
             int saticiId = Ayar.SaticiSor && cmbSatici.SelectedValue != null ? (int)cmbSatici.SelectedValue : 0;
-            int fisId = FisYaz(1, cariId, saticiId);
+            int fisId = FisYaz((int)FisTip.Satis, cariId, saticiId);
             if (fisId <= 0)
             {
                 Msj.UyariGoster("İşlem Başarısız");
@@ -375,10 +375,10 @@ namespace TalvaDex
         /// </summary>
         int FisYaz(int tip, int fisCariId, int saticiId)
         {
-            int fisId = Ekle.Fis(db.con(), new frFis { Aktif = true, CariId = fisCariId, KullaniciId = Global.AktifKullaniciId, Tarih = DateTime.Now, Tip = tip, AlinanPara = tip == 1 ? Global.AlinanPara : 0 });
+            int fisId = Ekle.Fis(db.con(), new frFis { Aktif = true, CariId = fisCariId, KullaniciId = Global.AktifKullaniciId, Tarih = DateTime.Now, Tip = tip, AlinanPara = tip == (int)FisTip.Satis ? Global.AlinanPara : 0 });
             if (fisId > 0)
             {
-                foreach (Global.Doldur s in doldur.Where(u => u.Id > 0 || tip == 1 || tip == 9))
+                foreach (Global.Doldur s in doldur.Where(u => u.Id > 0 || tip == (int)FisTip.Satis || tip == 9))
                 {
                     Ekle.FisDetay(db.con(), new frFisDetay { Aktif = true, FisId = fisId, UrunId = s.Id, Miktar = s.Miktar, Fiyat = s.Fiyat, CariId = fisCariId, SaticiId = saticiId });
                 }

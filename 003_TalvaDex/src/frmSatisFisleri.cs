@@ -41,7 +41,7 @@ namespace TalvaDex
         {
             if (Nereden != "Silinen")
             {
-                gridControl1.DataSource = Liste.Fis(db.con(), Tarihli, BasTarih, BitTarih, 1, true, false);
+                gridControl1.DataSource = Liste.Fis(db.con(), Tarihli, BasTarih, BitTarih, (int)FisTip.Satis, true, false);
                 return;
             }
             List<frFis> fisler = Liste.Silinen(db.con()).Where(u => !Tarihli || (u.Tarih >= BasTarih && u.Tarih <= BitTarih)).ToList();
