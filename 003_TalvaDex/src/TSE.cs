@@ -76,12 +76,12 @@ namespace TalvaDex
                 tserequest.Parameters.Clear();
                 var tseresponse = tseclient.Execute(tserequest);
                 var tsecontent = tseresponse.Content;
-                var jOdenmedisAlinis = Newtonsoft.Json.JsonConvert.DeserializeObject<CreateDocumentRoot>(tsecontent);
+                var jTseDocument = Newtonsoft.Json.JsonConvert.DeserializeObject<CreateDocumentRoot>(tsecontent);
                 #endregion 
                 #region SİPARİŞ KAYIT (TSE STORE TRANSACTION)
                 // The store step runs only when the createDocument reply deserializes to an
                 // object. If it is skipped, the method returns the reason instead of an empty string.
-                if (jOdenmedisAlinis != null)
+                if (jTseDocument != null)
                 {
                     String tsestr = "";
                     int i = 0;
@@ -136,7 +136,7 @@ namespace TalvaDex
                                    'uniqueClientId': '" + clientId + @"',
                                    'documentGuid': '" + documentGuid + @"',
                                    'documentId': '" + cmddocid + @"',
-                                   'documentNumber': '" + jOdenmedisAlinis.fiscalDocumentNumber + @"',
+                                   'documentNumber': '" + jTseDocument.fiscalDocumentNumber + @"',
                                    'createDate': '" + DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + @"',
                                    'bookDate': '" + DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + @"',
                                    'cancellationDocument': false,
@@ -146,8 +146,8 @@ namespace TalvaDex
                                       'id': '1234',
                                       'caption': '1234'
                                    },
-                                   'fiscalDocumentNumber': "+ jOdenmedisAlinis.fiscalDocumentNumber + @",
-                                   'fiscalDocumentStartTime': "+ jOdenmedisAlinis.fiscalDocumentStartTime + @",
+                                   'fiscalDocumentNumber': "+ jTseDocument.fiscalDocumentNumber + @",
+                                   'fiscalDocumentStartTime': "+ jTseDocument.fiscalDocumentStartTime + @",
                                    'fiscalDocumentRevision': 1,
                                    'Positions': [
                                       " + tsestr + @"
