@@ -89,9 +89,9 @@ namespace TalvaDex
                     // Running total of line gross values. It becomes the single cash payment
                     // amount, so the payment always equals the sum of the positions.
                     double doldurtutar = 0;
-                    foreach (Lib.Global.Doldur str in satirlar)
+                    foreach (Lib.Global.Doldur satir in satirlar)
                     {
-                        double toplamtutar = Convert.ToDouble(str.Tutar);
+                        double toplamtutar = Convert.ToDouble(satir.Tutar);
                         doldurtutar += toplamtutar;
                         decimal kdvli = Convert.ToDecimal(19);
                         // Divisor 1.19 for the fixed 19 percent rate. This must stay in step with
@@ -112,9 +112,9 @@ namespace TalvaDex
                                          'netValue': " + net.ToString().Replace(",", ".") + @",
                                          'grossvalue': " + toplamtutar.ToString().Replace(",", ".") + @",
                                          'taxValue': " + vat.ToString().Replace(",", ".") + @",
-                                         'quantity': " + str.Miktar.ToString().Replace(",", ".") + @",
-                                         'itemId': '" + str.Id + @"',
-                                         'itemCaption': " + JsonConvert.ToString(str.UrunAd, '\'') + @",
+                                         'quantity': " + satir.Miktar.ToString().Replace(",", ".") + @",
+                                         'itemId': '" + satir.Id + @"',
+                                         'itemCaption': " + JsonConvert.ToString(satir.UrunAd, '\'') + @",
                                          'cancellationPosition': 'false',
                                          'type': '0',
                                          'businessTransactionType': 0,
