@@ -93,10 +93,10 @@ namespace TalvaDex
                     {
                         double toplamtutar = Convert.ToDouble(satir.Tutar);
                         doldurtutar += toplamtutar;
-                        decimal kdvli = Convert.ToDecimal(19);
+                        decimal kdvYuzde = 19;
                         // Divisor 1.19 for the fixed 19 percent rate. This must stay in step with
                         // the vatPercent written into each position.
-                        decimal kdvsiz = 1 + (kdvli / 100);
+                        decimal kdvsiz = 1 + (kdvYuzde / 100);
                         decimal brut = Convert.ToDecimal(toplamtutar);
                         decimal sonucnet = (brut / kdvsiz);
                         // Net is rounded to 2 places and tax is taken as gross minus net, so each
