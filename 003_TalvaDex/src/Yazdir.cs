@@ -272,7 +272,6 @@ namespace TalvaDex
                 toptutar = liste.Sum(u => u.Tutar);
                 kdvtoptutar = liste.Sum(u => u.KdvTutar);
                 gentutar = toptutar + kdvtoptutar;
-                TeklifFisi tf = new TeklifFisi();
 
                 // Grand totals are copied onto every row so the layout can show them from any
                 // record.
