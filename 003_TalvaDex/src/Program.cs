@@ -16,7 +16,7 @@ namespace TalvaDex
             int FirmaId;
             int.TryParse(Reg.Oku("FirmaId"), out FirmaId);
             // A first install saves its settings (the shop database among them) before the login.
-            if (!Reg.ayarSor)
+            if (!Reg.ayarlarYapildi)
                 new frmAyarlar(FirmaId).ShowDialog();
             Global.DataConnection = new LibdbHelper().con().ConnectionString;
 

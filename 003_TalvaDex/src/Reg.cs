@@ -454,7 +454,7 @@ namespace TalvaDex
         /// This is read once at type initialization, the same as the SQL fields above. A missing
         /// value reads as false.
         /// </summary>
-        public static bool ayarSor = Reg.OkuAyar("AyarlarYapildi");
+        public static bool ayarlarYapildi = Reg.OkuAyar("AyarlarYapildi");
 
         /// <summary>
         /// Reg. deki "Bs SQL" anahtarından cevap okumakta
