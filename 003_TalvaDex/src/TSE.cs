@@ -76,12 +76,12 @@ namespace TalvaDex
                 tserequest.Parameters.Clear();
                 var tseresponse = tseclient.Execute(tserequest);
                 var tsecontent = tseresponse.Content;
-                var jOdenmedisAlinis = Newtonsoft.Json.JsonConvert.DeserializeObject<CreateDocumentRoot>(tsecontent);
+                var jTseDocument = Newtonsoft.Json.JsonConvert.DeserializeObject<CreateDocumentRoot>(tsecontent);
                 #endregion 
                 #region SİPARİŞ KAYIT (TSE STORE TRANSACTION)
                 // The store step runs only when the createDocument reply deserializes to an
                 // object. If it is skipped, the method returns the reason instead of an empty string.
-                if (jOdenmedisAlinis != null)
+                if (jTseDocument != null)
                 {
                     String tsestr = "";
                     int i = 0;
@@ -89,14 +89,14 @@ namespace TalvaDex
                     // Running total of line gross values. It becomes the single cash payment
                     // amount, so the payment always equals the sum of the positions.
                     double doldurtutar = 0;
-                    foreach (Lib.Global.Doldur str in satirlar)
+                    foreach (Lib.Global.Doldur satir in satirlar)
                     {
-                        double toplamtutar = Convert.ToDouble(str.Tutar);
+                        double toplamtutar = Convert.ToDouble(satir.Tutar);
                         doldurtutar += toplamtutar;
-                        decimal kdvli = Convert.ToDecimal(19);
+                        decimal kdvYuzde = 19;
                         // Divisor 1.19 for the fixed 19 percent rate. This must stay in step with
                         // the vatPercent written into each position.
-                        decimal kdvsiz = 1 + (kdvli / 100);
+                        decimal kdvsiz = 1 + (kdvYuzde / 100);
                         decimal brut = Convert.ToDecimal(toplamtutar);
                         decimal sonucnet = (brut / kdvsiz);
                         // Net is rounded to 2 places and tax is taken as gross minus net, so each
@@ -112,9 +112,9 @@ namespace TalvaDex
                                          'netValue': " + net.ToString().Replace(",", ".") + @",
                                          'grossvalue': " + toplamtutar.ToString().Replace(",", ".") + @",
                                          'taxValue': " + vat.ToString().Replace(",", ".") + @",
-                                         'quantity': " + str.Miktar.ToString().Replace(",", ".") + @",
-                                         'itemId': '" + str.Id + @"',
-                                         'itemCaption': " + JsonConvert.ToString(str.UrunAd, '\'') + @",
+                                         'quantity': " + satir.Miktar.ToString().Replace(",", ".") + @",
+                                         'itemId': '" + satir.Id + @"',
+                                         'itemCaption': " + JsonConvert.ToString(satir.UrunAd, '\'') + @",
                                          'cancellationPosition': 'false',
                                          'type': '0',
                                          'businessTransactionType': 0,
@@ -136,7 +136,7 @@ namespace TalvaDex
                                    'uniqueClientId': '" + clientId + @"',
                                    'documentGuid': '" + documentGuid + @"',
                                    'documentId': '" + cmddocid + @"',
-                                   'documentNumber': '" + jOdenmedisAlinis.fiscalDocumentNumber + @"',
+                                   'documentNumber': '" + jTseDocument.fiscalDocumentNumber + @"',
                                    'createDate': '" + DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + @"',
                                    'bookDate': '" + DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + @"',
                                    'cancellationDocument': false,
@@ -146,8 +146,8 @@ namespace TalvaDex
                                       'id': '1234',
                                       'caption': '1234'
                                    },
-                                   'fiscalDocumentNumber': "+ jOdenmedisAlinis.fiscalDocumentNumber + @",
-                                   'fiscalDocumentStartTime': "+ jOdenmedisAlinis.fiscalDocumentStartTime + @",
+                                   'fiscalDocumentNumber': "+ jTseDocument.fiscalDocumentNumber + @",
+                                   'fiscalDocumentStartTime': "+ jTseDocument.fiscalDocumentStartTime + @",
                                    'fiscalDocumentRevision': 1,
                                    'Positions': [
                                       " + tsestr + @"
