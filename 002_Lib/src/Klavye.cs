@@ -1,7 +1,7 @@
 namespace Lib
 {
     /// <summary>
-    /// Keyboard input targets; the enum sits in a file named for rights but holds no rights.
+    /// Keyboard input targets.
     /// </summary>
     public enum Klavye
     {
