@@ -95,9 +95,9 @@ namespace Lib
             {
                 // PLU barcodes start with "220000" and others with "2000000". The LIKE filter and
                 // the seed values below keep the two ranges apart.
-                String xx = plu ? "220000" : "2000000";
+                String onEk = plu ? "220000" : "2000000";
 
-                string Sql = String.Format("select max(Barkod) from frUrun Where Barkod Like '{0}%'",xx);
+                string Sql = String.Format("select max(Barkod) from frUrun Where Barkod Like '{0}%'",onEk);
 
                 string obj = con.Query<string>(Sql).FirstOrDefault();
 
