@@ -301,13 +301,13 @@ namespace Lib
                     // method then returns an empty list.
                     if (iDongus.SilinmeAciklama.StartsWith("_"))
                     {
-                        var arr1 = iDongus.SilinmeAciklama.Split('_');
-                        var str1 = iDongus.SilinmeAciklama.Split('_')[1].Replace("Computer Adı : ", "");
-                        var str2 = iDongus.SilinmeAciklama.Split('_')[2].Replace("Local Ip : ", "");
-                        var str3 = arr1[3];
-                        iDongus.strBilgisayarAdi = str1;
-                        iDongus.strIpNo = str2;
-                        iDongus.strSilenKullaniciAdi = str3;
+                        var parcalar = iDongus.SilinmeAciklama.Split('_');
+                        var bilgisayarAdi = iDongus.SilinmeAciklama.Split('_')[1].Replace("Computer Adı : ", "");
+                        var ipNo = iDongus.SilinmeAciklama.Split('_')[2].Replace("Local Ip : ", "");
+                        var silenKullanici = parcalar[3];
+                        iDongus.strBilgisayarAdi = bilgisayarAdi;
+                        iDongus.strIpNo = ipNo;
+                        iDongus.strSilenKullaniciAdi = silenKullanici;
 
                     }
                 }
