@@ -118,8 +118,7 @@ namespace Lib
                                             string Str = indata.Substring(indexDeger2, 6);
                                             if (Str.Contains("."))
                                             {
-                                                var str3 = Str.Replace(" ", "").Trim();
-                                                agirlik = str3;
+                                                agirlik = Str.Replace(" ", "").Trim();
                                                 Oku = agirlik;
                                             }
                                         }
