@@ -88,8 +88,8 @@ namespace Lib
 
                 // Each name here must be spelled the same as in YetkiCek, or the row added here
                 // will not be found there.
-                var yeniFisDegistirme = fr.Where(u => u.Ad == "Fiyat Değiştirme").FirstOrDefault();
-                if (yeniFisDegistirme == null)
+                var yeniFiyatDegistirme = fr.Where(u => u.Ad == "Fiyat Değiştirme").FirstOrDefault();
+                if (yeniFiyatDegistirme == null)
                 {
                     fr1.Ad = "Fiyat Değiştirme";
                     Ekle.Yetki(con, fr1);
