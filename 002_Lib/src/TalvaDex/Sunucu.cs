@@ -101,8 +101,8 @@ namespace TalvaDex
                 var bas = Tarih.GunBasi(DateTime.Today);
                 var son = Tarih.GunSonu(DateTime.Today);
                 var bitis = Tarih.GunSonu(DateTime.Today);
-                // The server rows are cleared from the end of the day SunucuGun days back, which
-                // is a later point than the first day the loop sends.
+                // The server rows are cleared from the end of the day SunucuGun days back, one
+                // second before the earliest day the loop sends.
                 bitis = bitis.AddDays(-SunucuGun);
                 SunucuGenel.Sil(FirmaId, "ZRapor", bitis);
                 int sd = SunucuGun * -1;
