@@ -6,7 +6,7 @@ namespace Lib
     {
 
         /// <summary>
-        /// Connection to the server log database. Settings are looked up only while datasource is
+        /// Connection to the central server database. Settings are looked up only while datasource is
         /// empty, and this uses a 60 second timeout.
         /// </summary>
         public SqlConnection Sunucu()
