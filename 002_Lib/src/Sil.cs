@@ -44,10 +44,10 @@ namespace Lib
         {
             try
             {
-                string Serial = Genel.GetPcAdi();
+                string PcAdi = Genel.GetPcAdi();
                 string LocalIp = Genel.GetLocalIp();
                 string Kullanici = Global.AktifKullanici;
-                string IptalNeden = "_Computer Adı : " + Serial + "_Local Ip : " + LocalIp + "_Kullanici : " + Kullanici + "_KullaniciId : " + Global.AktifKullaniciId;
+                string IptalNeden = "_Computer Adı : " + PcAdi + "_Local Ip : " + LocalIp + "_Kullanici : " + Kullanici + "_KullaniciId : " + Global.AktifKullaniciId;
                 string sql = string.Format(@"Update frFis Set Aktif=0 ,SilinmeTarihi={0},SilinmeAciklama=@IptalNeden where Id = {1}
                               Update frFisDetay Set Aktif=0 Where FisId={2}
                               Update frOdeme Set Aktif=0 Where FisId={3}"
