@@ -530,8 +530,8 @@ namespace Lib
         {
             try
             {
-                int SayiDecimal = Convert.ToInt32(_Sayi);
-                if (SayiDecimal >= 0)
+                int SayiInt = Convert.ToInt32(_Sayi);
+                if (SayiInt >= 0)
                 {
                     return true;
                 }
