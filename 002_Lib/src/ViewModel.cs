@@ -865,12 +865,12 @@ namespace Lib
     }
 
     //Fatura Satır
+    /// <summary>
+    /// Payload amounts are double, not decimal, so values converted from decimal may pick up
+    /// binary rounding.
+    /// </summary>
     public class FATURASATIRLARI
     {
-        /// <summary>
-        /// Payload amounts are double, not decimal, so values converted from decimal may pick up
-        /// binary rounding.
-        /// </summary>
         public string URUN_ADI { get; set; }
         public double URUN_MIKTARI { get; set; }
         public string URUN_BIRIMI { get; set; }
