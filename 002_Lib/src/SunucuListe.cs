@@ -296,9 +296,9 @@ namespace Lib
                     iDongus.strTarih = iDongus.Tarih.ToString("dd.MM.yyyy HH:mm");
                     iDongus.Saat = iDongus.Tarih.ToString("HH:mm");
                     iDongus.strSilinenTarih = iDongus.SilinmeTarihi.ToString("dd.MM.yyyy HH:mm");
-                    // An explanation starting with "_" is read as "_computer_ip_user", with labels
-                    // stripped. A null explanation or fewer than four parts throws, and the whole
-                    // method then returns an empty list.
+                    // An explanation starting with "_" is read as "_computer_ip_user", with the
+                    // computer and IP labels stripped. A null explanation or fewer than four parts
+                    // throws, and the whole method then returns an empty list.
                     if (iDongus.SilinmeAciklama.StartsWith("_"))
                     {
                         var parcalar = iDongus.SilinmeAciklama.Split('_');
