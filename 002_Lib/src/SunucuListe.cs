@@ -296,18 +296,18 @@ namespace Lib
                     iDongus.strTarih = iDongus.Tarih.ToString("dd.MM.yyyy HH:mm");
                     iDongus.Saat = iDongus.Tarih.ToString("HH:mm");
                     iDongus.strSilinenTarih = iDongus.SilinmeTarihi.ToString("dd.MM.yyyy HH:mm");
-                    // An explanation starting with "_" is read as "_computer_ip_user", with labels
-                    // stripped. A null explanation or fewer than four parts throws, and the whole
-                    // method then returns an empty list.
+                    // An explanation starting with "_" is read as "_computer_ip_user", with the
+                    // computer and IP labels stripped. A null explanation or fewer than four parts
+                    // throws, and the whole method then returns an empty list.
                     if (iDongus.SilinmeAciklama.StartsWith("_"))
                     {
-                        var arr1 = iDongus.SilinmeAciklama.Split('_');
-                        var str1 = iDongus.SilinmeAciklama.Split('_')[1].Replace("Computer Adı : ", "");
-                        var str2 = iDongus.SilinmeAciklama.Split('_')[2].Replace("Local Ip : ", "");
-                        var str3 = arr1[3];
-                        iDongus.strBilgisayarAdi = str1;
-                        iDongus.strIpNo = str2;
-                        iDongus.strSilenKullaniciAdi = str3;
+                        var parcalar = iDongus.SilinmeAciklama.Split('_');
+                        var bilgisayarAdi = iDongus.SilinmeAciklama.Split('_')[1].Replace("Computer Adı : ", "");
+                        var ipNo = iDongus.SilinmeAciklama.Split('_')[2].Replace("Local Ip : ", "");
+                        var silenKullanici = parcalar[3];
+                        iDongus.strBilgisayarAdi = bilgisayarAdi;
+                        iDongus.strIpNo = ipNo;
+                        iDongus.strSilenKullaniciAdi = silenKullanici;
 
                     }
                 }
